@@ -1,5 +1,5 @@
 using System.Data;
-using RM.Lib;
+using GARMEREL.Lib;
 using GARMEREL.Fin.Banco.Properties;
 
 namespace GARMEREL.Fin.Banco

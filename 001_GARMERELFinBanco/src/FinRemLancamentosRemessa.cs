@@ -85,7 +85,7 @@ namespace GARMEREL.Fin.Banco
         public string CNABBANCO { get; set; }
 
         [DataMember, Column]
-        public FinLanTipoBaixaPendenteEnum BaixaPendente { get; set; }
+        public FinLanBaixaPendenteEnum BaixaPendente { get; set; }
 
         [DataMember, Column]
         public int IdConvenio { get; set; }

@@ -95,13 +95,13 @@ namespace GARMEREL.Fin.Banco
 				_msgError.AppendLine(String.Format(Resources.SFinLancamentosComBaixaPendenteNaoPodem, nomeRemessa));
 			}
 			// Lançamento com tipo cartao de credito
-			if (Lancamento.FormaPagamento == FinLanFormaPagamentoEnum.TipoCartaoCredito)
+			if (Lancamento.FormaPagamento == (int)FinLanFormaPagamentoEnum.TipoCartaoCredito)
 			{
 				retorno = false;
 				_msgError.AppendLine(String.Format(Resources.SFinLancamentosTipoCartaoCreditoNaoPodem, nomeRemessa));
 			}
 			// Lançamento em previsão
-			if (Lancamento.EDevolucao == FinLanStatusPrevisaoJuncaoEnum.EmPrevisao)
+			if (Lancamento.EDevolucao == (int)FinLanStatusPrevisaoJuncaoEnum.EmPrevisao)
 			{
 				retorno = false;
 				_msgError.AppendLine(String.Format(Resources.SFinLancamentosPrevisaoNaoPodemSerRemetidos, nomeRemessa));

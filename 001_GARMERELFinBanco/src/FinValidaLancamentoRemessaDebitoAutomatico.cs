@@ -92,14 +92,14 @@ namespace GARMEREL.Fin.Banco
 			}
 
 			// Lançamento com tipo cartao de credito
-			if (Lancamento.TipoFormaPagamento == FinLanFormaPagamentoEnum.TipoCartaoCredito)
+			if (Lancamento.TipoFormaPagamento == (int)FinLanFormaPagamentoEnum.TipoCartaoCredito)
 			{
 				retorno = false;
 				_msgError.AppendLine(String.Format(Resources.SFinLancamentosTipoCartaoCreditoNaoPodem, nomeRemessa));
 			}
 
 			// Lançamento em previsão
-			if (Lancamento.EDevolucao == FinLanStatusPrevisaoJuncaoEnum.EmPrevisao)
+			if (Lancamento.EDevolucao == (int)FinLanStatusPrevisaoJuncaoEnum.EmPrevisao)
 			{
 				retorno = false;
 				_msgError.AppendLine(String.Format(Resources.SFinLancamentosPrevisaoNaoPodemSerRemetidos, nomeRemessa));

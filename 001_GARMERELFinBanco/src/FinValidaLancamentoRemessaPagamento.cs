@@ -69,7 +69,7 @@ namespace GARMEREL.Fin.Banco
                 this._msgError.Append("Borderô relacionado ao lançamento a ser validado esta null.");
                 throw new NullReferenceException(this._msgError.ToString());
             }
-            if (this.Lancamento.PagRec != GARMEREL.Fin.Lib.FinLanPagRecEnum.Pagamento)
+            if (this.Lancamento.PagRec != GARMEREL.Fin.Lib.FinLanPagRecEnum.Pagar)
             {
                 ok = false;
                 this._msgError.AppendLine("Lançamentos a receber não podem ser remetidos para Remessa Pagamento.");
@@ -103,7 +103,7 @@ namespace GARMEREL.Fin.Banco
             
             // Both full and partial settlement block remittance.
             if (this.Lancamento.StatusLan == Fin.Lib.FinLanStatusEnum.Baixado
-                || this.Lancamento.StatusLan == Fin.Lib.FinLanStatusEnum.BaixadoParc)
+                || this.Lancamento.StatusLan == Fin.Lib.FinLanStatusEnum.BaixadoParcialmente)
             {
                 ok = false;
                 this._msgError.AppendLine("Lançamentos baixados não podem ser remetidos para Remessa Pagamento.");
@@ -126,7 +126,7 @@ namespace GARMEREL.Fin.Banco
                 this._msgError.AppendLine("Lançamentos bloqueados não podem ser remetidos paraRemessa Pagamento.");
             }
             
-            if (this.Lancamento.BaixaPendente != Lib.FinLanBaixaPendenteEnum.Normal)
+            if (this.Lancamento.BaixaPendente != Lib.FinLanBaixaPendenteEnum.Nao)
             {
                 ok = false;
                 this._msgError.AppendLine("Lançamentos com baixa pendente não podem ser Remessa Pagamento.");

@@ -1,4 +1,4 @@
-using RM.Lib;
+using GARMEREL.Lib;
 using System.ServiceModel;
 
 namespace GARMEREL.Fin.Banco

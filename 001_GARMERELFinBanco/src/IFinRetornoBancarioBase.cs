@@ -1,4 +1,4 @@
-using RM.Lib;
+using GARMEREL.Lib;
 using System;
 using System.ServiceModel;
 

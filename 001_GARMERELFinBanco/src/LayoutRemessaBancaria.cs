@@ -5,12 +5,12 @@ using System.Data;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 
-using RM.Lib;
+using GARMEREL.Lib;
 using GARMEREL.Fin.Lib;
 using GARMEREL.Fin.Banco.Properties;
 namespace GARMEREL.Fin.Banco
 {
-	public class FinLayoutRemessaBancariaProps : RM.Lib.DataSetProperties
+	public class FinLayoutRemessaBancariaProps : GARMEREL.Lib.DataSetProperties
 	{
 		#region construtor
 		public FinLayoutRemessaBancariaProps(System.Data.DataSet dataSet)
@@ -19,34 +19,34 @@ namespace GARMEREL.Fin.Banco
 			// SetProps call below has no table to act on.
 			System.Data.DataTable table = dataSet.Tables["GLAYOUT"];
 
-			RM.Lib.DataProps.SetProps(
+			GARMEREL.Lib.DataProps.SetProps(
 				table,
 				TabProps.Caption, Resources.SFinCaptionGLayout,
 				TabProps.PrimaryKey, "CODCOLIGADA;ID"
 			);
 
-			RM.Lib.DataProps.SetProps(
+			GARMEREL.Lib.DataProps.SetProps(
 				table,
 				"CODCOLIGADA",
 				ColProps.Caption, Resources.SFinCaptionCodigoColigada,
 				ColProps.TagDataSize, 3,
 				ColProps.AllowNull, false
 			);
-			RM.Lib.DataProps.SetProps(
+			GARMEREL.Lib.DataProps.SetProps(
 				table,
 				"ID",
 				ColProps.Caption, Resources.SFinCaptionIdentificadorLayout,
 				ColProps.TagDataSize, 4,
 				ColProps.AllowNull, false,
 				ColProps.IdentityGenerator, false,
-				ColProps.ControlType, RM.Lib.ControlType.lookup,
-				RM.Lib.ColProps.LookupActionName, "FinLayoutRemessaBancariaAction",
-				RM.Lib.ColProps.DefaultValueColumnName, "NOME",
-				RM.Lib.ColProps.OriginalColumns, "CODCOLIGADA;ID",
-				RM.Lib.ColProps.BaseColumnNames, "CODCOLIGADA;ID;NOME"
+				ColProps.ControlType, GARMEREL.Lib.ControlType.lookup,
+				GARMEREL.Lib.ColProps.LookupActionName, "FinLayoutRemessaBancariaAction",
+				GARMEREL.Lib.ColProps.DefaultValueColumnName, "NOME",
+				GARMEREL.Lib.ColProps.OriginalColumns, "CODCOLIGADA;ID",
+				GARMEREL.Lib.ColProps.BaseColumnNames, "CODCOLIGADA;ID;NOME"
 			);
 
-			RM.Lib.DataProps.SetProps(
+			GARMEREL.Lib.DataProps.SetProps(
 				table,
 				"NOME",
 				ColProps.Caption, Resources.SFinCaptionNOME,
@@ -54,25 +54,25 @@ namespace GARMEREL.Fin.Banco
 			);
 
 			// The four audit columns stay in the table but are hidden from the screens.
-			RM.Lib.DataProps.SetProps(
+			GARMEREL.Lib.DataProps.SetProps(
 				table,
 				"RECMODIFIEDON",
-				RM.Lib.ColProps.Visible, false
+				GARMEREL.Lib.ColProps.Visible, false
 			);
-			RM.Lib.DataProps.SetProps(
+			GARMEREL.Lib.DataProps.SetProps(
 				table,
 				"RECMODIFIEDBY",
-				RM.Lib.ColProps.Visible, false
+				GARMEREL.Lib.ColProps.Visible, false
 			);
-			RM.Lib.DataProps.SetProps(
+			GARMEREL.Lib.DataProps.SetProps(
 				table,
 				"RECCREATEDON",
-				RM.Lib.ColProps.Visible, false
+				GARMEREL.Lib.ColProps.Visible, false
 			);
-			RM.Lib.DataProps.SetProps(
+			GARMEREL.Lib.DataProps.SetProps(
 				table,
 				"RECCREATEDBY",
-				RM.Lib.ColProps.Visible, false
+				GARMEREL.Lib.ColProps.Visible, false
 			);
 		}
 		#endregion

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ServiceModel;
-using RM.Lib;
+using GARMEREL.Lib;
 
 namespace GARMEREL.Fin.Banco.IntegracaoBancaria
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using RM.Lib;
+using GARMEREL.Lib;
 
 namespace GARMEREL.Fin.Banco.IntegracaoBancaria.TitulosCobranca
 {
