@@ -152,11 +152,11 @@ namespace GARMEREL.Fin.Banco
 		#region Members From Object
 
 		/// <summary>
-		/// Delegates to the key object, so equality is decided there against the object passed in.
+		/// Delegates to the key object, so equality is decided there against the other borderô's key.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
-			return _pk.Equals(obj);
+			return obj is FinBordero other && _pk.Equals(other._pk);
 		}
 
 		public override int GetHashCode()

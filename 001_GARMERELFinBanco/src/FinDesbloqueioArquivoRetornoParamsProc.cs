@@ -9,7 +9,7 @@ namespace GARMEREL.Fin.Banco
 	/// serialization.
 	/// </summary>
 	[Serializable]
-	[DataContract(Namespace = "http://www.valrelin.com.br/GARMEREL/", IsReference = true)]
+	[DataContract(Namespace = "http://www.valrelin.com.br/GARMEREL/")]
 	public class FinDesbloqueioArquivoRetornoParamsProc : RMSParamsProc
 	{
 		[DataMember]

@@ -88,12 +88,12 @@ namespace GARMEREL.Fin.Banco
         #region Metodos
 
         /// <summary>
-        /// Delegates to the key's own comparison with the raw object. Equality and hashing depend
-        /// only on the key, never on status fields.
+        /// Delegates to the key's own comparison with the other statement's key. Equality and hashing
+        /// depend only on the key, never on status fields.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return _pk.Equals(obj);
+            return obj is FinRemExtratoRemessa other && _pk.Equals(other._pk);
         }
 
         public override int GetHashCode()

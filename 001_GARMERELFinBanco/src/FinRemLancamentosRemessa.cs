@@ -184,7 +184,7 @@ namespace GARMEREL.Fin.Banco
         /// </summary>
         public override bool Equals(object obj)
         {
-            return _pk.Equals(obj);
+            return obj is FinRemLancamentosRemessa other && _pk.Equals(other._pk);
         }
 
         public override int GetHashCode()

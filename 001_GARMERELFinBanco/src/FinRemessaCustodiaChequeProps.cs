@@ -26,7 +26,7 @@ namespace GARMEREL.Fin.Banco
             DataProps.SetProps(tab, "IDREMCUSTCH", ColProps.Caption, Resources.SFinCaptionIdentificador, ColProps.Width, -1, ColProps.CaptionDescLook, Resources.SFinCaptionIdentificador, ColProps.ReadOnly, false, ColProps.DefaultValue, 0);
             DataProps.SetProps(tab, "NUMBANCO", ColProps.Caption, Resources.SFinCaptionNUMBANCO, ColProps.Width, -1, ColProps.ReadOnly, false);
             DataProps.SetProps(tab, "CODAGENCIA", ColProps.Caption, Resources.SFinCaptionCODAGENCIA, ColProps.Width, -1, ColProps.ReadOnly, false);
-            DataProps.SetProps(tab, "CCODCOLCONTA", ColProps.Caption, Resources.SFinCaptionCODCOLCONTA, ColProps.Width, -1);
+            DataProps.SetProps(tab, "CODCOLCONTA", ColProps.Caption, Resources.SFinCaptionCODCOLCONTA, ColProps.Width, -1);
             DataProps.SetProps(tab, "NROCONTA", ColProps.Caption, Resources.SFinCaptionNROCONTA, ColProps.Width, -1, ColProps.ReadOnly, false);
             DataProps.SetProps(tab, "IDCONVENIO", ColProps.Caption, Resources.SFinCaptionCONVENIO, ColProps.Width, -1, ColProps.ReadOnly, false);
             // CODCONVENIO is read-only, while IDCONVENIO is editable.
