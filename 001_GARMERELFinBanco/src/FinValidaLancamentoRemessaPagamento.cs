@@ -40,9 +40,9 @@ namespace GARMEREL.Fin.Banco
                 }
                 catch (Exception ex)
                 {
-                    // The exception message is the full error text, so on a failed check that text
-                    // is appended to the builder a second time.
-                    _msgError.Append(ex.Message);
+                    // The exception message of a failed check is the full error text already in the
+                    // builder; only another exception's message is appended.
+                    if (ex.Message != _msgError.ToString()) _msgError.Append(ex.Message);
                     return false;
                 }
 

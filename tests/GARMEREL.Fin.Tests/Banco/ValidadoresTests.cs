@@ -78,7 +78,7 @@ namespace GARMEREL.Fin.Tests.Banco
 			string lines = string.Format(Resources.SFinBoletoDeveSerTipoCobranca, 3) + NL
 				+ string.Format(Resources.SFinLancamentosBoleto0DevemSerClienteFornecedor1, 3, "C002") + NL
 				+ string.Format(Resources.SFinBoletoNaoPossuiNossoNumero, 3) + NL;
-			Assert.Equal(lines + lines, v.MsgError);
+			Assert.Equal(lines, v.MsgError);
 
 			boleto.Tipo = FinTipoBoletoEnum.Cobranca;
 			boleto.Sacado = "C001";
@@ -171,7 +171,15 @@ namespace GARMEREL.Fin.Tests.Banco
 			Assert.False(v.IsValid);
 			string lines = "Lançamentos com idbordero diferente do borderô não podem ser remetidos para Remessa Pagamento." + NL
 				+ "Lançamentos do tipo cartão de crédito não podem ser remetidos paraRemessa Pagamento." + NL;
-			Assert.Equal(lines + lines, v.MsgError);
+			Assert.Equal(lines, v.MsgError);
+
+			// a fault outside the checks is reported through IsValid as well
+			lan = LancamentoBordero();
+			lan.Bordero.Convenio = null;
+			v = new FinValidaLancamentoRemessaPagamento { ObjValidacao = lan };
+			Assert.False(v.IsValid);
+			Assert.NotEmpty(v.MsgError);
+			Assert.DoesNotContain("Remessa Pagamento", v.MsgError);
 		}
 
 		[Fact]
@@ -215,6 +223,10 @@ namespace GARMEREL.Fin.Tests.Banco
 			e = Assert.Throws<Exception>(() => extrato.Validar(v));
 			Assert.Equal(string.Format(Resources.SFinExtratoColigada0IdXcx1EstaRemetido, 1, 9) + NL
 				+ string.Format(Resources.SFinExtratoColigada0IdXcx1DeveSerDepositoCheque, 1, 9) + NL, e.Message);
+
+			Assert.False(v.IsValid);
+			Assert.Equal(string.Format(Resources.SFinExtratoColigada0IdXcx1EstaRemetido, 1, 9) + NL
+				+ string.Format(Resources.SFinExtratoColigada0IdXcx1DeveSerDepositoCheque, 1, 9) + NL, v.MsgError);
 
 			extrato.TipoMovCh = FinXCXStatusCustodiaEnum._Normal;
 			extrato.Tipo = FinXCXTipoExtratoEnum.DepositoCheque;
