@@ -1,10 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Lib;
-using RM.Lib;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Lib;
+using GARMEREL.Lib;
 
 namespace GARMEREL.Fin.FenviTix.Adapter
 {

@@ -3,13 +3,13 @@ using System.Data;
 using System.Linq;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.Intf;
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Lib;
-using RM.Lib;
-using RM.Lib.Data;
-using RM.Lib.Server;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.Intf;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Lib;
+using GARMEREL.Lib;
+using GARMEREL.Lib.Data;
+using GARMEREL.Lib.Server;
 
 namespace GARMEREL.Fin.FenviTix.Adapter
 {
@@ -96,7 +96,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter
                     if (row.RowState == DataRowState.Added)
                     {
                         string codExterno = GetCodExterno(results);
-                        if (!string.IsNullOrEmpty(codExterno) && string.IsNullOrEmpty(RM.Lib.RMSConvert.ToString(row["CODEXTERNO"]))) {
+                        if (!string.IsNullOrEmpty(codExterno) && string.IsNullOrEmpty(GARMEREL.Lib.RMSConvert.ToString(row["CODEXTERNO"]))) {
                             row["CODEXTERNO"] = codExterno;
                         }
                     }

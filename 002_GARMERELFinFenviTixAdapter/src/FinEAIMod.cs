@@ -2,16 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Lib;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Lib;
 using GARMEREL.Fin.Facade;
 using GARMEREL.Fin.Lib;
 using GARMEREL.Fin.FenviTix.Adapter.Send.Baixa.BaixaAReceber;
-using RM.Imb.Reajuste.Intf;
-using RM.Lib;
-using RM.Lib.Data;
-using RM.Lib.Server;
+using GARMEREL.Imb.Reajuste.Intf;
+using GARMEREL.Lib;
+using GARMEREL.Lib.Data;
+using GARMEREL.Lib.Server;
 using System.Linq;
 
 namespace GARMEREL.Fin.FenviTix.Adapter
@@ -140,14 +140,14 @@ namespace GARMEREL.Fin.FenviTix.Adapter
             SharingModeEnum? shareModeFilial = this.GetShareModeFilial("CUSTOMERVENDOR", this.DBS);
             // The branch code is shown, and also required, only when branch sharing is Own; a null
             // sharing mode hides it.
-            bool visibleCodFilial = shareModeFilial != null && shareModeFilial == SharingModeEnum.Own;
+            bool visibleCodFilial = shareModeFilial != null && shareModeFilial == SharingModeEnum.Exclusive;
             bool requiredCodFilial = visibleCodFilial;
             bool codExternoIgualCodCfo = false;
             try
             {
                 // Any failure reading or converting the parameter is swallowed, so the flag falls
                 // back to false. The parameter is always read for company 0.
-                codExternoIgualCodCfo = RM.Lib.RMSConvert.ToBoolean(this.GetParameter(this.DBS, "CODEXTERNOIGUALOCFO", 0), false);
+                codExternoIgualCodCfo = GARMEREL.Lib.RMSConvert.ToBoolean(this.GetParameter(this.DBS, "CODEXTERNOIGUALOCFO", 0), false);
             }
             catch { }
 
@@ -311,11 +311,11 @@ namespace GARMEREL.Fin.FenviTix.Adapter
                     filtroGFlan.Append(" OR ");
                 // For example, keys {1,10} and {1,11} give "(FLAN.IDLAN = 10) OR (FLAN.IDLAN =
                 // 11)".
-                filtroGFlan.AppendLine(string.Format("(FLAN.IDLAN = {0})", RM.Lib.RMSConvert.ToInt32(pk[1])));
+                filtroGFlan.AppendLine(string.Format("(FLAN.IDLAN = {0})", GARMEREL.Lib.RMSConvert.ToInt32(pk[1])));
             }
             // Only the first key's company is used, so every key in the list is assumed to belong
             // to the same company.
-            filtroConsulta.AppendLine(string.Format(" ( (FLAN.CODCOLIGADA = {0}) AND ({1}) ) ", RM.Lib.RMSConvert.ToInt32(primaryKeyList[0][0]), filtroGFlan.ToString()));
+            filtroConsulta.AppendLine(string.Format(" ( (FLAN.CODCOLIGADA = {0}) AND ({1}) ) ", GARMEREL.Lib.RMSConvert.ToInt32(primaryKeyList[0][0]), filtroGFlan.ToString()));
             return filtroConsulta.ToString();
         }
 
@@ -460,14 +460,14 @@ namespace GARMEREL.Fin.FenviTix.Adapter
             // Adiciona um novo De=Para para a listagem caso o cadastro seja de tomador-fornecedor --> Foi
             // solicitado que ao mapear um tomador, o sistema deve mapear com o prefixo ;F ao invés de ;C.
             // Por exemplo: ID_COD_EXTERNO;F ao invés de ID_COD_EXTERNO;C.
-            if (RM.Lib.RMSConvert.ToString(sendParms.PagRec, string.Empty) == RMSEnum<FinCFOCliForEnum>.Code(FinCFOCliForEnum.Tomador)) // PAGREC = 3 --> Tomador
+            if (GARMEREL.Lib.RMSConvert.ToString(sendParms.PagRec, string.Empty) == RMSEnum<FinCFOCliForEnum>.Code(FinCFOCliForEnum.Tomador)) // PAGREC = 3 --> Tomador
             {
                 // The first two characters are taken as the prefix, matching the "CR"/"FO" lead
                 // described on ValorExterno.
                 string prefixoExterno = sendParms.ValorExterno.SafeSubstring(0, 2);
                 // The default store code comes from the company-0 parameter; when missing it is
                 // empty, so the replacement keeps only ";F".
-                string codLojaDefault = RM.Lib.RMSConvert.ToString(this.GetParameter(this.DBS, "CODLOJADEFAULT", 0), string.Empty);
+                string codLojaDefault = GARMEREL.Lib.RMSConvert.ToString(this.GetParameter(this.DBS, "CODLOJADEFAULT", 0), string.Empty);
 
                 // This is a separate object, so changing it does not alter the customer mapping
                 // already in the list.

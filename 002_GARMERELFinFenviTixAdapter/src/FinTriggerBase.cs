@@ -1,14 +1,14 @@
 using System;
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Lib;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Lib;
 using GARMEREL.Fin.Facade;
 using GARMEREL.Fin.Lib;
 using GARMEREL.Fin.FenviTix.Adapter.Send.Baixa.BaixaAReceber;
-using RM.Imb.Reajuste.Intf;
-using RM.Lib;
-using RM.Lib.Data;
-using RM.Lib.Server;
+using GARMEREL.Imb.Reajuste.Intf;
+using GARMEREL.Lib;
+using GARMEREL.Lib.Data;
+using GARMEREL.Lib.Server;
 
 namespace GARMEREL.Fin.FenviTix.Adapter
 {

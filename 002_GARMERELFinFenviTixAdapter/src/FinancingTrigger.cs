@@ -1,13 +1,13 @@
 using System;
 using System.Data;
 using System.Xml.Serialization;
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.Intf;
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Lib;
-using RM.Lib;
-using RM.Lib.Data;
-using RM.Lib.Server;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.Intf;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Lib;
+using GARMEREL.Lib;
+using GARMEREL.Lib.Data;
+using GARMEREL.Lib.Server;
 using GARMEREL.Fin.FenviTix.Adapter.Properties;
 
 namespace GARMEREL.Fin.FenviTix.Adapter
@@ -30,8 +30,8 @@ namespace GARMEREL.Fin.FenviTix.Adapter
             {
                 // The company and branch come from the first row only, so an empty first table
                 // throws here.
-                int codColigada = RM.Lib.RMSConvert.ToInt32(flan.Tables[0].Rows[0]["CODCOLIGADA"]);
-                int codFilial = RM.Lib.RMSConvert.ToInt32(flan.Tables[0].Rows[0]["CODFILIAL"]);
+                int codColigada = GARMEREL.Lib.RMSConvert.ToInt32(flan.Tables[0].Rows[0]["CODCOLIGADA"]);
+                int codFilial = GARMEREL.Lib.RMSConvert.ToInt32(flan.Tables[0].Rows[0]["CODFILIAL"]);
 
                 ParamsSimpleSend simpleSend = new ParamsSimpleSend
                 {
@@ -54,7 +54,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter
                 ValidatedResult(results);
             }
             else
-                throw new RM.Lib.RMSValidateException(string.Format(Resources.sFinErroCaptionSolicitacaoEnvioMensagemInativa, transactionId));
+                throw new GARMEREL.Lib.RMSValidateException(string.Format(Resources.sFinErroCaptionSolicitacaoEnvioMensagemInativa, transactionId));
         }
     }
 }

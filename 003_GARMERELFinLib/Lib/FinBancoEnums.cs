@@ -99,7 +99,8 @@ namespace GARMEREL.Fin.Lib
 		[Description("Registrado")] Registrado = 2,
 		[Description("Recusado")] Recusado = 3,
 		[Description("Pendente remessa")] PendenteRemessa = 4,
-		[Description("Pendente de autorização")] PendenteDeAutorizacao = 5
+		[Description("Pendente de autorização")] PendenteDeAutorizacao = 5,
+		[Description("Enviado")] Enviado = 6
 	}
 
 	public enum FinStatusBoletoEnum

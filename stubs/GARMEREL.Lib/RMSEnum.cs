@@ -1,6 +1,7 @@
 // Stand-in for the ERP framework's enum helpers and conversions (GARMEREL.Lib).
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 
@@ -45,11 +46,100 @@ namespace GARMEREL.Lib
 		}
 	}
 
+	/// <summary>Tolerant conversions: null, DBNull and empty text give the default.</summary>
 	public static class RMSConvert
 	{
+		static bool IsEmpty(object value)
+		{
+			return value == null || value == DBNull.Value || (value is string && ((string)value).Trim().Length == 0);
+		}
+
 		public static short ToInt16(object value)
 		{
-			return value == null || value == DBNull.Value ? (short)0 : Convert.ToInt16(value);
+			return IsEmpty(value) ? (short)0 : Convert.ToInt16(value, CultureInfo.InvariantCulture);
+		}
+
+		public static int ToInt32(object value)
+		{
+			return ToInt32(value, 0);
+		}
+
+		public static int ToInt32(object value, int defaultValue)
+		{
+			return IsEmpty(value) ? defaultValue : Convert.ToInt32(value is bool ? value : Convert.ToDecimal(value, CultureInfo.InvariantCulture));
+		}
+
+		public static string ToString(object value)
+		{
+			return ToString(value, string.Empty);
+		}
+
+		public static string ToString(object value, string defaultValue)
+		{
+			return value == null || value == DBNull.Value ? defaultValue : Convert.ToString(value, CultureInfo.InvariantCulture);
+		}
+
+		public static decimal ToDecimal(object value)
+		{
+			return ToDecimal(value, 0m);
+		}
+
+		public static decimal ToDecimal(object value, decimal defaultValue)
+		{
+			return IsEmpty(value) ? defaultValue : Convert.ToDecimal(value, CultureInfo.InvariantCulture);
+		}
+
+		public static DateTime ToDateTime(object value)
+		{
+			return IsEmpty(value) ? DateTime.MinValue : Convert.ToDateTime(value, CultureInfo.InvariantCulture);
+		}
+
+		public static bool ToBoolean(object value)
+		{
+			return ToBoolean(value, false);
+		}
+
+		public static bool ToBoolean(object value, bool defaultValue)
+		{
+			if (IsEmpty(value))
+				return defaultValue;
+			string text = Convert.ToString(value, CultureInfo.InvariantCulture).Trim();
+			bool result;
+			if (bool.TryParse(text, out result))
+				return result;
+			return text == "1" || text.Equals("S", StringComparison.OrdinalIgnoreCase);
+		}
+	}
+
+	/// <summary>Conversions written as calls on the value.</summary>
+	public static class RMSObjectExtensions
+	{
+		public static string ToRMSString(this object value)
+		{
+			return RMSConvert.ToString(value);
+		}
+
+		public static int ToRMSInt32(this object value)
+		{
+			return RMSConvert.ToInt32(value);
+		}
+
+		public static int ToInt32(this object value, int defaultValue = 0)
+		{
+			return RMSConvert.ToInt32(value, defaultValue);
+		}
+
+		public static string ToString(this object value, string defaultValue)
+		{
+			return RMSConvert.ToString(value, defaultValue);
+		}
+
+		/// <summary>Substring that accepts null and text shorter than asked for.</summary>
+		public static string SafeSubstring(this string value, int start, int length)
+		{
+			if (value == null || start >= value.Length)
+				return string.Empty;
+			return value.Substring(start, Math.Min(length, value.Length - start));
 		}
 	}
 }

@@ -44,17 +44,43 @@ namespace GARMEREL.Lib
 	{
 	}
 
+	/// <summary>A data server: the DataSet of its record, read by key and saved back.</summary>
 	public interface IRMSDataServer : IRMSServer
 	{
+		void GetDataSet(out System.Data.DataSet dataSet);
+
+		System.Data.DataSet ReadRecord(RMSContext context, object[] primaryKey, object ownerData = null);
+
+		int SaveRecord(RMSContext context, ref System.Data.DataSet dataSet, object ownerData = null);
 	}
 
 	public interface IRMSProcess : IRMSServer
 	{
 	}
 
-	public class RMSValidateException : Exception
+	public class RMSException : Exception
+	{
+		public RMSException(string message) : base(message)
+		{
+		}
+
+		public static void Throw(string message)
+		{
+			throw new RMSException(message);
+		}
+	}
+
+	/// <summary>A validation failure, with the messages of every rule that failed.</summary>
+	public class RMSValidateException : RMSException
 	{
 		public RMSValidateException(string message) : base(message)
+		{
+		}
+	}
+
+	public class RMSApplicationException : RMSException
+	{
+		public RMSApplicationException(string message) : base(message)
 		{
 		}
 	}

@@ -1,6 +1,6 @@
 namespace GARMEREL.Fin.FenviTix.Adapter.BusinessContent
 {
-    using RM.Eai.FenviTix.IService;
+    using GARMEREL.Eai.FenviTix.IService;
     using GARMEREL.Fin.FenviTix.Adapter.BusinessContent.Types;
     using System.ComponentModel;
     using System.Xml.Serialization;
@@ -14,9 +14,9 @@ namespace GARMEREL.Fin.FenviTix.Adapter.BusinessContent
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="BusinessContent", IsNullable=false)]
-    [MessageContentTypeAttr("ACCOUNTPAYABLEDOCUMENT", 2, RM.Eai.FenviTix.Lib.MessageTypeEnum.Event)]
+    [MessageContentTypeAttr("ACCOUNTPAYABLEDOCUMENT", 2, GARMEREL.Eai.FenviTix.Lib.MessageTypeEnum.Event)]
     [DesignerCategory("code")]
-    public class AccountPayableDocument_Model_V2_BusinessContent : RM.Eai.FenviTix.Adapter.EAIBusinessContentModelBase {
+    public class AccountPayableDocument_Model_V2_BusinessContent : GARMEREL.Eai.FenviTix.Adapter.EAIBusinessContentModelBase {
         public AccountPayableDocument_Model_V2_BusinessContent()
         {
             // The list is created up front so callers can add items directly. An empty list is

@@ -1,5 +1,5 @@
 namespace GARMEREL.Fin.FenviTix.Adapter.BusinessContent {
-    using RM.Eai.FenviTix.IService;
+    using GARMEREL.Eai.FenviTix.IService;
     using GARMEREL.Fin.FenviTix.Adapter.BusinessContent.Types;
     using System.ComponentModel;
     using System.Xml.Serialization;
@@ -11,9 +11,9 @@ namespace GARMEREL.Fin.FenviTix.Adapter.BusinessContent {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="BusinessContent", IsNullable=false)]
-    [MessageContentTypeAttr("BANK", 2, RM.Eai.FenviTix.Lib.MessageTypeEnum.Event)]
+    [MessageContentTypeAttr("BANK", 2, GARMEREL.Eai.FenviTix.Lib.MessageTypeEnum.Event)]
     [DesignerCategory("code")]
-    public class Bank_Model_V2003_BusinessContent : RM.Eai.FenviTix.Adapter.EAIBusinessContentModelBase {
+    public class Bank_Model_V2003_BusinessContent : GARMEREL.Eai.FenviTix.Adapter.EAIBusinessContentModelBase {
         
         public Bank_Model_V2003_BusinessContent() {
             // Created empty so callers can add agencies without a null check.

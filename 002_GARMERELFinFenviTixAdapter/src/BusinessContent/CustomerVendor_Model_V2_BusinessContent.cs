@@ -1,8 +1,8 @@
 namespace GARMEREL.Fin.FenviTix.Adapter.BusinessContent
 {
-    using RM.Eai.FenviTix.Adapter.Types;
-    using RM.Eai.FenviTix.Adapter;
-    using RM.Eai.FenviTix.IService;
+    using GARMEREL.Eai.FenviTix.Adapter.Types;
+    using GARMEREL.Eai.FenviTix.Adapter;
+    using GARMEREL.Eai.FenviTix.IService;
     using GARMEREL.Fin.FenviTix.Adapter.BusinessContent.Types;
     using System.ComponentModel;
     using System.Xml.Serialization;
@@ -15,7 +15,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.BusinessContent
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="BusinessContent", IsNullable=false)]
-    [MessageContentTypeAttr("CUSTOMERVENDOR", 2, RM.Eai.FenviTix.Lib.MessageTypeEnum.Event)]
+    [MessageContentTypeAttr("CUSTOMERVENDOR", 2, GARMEREL.Eai.FenviTix.Lib.MessageTypeEnum.Event)]
     [DesignerCategory("code")]
     public class CustomerVendor_Model_V2_BusinessContent : EAIBusinessContentModelBase {
         

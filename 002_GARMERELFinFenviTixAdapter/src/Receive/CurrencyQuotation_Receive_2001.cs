@@ -1,14 +1,14 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.Lib;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.Lib;
 
 
 
 using GARMEREL.Fin.FenviTix.Adapter.Properties;
-using RM.Lib;
+using GARMEREL.Lib;
 
 namespace GARMEREL.Fin.FenviTix.Adapter.Receive
 {
@@ -143,14 +143,14 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
             //Intencionalmente deixado em branco
         }
 
-        public override EAIValidatedSharedModeResult ValidateLevelCompanyBranch(EAIValidatedSharedModeParams parms, EAIValidatedSharedModeResult result, Lib.SharingModeEnum sharedModeEmpresa, Lib.SharingModeEnum sharedModeFilial)
+        public override EAIValidatedSharedModeResult ValidateLevelCompanyBranch(EAIValidatedSharedModeParams parms, EAIValidatedSharedModeResult result, SharingModeEnum sharedModeEmpresa, SharingModeEnum sharedModeFilial)
         {
             result.Validated = true;
-            if (sharedModeEmpresa == Lib.SharingModeEnum.Exclusive)
+            if (sharedModeEmpresa == SharingModeEnum.Exclusive)
             {
                 result.ValidationMessage = Resources.SFinRecomendadoUtilizacaoModoCompartilhadoPorEmpresa;
             }
-            if (sharedModeFilial == Lib.SharingModeEnum.Exclusive)
+            if (sharedModeFilial == SharingModeEnum.Exclusive)
             {
                 result.Validated = false;
                 result.ValidationMessage = Resources.SFinNivelCompartilhamentoCadastroEstaExclusivoPor;

@@ -2,14 +2,14 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Collections.Generic;
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.Lib;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.Lib;
 
 
 
 using GARMEREL.Fin.FenviTix.Adapter.Properties;
-using RM.Lib;
+using GARMEREL.Lib;
 
 namespace GARMEREL.Fin.FenviTix.Adapter.Receive
 {
@@ -128,7 +128,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
         public override EAIValidatedSharedModeResult ValidateLevelCompanyBranch(EAIValidatedSharedModeParams parms, EAIValidatedSharedModeResult result, SharingModeEnum sharedModeEmpresa, SharingModeEnum sharedModeFilial)
         {
             result.Validated = true;
-            if (sharedModeEmpresa == RM.Eai.FenviTix.Lib.SharingModeEnum.Exclusive)
+            if (sharedModeEmpresa == GARMEREL.Eai.FenviTix.Lib.SharingModeEnum.Exclusive)
             {
                 result.ValidationMessage = Resources.SFinValidModoCompartilhadoEmpresaFilial;
             }

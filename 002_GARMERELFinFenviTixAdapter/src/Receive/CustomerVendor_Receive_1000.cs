@@ -1,21 +1,21 @@
-using RM.Eai.FenviTix.Lib;
+using GARMEREL.Eai.FenviTix.Lib;
 using GARMEREL.Fin.FenviTix.Adapter;
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.IService;
 using GARMEREL.Fin.FenviTix.Adapter.Common;
 using GARMEREL.Fin.FenviTix.Adapter.Properties;
-using RM.Lib;
-using RM.Lib.Server;
+using GARMEREL.Lib;
+using GARMEREL.Lib.Server;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
 using GARMEREL.Fin.Parametros;
-using RM.Fis.Enderecos;
-using RM.Eai.FenviTix.IService.Dto;
+using GARMEREL.Fis.Enderecos;
+using GARMEREL.Eai.FenviTix.IService.Dto;
 using GARMEREL.Fin.Lib;
-using RM.Lib.Data;
+using GARMEREL.Lib.Data;
 
 namespace GARMEREL.Fin.FenviTix.Adapter.Receive
 {
@@ -232,7 +232,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
 
             // Validated stays true. With a shared company or an unshared branch, only a message is
             // attached.
-            if ((sharedModeEmpresa != SharingModeEnum.NoShared) || (sharedModeFilial == SharingModeEnum.NoShared))
+            if ((sharedModeEmpresa != SharingModeEnum.Exclusive) || (sharedModeFilial == SharingModeEnum.Exclusive))
             {
                 result.ValidationMessage = Properties.Resources.SFinValidEAI2Compartilhamento;
             }
@@ -303,7 +303,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
 
 		private string GetCodFilial(DataRow rowMsgOrigem)
         {
-            if (this.CompartilhamentoFilial == SharingModeEnum.NoShared)
+            if (this.CompartilhamentoFilial == SharingModeEnum.Exclusive)
                 return string.Format(";{0}", RMSConvert.ToString(rowMsgOrigem["CODFILIALINTEGRACAO"]));
             else
                 return string.Empty;

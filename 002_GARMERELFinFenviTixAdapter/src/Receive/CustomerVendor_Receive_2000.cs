@@ -10,7 +10,7 @@
 #pragma warning disable
 namespace GARMEREL.Fin.FenviTix.Adapter.Receive
 {
-    using RM.Eai.FenviTix.IService;
+    using GARMEREL.Eai.FenviTix.IService;
 
 
     [AdapterAttr("CUSTOMERVENDOR", "2.000")]

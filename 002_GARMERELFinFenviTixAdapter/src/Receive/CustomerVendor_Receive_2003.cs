@@ -1,6 +1,6 @@
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Lib;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Lib;
 using GARMEREL.Fin.Facade;
 using GARMEREL.Fin.Lan.Intf;
 using GARMEREL.Fin.Lib;
@@ -9,9 +9,9 @@ using GARMEREL.Fin.Parametros.Intf;
 using GARMEREL.Fin.FenviTix.Adapter.BusinessContent;
 using GARMEREL.Fin.FenviTix.Adapter.BusinessContent.Types;
 using GARMEREL.Fin.FenviTix.Adapter.Properties;
-using RM.Fis.Enderecos.IService;
-using RM.Lib;
-using RM.Lib.Server;
+using GARMEREL.Fis.Enderecos.IService;
+using GARMEREL.Lib;
+using GARMEREL.Lib.Server;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -31,7 +31,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
     public class CustomerVendor_Receive_2003 : EAIAdapterDataServerObjBase<CustomerVendor_Model_V2_BusinessContent>
     {
         protected FinEAIAdapterUtils adapterUtils;
-        protected RM.Fis.Enderecos.IFisPaisMod paisMod;
+        protected GARMEREL.Fis.Enderecos.IFisPaisMod paisMod;
         protected FinCFOParams CfoParams;
         protected List<EAIMsgDeParaItem> lstDeParaItem = new List<EAIMsgDeParaItem>();
 
@@ -39,7 +39,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
 
         private void InitializeParams(int codColigadaRM)
         {
-            paisMod = RMSBroker.CreateServer<RM.Fis.Enderecos.IFisPaisMod>("FisPaisMod");
+            paisMod = RMSBroker.CreateServer<GARMEREL.Fis.Enderecos.IFisPaisMod>("FisPaisMod");
             CfoParams = FinCFOParams.Read(codColigadaRM);
             adapterUtils = new FinEAIAdapterUtils();
         }
@@ -57,7 +57,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
 
         #region DePara Infos
 
-        protected override RM.Eai.FenviTix.Adapter.ListInfoTableDePara DoGetInfoTableDePara()
+        protected override GARMEREL.Eai.FenviTix.Adapter.ListInfoTableDePara DoGetInfoTableDePara()
         {
             ListInfoTableDePara lstInfoDePara = base.DoGetInfoTableDePara();
             //FCFO
@@ -582,7 +582,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
             string pagRec = RMSConvert.ToString(rowOrigem["PAGREC"]);
             // Rejects the combined customer-and-supplier type. Each message must be either a
             // customer or a supplier.
-            if ((FinCFOCliForEnum)RMSEnum<FinCFOCliForEnum>.Enum(pagRec) == FinCFOCliForEnum.ClienteFornecedor)
+            if ((FinCFOCliForEnum)RMSEnum<FinCFOCliForEnum>.Enum(pagRec) == FinCFOCliForEnum.Ambos)
                 strErro.AppendLine(Resources.sFinValidBloqueaClienteForncedorAmbos);
         }
 

@@ -26,7 +26,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
         public override EAIValidatedSharedModeResult ValidateLevelCompanyBranch(EAIValidatedSharedModeParams parms, EAIValidatedSharedModeResult result, SharingModeEnum sharedModeEmpresa, SharingModeEnum sharedModeFilial)
         {
             result.Validated = true;
-            if (!(sharedModeEmpresa == SharingModeEnum.EnterpriseComparti && sharedModeFilial == SharingModeEnum.BranchsShared))
+            if (!(sharedModeEmpresa == SharingModeEnum.Shared && sharedModeFilial == SharingModeEnum.Shared))
             {
                 result.ValidationMessage = Resources.SFinValidEAI2Compartilhamento;
             }

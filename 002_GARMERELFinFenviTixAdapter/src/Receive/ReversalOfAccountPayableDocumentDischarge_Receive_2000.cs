@@ -144,7 +144,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
             lstDeParaItem.Add(paraItem);
             // Marks the whole message as a delete, so the queued links are removed rather than
             // written.
-            AdapterContext.ContextItem.Message.EventType = EventTypeEnum.delete;
+            AdapterContext.ContextItem.Message.EventType = EventTypeEnum.Delete;
         }
 
         /// <summary>

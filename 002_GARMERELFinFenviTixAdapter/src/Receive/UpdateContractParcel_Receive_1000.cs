@@ -1,11 +1,11 @@
 using System;
 using System.Data;
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.Lib;
-using RM.Lib.Data;
-using Server = RM.Lib.Server;
-using RM.Lib;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.Lib;
+using GARMEREL.Lib.Data;
+using Server = GARMEREL.Lib.Server;
+using GARMEREL.Lib;
 
 
 using GARMEREL.Fin.FenviTix.Adapter.Properties;
@@ -107,14 +107,14 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
         /// Company-exclusive sharing is accepted with only a warning message; branch-exclusive
         /// sharing is rejected, and its message replaces the company one.
         /// </summary>
-        public override EAIValidatedSharedModeResult ValidateLevelCompanyBranch(EAIValidatedSharedModeParams parms, EAIValidatedSharedModeResult result, Lib.SharingModeEnum sharedModeEmpresa, Lib.SharingModeEnum sharedModeFilial)
+        public override EAIValidatedSharedModeResult ValidateLevelCompanyBranch(EAIValidatedSharedModeParams parms, EAIValidatedSharedModeResult result, SharingModeEnum sharedModeEmpresa, SharingModeEnum sharedModeFilial)
         {
             result.Validated = true;
-            if (sharedModeEmpresa == RM.Eai.FenviTix.Lib.SharingModeEnum.Exclusive)
+            if (sharedModeEmpresa == GARMEREL.Eai.FenviTix.Lib.SharingModeEnum.Exclusive)
             {
                 result.ValidationMessage = Resources.SFinValidModoCompartilhadoEmpresaFilial;
             }
-            if (sharedModeFilial == Lib.SharingModeEnum.Exclusive)
+            if (sharedModeFilial == SharingModeEnum.Exclusive)
             {
                 result.Validated = false;
                 result.ValidationMessage = Resources.SFinValidNivelCompartilhamentoIncompativel;

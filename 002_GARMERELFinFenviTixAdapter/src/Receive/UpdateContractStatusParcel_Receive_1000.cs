@@ -1,14 +1,14 @@
 using System.Data;
 using System.Collections.Generic;
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.Lib;
-using RM.Lib.Data;
-using Server = RM.Lib.Server;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.Lib;
+using GARMEREL.Lib.Data;
+using Server = GARMEREL.Lib.Server;
 
 
 using GARMEREL.Fin.FenviTix.Adapter.Properties;
-using RM.Lib;
+using GARMEREL.Lib;
 
 
 
@@ -75,7 +75,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
         /// <summary>
         /// Any sharing mode is accepted for this adapter.
         /// </summary>
-        public override EAIValidatedSharedModeResult ValidateLevelCompanyBranch(EAIValidatedSharedModeParams parms, EAIValidatedSharedModeResult result, Lib.SharingModeEnum sharedModeEmpresa, Lib.SharingModeEnum sharedModeFilial)
+        public override EAIValidatedSharedModeResult ValidateLevelCompanyBranch(EAIValidatedSharedModeParams parms, EAIValidatedSharedModeResult result, SharingModeEnum sharedModeEmpresa, SharingModeEnum sharedModeFilial)
         {
             result.Validated = true;
             return result;

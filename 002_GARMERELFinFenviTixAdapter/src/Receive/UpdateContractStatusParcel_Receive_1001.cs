@@ -1,12 +1,12 @@
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.Lib;
-using RM.Lib.Data;
-using Server = RM.Lib.Server;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.Lib;
+using GARMEREL.Lib.Data;
+using Server = GARMEREL.Lib.Server;
 
 
 using GARMEREL.Fin.FenviTix.Adapter.Properties;
-using RM.Lib;
+using GARMEREL.Lib;
 
 
 

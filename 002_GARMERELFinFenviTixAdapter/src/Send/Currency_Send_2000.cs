@@ -1,8 +1,8 @@
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Lib;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Lib;
 using GARMEREL.Fin.FenviTix.Adapter.Properties;
-using RM.Lib;
+using GARMEREL.Lib;
 using System.Data;
 
 namespace GARMEREL.Fin.FenviTix.Adapter.Send
@@ -101,7 +101,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send
       {
          EAICompleteDeParaResponseSendResult result = base.DoCompleteDeParaResponse(parms);
 
-         if (AdapterContext.ContextItem.Message.EventType == EventTypeEnum.UPSERT)
+         if (AdapterContext.ContextItem.Message.EventType == EventTypeEnum.upsert)
          {
             foreach(EAIMsgDeParaItem deParaItem in parms.DeParaList)
             {

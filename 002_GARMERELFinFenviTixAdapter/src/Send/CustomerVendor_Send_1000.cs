@@ -1,10 +1,10 @@
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Lib;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Lib;
 using GARMEREL.Fin.FenviTix.Adapter.Properties;
-using RM.Fis.Enderecos;
-using RM.Lib;
-using RM.Lib.Server;
+using GARMEREL.Fis.Enderecos;
+using GARMEREL.Lib;
+using GARMEREL.Lib.Server;
 using System;
 using System.Data;
 

@@ -1,7 +1,7 @@
 namespace GARMEREL.Fin.FenviTix.Adapter.Send
 {
-    using RM.Eai.FenviTix.Adapter;
-    using RM.Eai.FenviTix.IService;
+    using GARMEREL.Eai.FenviTix.Adapter;
+    using GARMEREL.Eai.FenviTix.IService;
 
     /// <summary>
     /// Customer/Vendor Adapter Message Outbond process class.

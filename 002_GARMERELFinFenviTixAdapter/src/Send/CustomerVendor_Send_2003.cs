@@ -4,14 +4,14 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send
     using System.Data;
     using System.Collections.Generic;
 
-    using RM.Eai.FenviTix.Adapter;
-    using RM.Eai.FenviTix.IService;
-    using RM.Lib;
-    using RM.Lib.Data;
+    using GARMEREL.Eai.FenviTix.Adapter;
+    using GARMEREL.Eai.FenviTix.IService;
+    using GARMEREL.Lib;
+    using GARMEREL.Lib.Data;
     using GARMEREL.Fin.FenviTix.Adapter.BusinessContent;
     using GARMEREL.Fin.FenviTix.Adapter.BusinessContent.Types;
-    using RM.Eai.FenviTix.Intf;
-    using RM.Fis.Enderecos;
+    using GARMEREL.Eai.FenviTix.Intf;
+    using GARMEREL.Fis.Enderecos;
 	
     /// <summary>
     /// Customer/Vendor Adapter Message Outbond process class.
@@ -129,7 +129,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send
 
             // A DELETE event sends only the company, code and internal id. No detail fields are
             // filled and no country conversion is done.
-            if (AdapterContext.ContextItem.Message.EventType != Eai.FenviTix.Lib.RMReceiveEventType.DELETE)
+            if (AdapterContext.ContextItem.Message.EventType != Eai.FenviTix.Lib.EventTypeEnum.Delete)
             {
                 SetFieldsCfo(cliFor, (DataSet)parms.ObjOriginal);
                 // This runs after the business content has been filled. It rewrites the country

@@ -1,5 +1,5 @@
 using GARMEREL.Fin.Facade;
-using RM.Lib.Server;
+using GARMEREL.Lib.Server;
 using System.Data;
 
 namespace GARMEREL.Fin.FenviTix.Adapter.Send

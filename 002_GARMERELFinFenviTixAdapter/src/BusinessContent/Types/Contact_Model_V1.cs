@@ -1,5 +1,5 @@
 namespace GARMEREL.Fin.FenviTix.Adapter.BusinessContent.Types {
-    using RM.Eai.FenviTix.Adapter.Types;
+    using GARMEREL.Eai.FenviTix.Adapter.Types;
     using System.ComponentModel;
     using System.Xml.Serialization;
 

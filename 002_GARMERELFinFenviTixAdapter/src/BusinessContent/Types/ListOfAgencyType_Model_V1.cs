@@ -1,4 +1,4 @@
-using RM.Eai.FenviTix.Adapter.Types;
+using GARMEREL.Eai.FenviTix.Adapter.Types;
 using System.Collections.Generic;
 
 namespace GARMEREL.Fin.FenviTix.Adapter.BusinessContent.Types

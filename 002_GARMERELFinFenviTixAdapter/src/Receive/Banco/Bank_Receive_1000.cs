@@ -2,12 +2,12 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Collections.Generic;
-using RM.Lib;
-using RM.Lib.Data;
-using RM.Lib.Server;
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.Lib.Business;
-using RM.Eai.FenviTix.IService;
+using GARMEREL.Lib;
+using GARMEREL.Lib.Data;
+using GARMEREL.Lib.Server;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.Lib.Business;
+using GARMEREL.Eai.FenviTix.IService;
 
 namespace GARMEREL.Fin.FenviTix.Adapter.Receive.Banco
 {
@@ -109,7 +109,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive.Banco
         foreach (DataRow row in parms.DataSet.Tables["FCONVENIO"].Rows)
         {
           //Valida os campos obrigatórios somente na inclusão, pois estes campos não vão aparecer na mensagem para exclusão.
-          if ((base.AdapterContext.ContextItem.Message.EventType != eEventType.Deleted))
+          if ((base.AdapterContext.ContextItem.Message.EventType != Eai.FenviTix.Lib.EventTypeEnum.Delete))
             if (string.IsNullOrWhiteSpace(row["CONVENIO"].ToString()) 
               || string.IsNullOrWhiteSpace(row["CEDENTE"].ToString()) 
               || string.IsNullOrWhiteSpace(row["CODCEDENTE"].ToString()))

@@ -262,7 +262,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive.Banco
             EquivalenciaColigadaProtheusEnum colExclusivaProtheus = parms.RMColigadaNoProtheus;
             // A shared branch cannot be combined with a company that is exclusive. The message is
             // appended to any earlier validation text.
-            if ((parms.BranchSharingMode == SharingModeEnum.Compartilhada) && (colExclusivaProtheus == EquivalenciaColigadaProtheusEnum.Exclusiva))
+            if ((parms.BranchSharingMode == SharingModeEnum.Shared) && (colExclusivaProtheus == EquivalenciaColigadaProtheusEnum.Exclusiva))
             {
                 result.Validated = false;
                 result.ValidationMessage = string.IsNullOrEmpty(result.ValidationMessage) ? Resources.SFinValidEAI2CompExclusiveAndShareCompany : result.ValidationMessage + Environment.NewLine + Resources.SFinValidEAI2CompExclusiveAndShareCompany;

@@ -1,6 +1,6 @@
-using RM.Eai.FenviTix.Adapter;
-using RM.Lib;
-using RM.Lib.Data;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Lib;
+using GARMEREL.Lib.Data;
 using System;
 using System.Data;
 

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Lib;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Lib;
 using GARMEREL.Fin.FenviTix.Adapter.Send.Base;
 
 namespace GARMEREL.Fin.FenviTix.Adapter.Send.Acordo

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.IService;
 using GARMEREL.Fin.FenviTix.Adapter.BusinessContent;
-using RM.Lib;
+using GARMEREL.Lib;
 
 namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
 {

@@ -350,7 +350,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
         protected override void DoInitializeDBDePara(EAIInitializeDeParaParams parms)
         {
             EventTypeEnum msgEventType = AdapterContext.ContextItem.Message.EventType;
-            if (msgEventType == EventTypeEnum.Event)
+            if (msgEventType == EventTypeEnum.upsert)
                 base.DoInitializeDBDePara(parms);
         }
 
@@ -366,9 +366,9 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
             string codUsuario = AdapterContext.ContextItem.RMContext.CodUsuario;
             string transaction = AdapterContext.ContextItem.CurrentRoute.TransactionApp.Transaction.TransactionName.ToUpper();
 
-            if (msgEventType == EventTypeEnum.Event)
+            if (msgEventType == EventTypeEnum.upsert)
                 base.DoUpdateDBDePara(parms);
-            else if (msgEventType == EventTypeEnum.Deletion)
+            else if (msgEventType == EventTypeEnum.Delete)
             {
                 try
                 {
@@ -424,7 +424,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
         protected override void DoDeleteInitializedDBDePara(EAIInitializeDeParaParams parms)
         {
             EventTypeEnum msgEventType = AdapterContext.ContextItem.Message.EventType;
-            if (msgEventType == EventTypeEnum.Event)
+            if (msgEventType == EventTypeEnum.upsert)
                 base.DoDeleteInitializedDBDePara(parms);
         }
     }

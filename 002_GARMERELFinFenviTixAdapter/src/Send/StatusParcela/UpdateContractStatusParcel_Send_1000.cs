@@ -1,9 +1,9 @@
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Lib;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Lib;
 using GARMEREL.Fin.FenviTix.Adapter.Properties;
-using RM.Lib;
-using RM.Lib.Server;
+using GARMEREL.Lib;
+using GARMEREL.Lib.Server;
 
 namespace GARMEREL.Fin.FenviTix.Adapter.Send.StatusParcela
 {

@@ -1,5 +1,5 @@
-using RM.Eai.FenviTix.Adapter;
-using RM.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.IService;
 using GARMEREL.Fin.FenviTix.Adapter.Properties;
 
 namespace GARMEREL.Fin.FenviTix.Adapter.Send.StatusParcela

@@ -1,7 +1,7 @@
-using RM.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.Adapter;
 using GARMEREL.Fin.FenviTix.Adapter.Properties;
-using RM.Lib;
-using RM.Lib.Data;
+using GARMEREL.Lib;
+using GARMEREL.Lib.Data;
 using System;
 using System.Data;
 

@@ -1,12 +1,12 @@
-using RM.Eai.FenviTix.Adapter.Properties;
+using GARMEREL.Eai.FenviTix.Adapter.Properties;
 using System.Data;
-using RM.Lib;
+using GARMEREL.Lib;
 using System;
-using RM.Eai.FenviTix.IService;
-using RM.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.Adapter;
 using System.Collections.Generic;
 using GARMEREL.Fin.FenviTix.Adapter.Properties;
-using RM.Eai.FenviTix.Lib;
+using GARMEREL.Eai.FenviTix.Lib;
 using GARMEREL.Fin.FenviTix.Adapter.Validate;
 
 namespace GARMEREL.Fin.FenviTix.Adapter.Send.Baixa.BaixaAReceber

@@ -1,4 +1,4 @@
-using RM.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.IService;
 using System.Xml.Serialization;
 
 namespace GARMEREL.Fin.FenviTix.Adapter.Send.Baixa.BaixaAReceber

@@ -1,7 +1,7 @@
-using RM.Eai.FenviTix.IService;
+using GARMEREL.Eai.FenviTix.IService;
 using GARMEREL.Fin.FenviTix.Adapter.Properties;
 using GARMEREL.Fin.FenviTix.Adapter.Send.Base;
-using RM.Lib;
+using GARMEREL.Lib;
 using System;
 
 namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento.LancamentoAPagar

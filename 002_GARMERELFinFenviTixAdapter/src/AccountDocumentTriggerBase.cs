@@ -1,0 +1,29 @@
+using System.Data;
+using GARMEREL.Lib.Data;
+
+namespace GARMEREL.Fin.FenviTix.Adapter
+{
+    /// <summary>
+    /// Base das triggers de contas a pagar e a receber.
+    /// </summary>
+    public class AccountDocumentTriggerBase : FinTriggerBase
+    {
+        /// <summary>
+        /// Empty layout of the entries that the payable and receivable sends take: the entry (FLAN)
+        /// with its cost-centre split, accounting, educational data, related entries and
+        /// complementary values, read from the tables with no rows.
+        /// </summary>
+        public DataSet GetDataSetAccountDocument()
+        {
+            DataSet dataSet = new DataSet();
+            foreach (string table in new[] { "FLAN", "FLANRATCCU", "FLANCONTAB", "FLANINFOEDU", "FRELLAN", "FLANINTEGRACAO" })
+                DBS.QueryFillUnSec(dataSet, table, "SELECT * FROM " + table + " WHERE 1 = 0");
+            DataTable flan = dataSet.Tables["FLAN"];
+            flan.PrimaryKey = new[] { flan.Columns["CODCOLIGADA"], flan.Columns["IDLAN"] };
+            foreach (string child in new[] { "FLANRATCCU", "FLANCONTAB", "FLANINFOEDU", "FLANINTEGRACAO" })
+                dataSet.Relations.Add("FLAN" + child, new[] { flan.Columns["CODCOLIGADA"], flan.Columns["IDLAN"] },
+                    new[] { dataSet.Tables[child].Columns["CODCOLIGADA"], dataSet.Tables[child].Columns["IDLAN"] }, false);
+            return dataSet;
+        }
+    }
+}
