@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using GARMEREL.Fin.Banco;
 using GARMEREL.Fin.Banco.IntegracaoBancaria;
+using GARMEREL.Eai.FenviTix.Adapter;
 using GARMEREL.Fin.Lib;
+using GARMEREL.Lib.Data;
 
 namespace GARMEREL.Fin.Example
 {
@@ -16,12 +18,33 @@ namespace GARMEREL.Fin.Example
 			string command = args.Length > 0 ? args[0] : "";
 			switch (command)
 			{
+				case "init":
+					return Init(args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples", "seed.sql"));
 				case "banco":
 					return Banco(args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples", "dda.txt"));
 				default:
-					Console.WriteLine("usage: GARMEREL.Fin.Example.exe banco [DDA_FILE]");
+					Console.WriteLine("usage: GARMEREL.Fin.Example.exe init [SEED_FILE] | banco [DDA_FILE]");
+					Console.WriteLine("The database is the file named by GARMEREL_DB, or garmerel.db in the working folder.");
 					return 1;
 			}
+		}
+
+		/// <summary>Creates the database: the ERP tables, the integration host's tables, then the seed rows.</summary>
+		static int Init(string seedFile)
+		{
+			string path = Path.GetFullPath(DbServices.DefaultPath);
+			if (File.Exists(path))
+				File.Delete(path);
+			using (var dbs = new DbServices(path))
+			{
+				dbs.ExecuteScript(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "schema.sql")));
+				dbs.ExecuteScript(EAIHost.Schema);
+				dbs.ExecuteScript(File.ReadAllText(seedFile));
+				foreach (string table in new[] { "GCOLIGADA", "GBANCO", "GAGENCIA", "FCONTA", "FCXA", "FCONVENIO", "FCFO", "GMOEDA", "FLAN", "FLANRATCCU", "FBOLETO", "GEAITRANSACAO", "GEAIPARAMETRO" })
+					Console.WriteLine("{0,-14} {1} linha(s)", table, dbs.QueryValue(0, "SELECT COUNT(*) FROM " + table));
+			}
+			Console.WriteLine("Banco de dados criado: {0}", path);
+			return 0;
 		}
 
 		/// <summary>Validates two slips for a collection remittance and cuts the fields of a DDA line.</summary>

@@ -106,7 +106,7 @@ namespace GARMEREL.Lib
 	public static class RMSBroker
 	{
 		/// <summary>The database that the servers it creates work on, when the caller sets none.</summary>
-		public static Func<IDbServices> DefaultDbServices { get; set; }
+		public static Func<IDbServices> DefaultDbServices { get; set; } = () => DbServices.Default;
 
 		public static T CreateServer<T>(string serverName)
 		{
