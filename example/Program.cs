@@ -3,6 +3,8 @@ using System.IO;
 using GARMEREL.Fin.Banco;
 using GARMEREL.Fin.Banco.IntegracaoBancaria;
 using GARMEREL.Eai.FenviTix.Adapter;
+using GARMEREL.Eai.FenviTix.IService;
+using GARMEREL.Fin.FenviTix.Adapter;
 using GARMEREL.Fin.Lib;
 using GARMEREL.Lib.Data;
 
@@ -20,10 +22,14 @@ namespace GARMEREL.Fin.Example
 			{
 				case "init":
 					return Init(args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples", "seed.sql"));
+				case "receive":
+					if (args.Length < 2)
+						goto default;
+					return Receive(args[1]);
 				case "banco":
 					return Banco(args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples", "dda.txt"));
 				default:
-					Console.WriteLine("usage: GARMEREL.Fin.Example.exe init [SEED_FILE] | banco [DDA_FILE]");
+					Console.WriteLine("usage: GARMEREL.Fin.Example.exe init [SEED_FILE] | receive FILE | banco [DDA_FILE]");
 					Console.WriteLine("The database is the file named by GARMEREL_DB, or garmerel.db in the working folder.");
 					return 1;
 			}
@@ -45,6 +51,30 @@ namespace GARMEREL.Fin.Example
 			}
 			Console.WriteLine("Banco de dados criado: {0}", path);
 			return 0;
+		}
+
+		/// <summary>Hands a message file to the integration host and prints what the adapter did.</summary>
+		static int Receive(string file)
+		{
+			typeof(FinEAIMod).Assembly.GetTypes();
+			using (var dbs = new DbServices(Path.GetFullPath(DbServices.DefaultPath)))
+			{
+				ReceiveResult result = EAIHost.Receive(dbs, File.ReadAllText(file));
+				Console.WriteLine("Mensagem: {0} {1}", result.Transaction, result.Version);
+				if (result.Adapter != null)
+					Console.WriteLine("Adaptador: {0}", result.Adapter);
+				foreach (var saved in result.SavedRows)
+					Console.WriteLine("Gravado: {0,-12} {1} linha(s)", saved.Key, saved.Value);
+				foreach (EAIMsgDeParaItem link in result.LinksWritten)
+					Console.WriteLine("De/para gravado: {0} [{1}] {2} <- {3}", link.TabelaRM, link.CamposRm, link.ValorRM, link.ValorExterno);
+				foreach (EAIMsgDeParaItem link in result.LinksRemoved)
+					Console.WriteLine("De/para removido: {0} {1}", link.TabelaRM, link.ValorExterno);
+				foreach (string line in result.Log)
+					Console.WriteLine("Log: {0}", line);
+				if (!result.Success)
+					Console.WriteLine("Mensagem rejeitada: {0}", result.Error);
+				return result.Success ? 0 : 2;
+			}
 		}
 
 		/// <summary>Validates two slips for a collection remittance and cuts the fields of a DDA line.</summary>

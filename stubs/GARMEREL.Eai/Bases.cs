@@ -73,7 +73,7 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 	}
 
 	/// <summary>Shared by the receive bases: configuration, services and log.</summary>
-	public abstract class EAIAdapterReceiveBase
+	public abstract partial class EAIAdapterReceiveBase
 	{
 		protected internal string AdapterName { get; set; }
 		protected internal string TableName { get; set; }
@@ -111,17 +111,8 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 			return new ListInfoTableDePara();
 		}
 
-		protected internal virtual void DoReplicate(EAIReplicateDataServerParms parms)
-		{
-		}
-
 		protected internal virtual void DoReplicateNewColigada(EAIReplicateNewColigadaParms parms)
 		{
-		}
-
-		protected internal virtual EAIExecDataServerResult DoExecute(EAIExecDataServerParams parms)
-		{
-			return new EAIExecDataServerResult();
 		}
 
 		protected internal virtual DataSet DoBeforeCopyDsMessageToDsDataServer(DataSet dsDataServer)
@@ -135,10 +126,6 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 		}
 
 		protected internal virtual void DoAfterUpsert(DataSet dsDataServer)
-		{
-		}
-
-		protected internal virtual void DoUpdateDBDePara(EIAUpdateDataServerDeParaParms parms)
 		{
 		}
 
@@ -159,7 +146,7 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 	}
 
 	/// <summary>Base of the receive adapters whose message becomes a DataSet through an XSLT.</summary>
-	public abstract class EAIAdapterDataServerBase : EAIAdapterReceiveBase
+	public abstract partial class EAIAdapterDataServerBase : EAIAdapterReceiveBase
 	{
 		protected internal virtual Assembly GetAssembly()
 		{
@@ -178,7 +165,7 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 	}
 
 	/// <summary>Base of the receive adapters whose business content is read into the model T.</summary>
-	public abstract class EAIAdapterDataServerObjBase<T> : EAIAdapterReceiveBase where T : EAIBusinessContentModelBase
+	public abstract partial class EAIAdapterDataServerObjBase<T> : EAIAdapterReceiveBase where T : EAIBusinessContentModelBase
 	{
 		protected internal T BusinessContent { get; internal set; }
 

@@ -19,14 +19,14 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 	{
 		public const string Schema = @"
 CREATE TABLE IF NOT EXISTS GEAITRANSACAO (TRANSACAO TEXT NOT NULL PRIMARY KEY, VERSAO TEXT NOT NULL, ATIVO INTEGER NOT NULL DEFAULT 1,
-  MODO TEXT, COMPARTCOLIGADA TEXT, COMPARTFILIAL TEXT, IDAPP INTEGER NOT NULL DEFAULT 1);
+  MODO TEXT, COMPARTCOLIGADA TEXT, COMPARTFILIAL TEXT, COLIGADANOPROTHEUS TEXT, IDAPP INTEGER NOT NULL DEFAULT 1);
 CREATE TABLE IF NOT EXISTS GEAIPARAMETRO (NOME TEXT NOT NULL, CODCOLIGADA INTEGER NOT NULL DEFAULT 0, VALOR TEXT, PRIMARY KEY (NOME, CODCOLIGADA));
 CREATE TABLE IF NOT EXISTS GEAIDEPARA (ID INTEGER NOT NULL PRIMARY KEY, IDAPP INTEGER NOT NULL, TRANSACAO TEXT, TABELARM TEXT NOT NULL,
   CAMPOSRM TEXT, VALORRM TEXT NOT NULL, VALOREXTERNO TEXT NOT NULL, GLOBALID TEXT,
   RECCREATEDBY TEXT, RECCREATEDON DATETIME, RECMODIFIEDBY TEXT, RECMODIFIEDON DATETIME);
 CREATE TABLE IF NOT EXISTS GEAIMENSAGEM (IDMENSAGEM INTEGER PRIMARY KEY AUTOINCREMENT, TRANSACAO TEXT, VERSAO TEXT, EVENTO TEXT, DATA TEXT, MENSAGEM TEXT);";
 
-		static DataRow Transaction(IDbServices dbs, string transaction)
+		internal static DataRow Transaction(IDbServices dbs, string transaction)
 		{
 			using (DataTable t = dbs.QuerySelect("GEAITRANSACAO", "SELECT * FROM GEAITRANSACAO WHERE TRANSACAO = :TRANSACAO", transaction.ToUpperInvariant()))
 				return t.Rows.Count > 0 ? t.Rows[0] : null;
@@ -59,7 +59,7 @@ CREATE TABLE IF NOT EXISTS GEAIMENSAGEM (IDMENSAGEM INTEGER PRIMARY KEY AUTOINCR
 			return result;
 		}
 
-		static SharingModeEnum? ShareMode(object value)
+		internal static SharingModeEnum? ShareMode(object value)
 		{
 			string text = RMSConvert.ToString(value);
 			return text.Length == 0 ? (SharingModeEnum?)null : (SharingModeEnum)Enum.Parse(typeof(SharingModeEnum), text, true);
@@ -79,14 +79,14 @@ CREATE TABLE IF NOT EXISTS GEAIMENSAGEM (IDMENSAGEM INTEGER PRIMARY KEY AUTOINCR
 
 		public static void RemoveDePara(IDbServices dbs, EAIMsgDeParaItem item)
 		{
-			dbs.QueryExec("DELETE FROM GEAIDEPARA WHERE TABELARM = :TABELARM AND (VALOREXTERNO = :VALOREXTERNO OR VALORRM = :VALORRM)",
+			dbs.QueryExec("DELETE FROM GEAIDEPARA WHERE UPPER(TABELARM) = UPPER(:TABELARM) AND (VALOREXTERNO = :VALOREXTERNO OR VALORRM = :VALORRM)",
 				item.TabelaRM, item.ValorExterno ?? "", item.ValorRM ?? "");
 		}
 
 		public static List<EAIMsgDeParaItem> FindDePara(IDbServices dbs, string tabelaRm, string column, string value)
 		{
 			var list = new List<EAIMsgDeParaItem>();
-			using (DataTable t = dbs.QuerySelect("GEAIDEPARA", "SELECT * FROM GEAIDEPARA WHERE TABELARM = :TABELARM AND " + column + " = :VALOR", tabelaRm, value))
+			using (DataTable t = dbs.QuerySelect("GEAIDEPARA", "SELECT * FROM GEAIDEPARA WHERE UPPER(TABELARM) = UPPER(:TABELARM) AND " + column + " = :VALOR", tabelaRm, value))
 				foreach (DataRow r in t.Rows)
 					list.Add(new EAIMsgDeParaItem
 					{
@@ -160,10 +160,44 @@ CREATE TABLE IF NOT EXISTS GEAIMENSAGEM (IDMENSAGEM INTEGER PRIMARY KEY AUTOINCR
 	/// <summary>Copies the rows of a message to the other companies that share them.</summary>
 	public class EAIReplicateApi
 	{
+		private readonly IDbServices _dbs;
+
+		public EAIReplicateApi(IDbServices dbs)
+		{
+			_dbs = dbs;
+			ColumnNameFilial = "CODFILIAL";
+		}
+
 		public string ColumnNameFilial { get; set; }
 
+		/// <summary>
+		/// When the company is shared, each row of a table with CODCOLIGADA is copied to every other company
+		/// (GCOLIGADA); a copy that shares its company's branches loses the branch.
+		/// </summary>
 		public void ReplicateRegisters(DataSet dataSet, ReplicateParms parms)
 		{
+			if (parms.IsAllExclusive || !parms.IsSharedColigada)
+				return;
+			List<string> companies;
+			using (DataTable t = _dbs.QuerySelect("GCOLIGADA", "SELECT CODCOLIGADA FROM GCOLIGADA ORDER BY CODCOLIGADA"))
+				companies = t.Rows.Cast<DataRow>().Select(r => RMSConvert.ToString(r["CODCOLIGADA"])).ToList();
+			foreach (DataTable table in dataSet.Tables)
+			{
+				if (!table.Columns.Contains("CODCOLIGADA"))
+					continue;
+				List<DataRow> rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToList();
+				var present = new HashSet<string>(rows.Select(r => RMSConvert.ToString(r["CODCOLIGADA"])));
+				foreach (DataRow row in rows)
+					foreach (string company in companies.Where(c => !present.Contains(c)))
+					{
+						DataRow copy = table.NewRow();
+						copy.ItemArray = row.ItemArray;
+						copy["CODCOLIGADA"] = EAIHost.ToColumn(company, table.Columns["CODCOLIGADA"].DataType);
+						if (parms.IsSharedFilial && table.Columns.Contains(ColumnNameFilial))
+							copy[ColumnNameFilial] = DBNull.Value;
+						table.Rows.Add(copy);
+					}
+			}
 		}
 	}
 }

@@ -124,8 +124,10 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive.Banco
           row["CODCOLCONTA"] = row["CODCOLIGADA"];
           row["CODCOLCXA"]   = row["CODCOLIGADA"];
           // This is -1 when no stored agreement matches bank, agency, account, cash box and
-          // agreement code. The data server then treats the row as new.
-          row["IDCONVENIO"]  = GetConvenio(row);
+          // agreement code. The data server then treats the row as new. An id already set by a
+          // later version (per company) is kept.
+          if (string.IsNullOrWhiteSpace(row["IDCONVENIO"].ToRMSString()))
+            row["IDCONVENIO"]  = GetConvenio(row);
 
           PreencheContaCaixa(ref parms, row);
         }
@@ -397,6 +399,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive.Banco
       // row always yields one BANK row, even if a matching account row already exists.
       foreach (DataRow row in ds.Tables["FCXA"].Rows)
       {
+        idConvenio = -1;
         DataRow newRow = ds.Tables["BANK"].NewRow();
         
         string codcoligada = RMSConvert.ToString(row["CODCOLIGADA"] == (object)"" ? null : row["CODCOLIGADA"], "0");
@@ -418,6 +421,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive.Banco
         
         ds.Tables["BANK"].Rows.Add(newRow);        
       }
+      idConvenio = -1;
 
       DataView dataViewBANK;
       

@@ -1,0 +1,142 @@
+// Stand-in for the ERP's data servers: a data server backed by real tables, configured per server with
+// its tables and keys. It reads a record by key into a DataSet and saves its rows back.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using GARMEREL.Lib;
+using GARMEREL.Lib.Data;
+
+namespace GARMEREL.Erp
+{
+	/// <summary>One table of a data server: its key, the column numbered on insert, and how it hangs on the first table.</summary>
+	public class ServerTable
+	{
+		public ServerTable(string name, string keys, string identity = null, string parentColumns = null, bool stored = true)
+		{
+			Name = name;
+			Keys = keys.Split('|');
+			Identity = identity;
+			ParentColumns = parentColumns == null ? null : parentColumns.Split('|');
+			Stored = stored;
+		}
+
+		public string Name { get; private set; }
+
+		public string[] Keys { get; private set; }
+
+		/// <summary>Key column that gets the next number of its group when it comes empty, 0 or -1.</summary>
+		public string Identity { get; private set; }
+
+		/// <summary>Columns of this table that hold the first table's key, in its order; by default the key columns of the same name.</summary>
+		public string[] ParentColumns { get; private set; }
+
+		/// <summary>False for a table that only carries keys and is not kept in the database.</summary>
+		public bool Stored { get; private set; }
+
+		/// <summary>Columns of a table that is not stored.</summary>
+		public string[] Columns { get; set; }
+	}
+
+	public abstract class TableDataServer : RMSDataServer
+	{
+		protected abstract ServerTable[] Tables { get; }
+
+		protected override void DoGetDataSet(out DataSet dataSet)
+		{
+			dataSet = new DataSet();
+			foreach (ServerTable def in Tables)
+			{
+				if (def.Stored)
+					DBS.QueryFillUnSec(dataSet, def.Name, "SELECT * FROM " + def.Name + " WHERE 1 = 0");
+				else
+				{
+					DataTable table = dataSet.Tables.Add(def.Name);
+					foreach (string col in def.Columns)
+						table.Columns.Add(col);
+				}
+				DataTable t = dataSet.Tables[def.Name];
+				t.PrimaryKey = def.Keys.Select(k => t.Columns[k]).ToArray();
+			}
+		}
+
+		protected override void DoReadRecord(DataSet dataSet, object[] primaryKey, object ownerData)
+		{
+			ServerTable first = Tables[0];
+			for (int i = 0; i < Tables.Length; i++)
+			{
+				ServerTable def = Tables[i];
+				DataTable table = dataSet.Tables[def.Name];
+				var columns = new List<string>();
+				var values = new List<object>();
+				for (int k = 0; k < first.Keys.Length && k < primaryKey.Length; k++)
+				{
+					string column = i == 0 ? first.Keys[k] : def.ParentColumns != null ? def.ParentColumns[k] : first.Keys[k];
+					if (column.Length > 0 && table.Columns.Contains(column))
+					{
+						columns.Add(column);
+						values.Add(primaryKey[k]);
+					}
+				}
+				if (!def.Stored)
+				{
+					DataRow row = table.NewRow();
+					for (int c = 0; c < columns.Count; c++)
+						row[columns[c]] = values[c] ?? DBNull.Value;
+					table.Rows.Add(row);
+					row.AcceptChanges();
+					continue;
+				}
+				string where = string.Join(" AND ", columns.Select(c => c + " = :" + c));
+				DBS.QueryFillUnSec(dataSet, def.Name, "SELECT * FROM " + def.Name + " WHERE " + (where.Length > 0 ? where : "1 = 0"), values.ToArray());
+			}
+		}
+
+		protected override void DoSaveRecord(DataSet dataSet, out int rowsAffected, object ownerData)
+		{
+			rowsAffected = 0;
+			foreach (ServerTable def in Tables.Where(t => t.Stored))
+			{
+				DataTable table = dataSet.Tables[def.Name];
+				if (table == null)
+					continue;
+				HashSet<string> stored = StoredColumns(def.Name);
+				foreach (DataRow row in table.Rows.Cast<DataRow>().ToList())
+				{
+					if (row.RowState == DataRowState.Deleted)
+					{
+						rowsAffected += DBS.QueryExec("DELETE FROM " + def.Name + " WHERE " + string.Join(" AND ", def.Keys.Select(k => k + " = :" + k)),
+							def.Keys.Select(k => row[k, DataRowVersion.Original]).ToArray());
+						continue;
+					}
+					if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Modified)
+						continue;
+					if (row.RowState == DataRowState.Added)
+						foreach (DataColumn col in table.Columns)
+							if (row.IsNull(col) && col.ExtendedProperties.ContainsKey(ColProps.DefaultValue))
+								row[col] = col.ExtendedProperties[ColProps.DefaultValue];
+					if (def.Identity != null && RMSConvert.ToInt32(row[def.Identity]) <= 0)
+						row[def.Identity] = NextIdentity(def, row);
+					string[] columns = table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(c => stored.Contains(c.ToUpperInvariant())).ToArray();
+					rowsAffected += DBS.QueryExec("INSERT OR REPLACE INTO " + def.Name + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", columns.Select(c => ":" + c)) + ")",
+						columns.Select(c => row[c]).ToArray());
+				}
+			}
+			dataSet.AcceptChanges();
+		}
+
+		/// <summary>The next number of the identity column among the rows with the same other key values.</summary>
+		private int NextIdentity(ServerTable def, DataRow row)
+		{
+			string[] group = def.Keys.Where(k => k != def.Identity).ToArray();
+			string where = group.Length == 0 ? "" : " WHERE " + string.Join(" AND ", group.Select(k => k + " = :" + k));
+			return RMSConvert.ToInt32(DBS.QueryValue(0, "SELECT MAX(" + def.Identity + ") FROM " + def.Name + where, group.Select(k => row[k]).ToArray())) + 1;
+		}
+
+		private HashSet<string> StoredColumns(string table)
+		{
+			using (DataTable info = DBS.QuerySelect(table, "SELECT * FROM " + table + " WHERE 1 = 0"))
+				return new HashSet<string>(info.Columns.Cast<DataColumn>().Select(c => c.ColumnName.ToUpperInvariant()));
+		}
+	}
+}
