@@ -6,6 +6,7 @@ using GARMEREL.Eai.FenviTix.Adapter;
 using GARMEREL.Eai.FenviTix.IService;
 using GARMEREL.Fin.FenviTix.Adapter;
 using GARMEREL.Fin.Lib;
+using GARMEREL.Lib;
 using GARMEREL.Lib.Data;
 
 namespace GARMEREL.Fin.Example
@@ -59,6 +60,7 @@ namespace GARMEREL.Fin.Example
 			typeof(FinEAIMod).Assembly.GetTypes();
 			using (var dbs = new DbServices(Path.GetFullPath(DbServices.DefaultPath)))
 			{
+				RMSBroker.DefaultDbServices = () => dbs;
 				ReceiveResult result = EAIHost.Receive(dbs, File.ReadAllText(file));
 				Console.WriteLine("Mensagem: {0} {1}", result.Transaction, result.Version);
 				if (result.Adapter != null)

@@ -35,9 +35,10 @@ namespace GARMEREL.Fin.Lib
 		[Description("Diferença aprovada")] DiferencaAprovada = 6
 	}
 
+	/// <summary>Kind of a GMOEDA row, by its character code ('M' = currency).</summary>
 	public enum FinMoedaTipoEnum
 	{
-		[Description("Moeda")] Moeda = 1
+		[Description("Moeda")] Moeda = 'M'
 	}
 
 	/// <summary>The finance tables, by name.</summary>

@@ -65,7 +65,7 @@ CREATE TABLE IF NOT EXISTS GEAIMENSAGEM (IDMENSAGEM INTEGER PRIMARY KEY AUTOINCR
 			return text.Length == 0 ? (SharingModeEnum?)null : (SharingModeEnum)Enum.Parse(typeof(SharingModeEnum), text, true);
 		}
 
-		/// <summary>Writes the links (replacing a link of the same record or external id).</summary>
+		/// <summary>Writes the links (replacing the link of the same external id).</summary>
 		public static void SaveDePara(IDbServices dbs, IEnumerable<EAIMsgDeParaItem> items)
 		{
 			foreach (EAIMsgDeParaItem item in items)
@@ -77,10 +77,12 @@ CREATE TABLE IF NOT EXISTS GEAIMENSAGEM (IDMENSAGEM INTEGER PRIMARY KEY AUTOINCR
 			}
 		}
 
+		/// <summary>Removes the link of the external id, or of the ERP key when the item has no external id.</summary>
 		public static void RemoveDePara(IDbServices dbs, EAIMsgDeParaItem item)
 		{
-			dbs.QueryExec("DELETE FROM GEAIDEPARA WHERE UPPER(TABELARM) = UPPER(:TABELARM) AND (VALOREXTERNO = :VALOREXTERNO OR VALORRM = :VALORRM)",
-				item.TabelaRM, item.ValorExterno ?? "", item.ValorRM ?? "");
+			bool byExternal = !string.IsNullOrEmpty(item.ValorExterno);
+			dbs.QueryExec("DELETE FROM GEAIDEPARA WHERE UPPER(TABELARM) = UPPER(:TABELARM) AND " + (byExternal ? "VALOREXTERNO" : "VALORRM") + " = :VALOR",
+				item.TabelaRM, byExternal ? item.ValorExterno : item.ValorRM);
 		}
 
 		public static List<EAIMsgDeParaItem> FindDePara(IDbServices dbs, string tabelaRm, string column, string value)

@@ -1,9 +1,15 @@
 // Stand-in for the message-integration host (GARMEREL.Eai.FenviTix): the message model types shared by the transactions.
+using System.Xml.Serialization;
+
 namespace GARMEREL.Eai.FenviTix.Adapter
 {
+	/// <summary>A government register of a person or company: &lt;Id name="CNPJ"&gt;12345678000190&lt;/Id&gt;.</summary>
 	public class GovernamentalInformation_Model_V1
 	{
+		[XmlAttribute]
 		public string name { get; set; }
+
+		[XmlText]
 		public string Value { get; set; }
 	}
 

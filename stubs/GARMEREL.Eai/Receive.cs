@@ -84,7 +84,7 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 				UserId = text(info, "UserId"),
 				Event = text(evt, "Event").Equals("delete", StringComparison.OrdinalIgnoreCase) ? EventTypeEnum.Delete : EventTypeEnum.upsert,
 				Item = item,
-				BusinessContent = doc.Root.Element("BusinessMessage")?.Element("BusinessContent")
+				BusinessContent = doc.Root.Element("BusinessMessage")?.Elements().FirstOrDefault(e => e.Name.LocalName == "BusinessContent")
 			};
 		}
 	}
@@ -124,7 +124,20 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 					throw new EAIRejectException("Nenhum adaptador de recebimento para " + envelope.Transaction + " " + envelope.Version + ".");
 				result.Adapter = type.FullName;
 				adapter = (EAIAdapterReceiveBase)Activator.CreateInstance(type, true);
-				adapter.Run(dbs, envelope, config, result);
+				dbs.QueryExec("BEGIN");
+				try
+				{
+					adapter.Run(dbs, envelope, config, result);
+					dbs.QueryExec("COMMIT");
+				}
+				catch
+				{
+					dbs.QueryExec("ROLLBACK");
+					result.SavedRows.Clear();
+					result.LinksWritten.Clear();
+					result.LinksRemoved.Clear();
+					throw;
+				}
 				result.Success = true;
 			}
 			catch (Exception e)
@@ -161,6 +174,7 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 		internal ListInfoTableDePara DeParaTables;
 		internal ReceiveResult Result;
 		private readonly HashSet<string> _links = new HashSet<string>();
+		private readonly HashSet<string> _saved = new HashSet<string>();
 
 		/// <summary>The steps of the receive path, in the host's order.</summary>
 		internal void Run(IDbServices dbs, EAIEnvelope envelope, DataRow config, ReceiveResult result)
@@ -270,7 +284,9 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 				foreach (DataRow row in source.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted))
 				{
 					object[] key = KeyOf(row, target.PrimaryKey);
-					DataRow existing = target.PrimaryKey.Length > 0 && !key.Any(k => k == DBNull.Value) ? target.Rows.Find(key) : null;
+					if (key.Any(k => k == DBNull.Value))
+						continue;
+					DataRow existing = target.PrimaryKey.Length > 0 ? target.Rows.Find(key) : null;
 					if (delete)
 					{
 						if (existing != null)
@@ -312,11 +328,9 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 				Dictionary<DataRow, DataRow> copied = CopyMessage(parms.DataSet, ds, delete);
 				ds = DoAfterCopyDsMessageToDsDataServer(ds, pk);
 				foreach (DataTable t in ds.Tables)
-				{
-					int changed = t.Rows.Cast<DataRow>().Count(r => r.RowState != DataRowState.Unchanged);
-					if (changed > 0)
-						Result.SavedRows[t.TableName] = (Result.SavedRows.ContainsKey(t.TableName) ? Result.SavedRows[t.TableName] : 0) + changed;
-				}
+					foreach (DataRow changed in t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Unchanged))
+						if (_saved.Add(t.TableName + "|" + string.Join("|", t.PrimaryKey.Select(c => changed[c, changed.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current]))))
+							Result.SavedRows[t.TableName] = (Result.SavedRows.ContainsKey(t.TableName) ? Result.SavedRows[t.TableName] : 0) + 1;
 				DataServer.SaveRecord(AdapterContext.ContextItem.RMContext, ref ds);
 				foreach (var pair in copied.Where(p => p.Value.RowState != DataRowState.Detached))
 					foreach (DataColumn col in pair.Value.Table.PrimaryKey)
@@ -418,8 +432,8 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 	public abstract partial class EAIAdapterDataServerObjBase<T>
 	{
 		/// <summary>
-		/// The BusinessContent read into T; the record of its key read from the data server, or a new
-		/// one, with the content's InternalId and CompanyInternalId.
+		/// The BusinessContent read into T; the record of the key that the adapter gives read from the
+		/// data server, or a new one, with the content's InternalId and CompanyInternalId.
 		/// </summary>
 		internal override DataSet PrepareMessage(EAIEnvelope envelope)
 		{
@@ -436,8 +450,9 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 
 			string internalId = RMSConvert.ToString(typeof(T).GetProperty("InternalId")?.GetValue(BusinessContent));
 			string companyInternalId = RMSConvert.ToString(typeof(T).GetProperty("CompanyInternalId")?.GetValue(BusinessContent));
+			// a delete finds its record through the link of its InternalId; an upsert gets its key from the adapter
 			var keys = new EAIPrimaryKeysDataServerResult();
-			EAIMsgDeParaItem link = internalId.Length == 0 ? null
+			EAIMsgDeParaItem link = envelope.Event != EventTypeEnum.Delete || internalId.Length == 0 ? null
 				: APIDeParaReceive.GetDeParaByInternalId(TableName, internalId, AdapterContext.ContextItem.CurrentRoute.IdApp).FirstOrDefault();
 			keys.ListPrimaryKeys.Add(new PkItem { InternalId = internalId, PrimaryKeyRM = link == null ? null : link.ValorRM.Split('|') });
 			DoGetPrimaryKeysByBusinessContent(ref keys);
@@ -454,18 +469,33 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 				}
 				if (ds == null || ds.Tables[TableName].Rows.Count == 0)
 				{
+					// a new record, in the company of the message, whose key the adapter fills
 					DataServer.GetDataSet(out ds);
-					DataRow row = ds.Tables[TableName].NewRow();
-					DataColumn[] key = ds.Tables[TableName].PrimaryKey;
+					DataTable table = ds.Tables[TableName];
+					DataColumn[] key = table.PrimaryKey;
+					table.PrimaryKey = new DataColumn[0];
+					foreach (DataColumn col in table.Columns)
+						col.AllowDBNull = true;
+					DataRow row = table.NewRow();
 					for (int i = 0; pk.PrimaryKeyRM != null && i < key.Length && i < pk.PrimaryKeyRM.Length; i++)
 						row[key[i]] = EAIHost.ToColumn(pk.PrimaryKeyRM[i], key[i].DataType);
-					ds.Tables[TableName].Rows.Add(row);
+					EAIMessageInformation info = AdapterContext.ContextItem.FenviTixItem.MessageInformation;
+					EAIMsgDeParaItem company = EAIHost.FindDePara(AdapterContext.DBS, "GFILIAL", "VALOREXTERNO", info.CompanyId + "|" + info.BranchId).FirstOrDefault();
+					if (company != null && table.Columns.Contains("CODCOLIGADA") && row.IsNull("CODCOLIGADA"))
+						row["CODCOLIGADA"] = EAIHost.ToColumn(company.GetValorRM("CODCOLIGADA"), table.Columns["CODCOLIGADA"].DataType);
+					table.Rows.Add(row);
 				}
 				if (dataSet == null)
 					dataSet = ds;
 				else
 					dataSet.Merge(ds);
 			}
+			// the message's rows are new data, as the rows of a transformed message are
+			dataSet.EnforceConstraints = false;
+			foreach (DataTable table in dataSet.Tables)
+				foreach (DataRow row in table.Rows)
+					if (row.RowState == DataRowState.Unchanged)
+						row.SetAdded();
 			DataTable main = dataSet.Tables[TableName];
 			foreach (string column in new[] { "INTERNALID", "COMPANYINTERNALID" })
 				if (!main.Columns.Contains(column))

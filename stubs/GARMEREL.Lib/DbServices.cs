@@ -11,7 +11,7 @@ namespace GARMEREL.Lib.Data
 	/// <summary>
 	/// Runs the framework's portable SQL on a SQLite file: parameters :NAME or :1 are bound in order of
 	/// first appearance to the values passed, (NOLOCK) hints are dropped, $DATE is the current date and
-	/// time, and CONCAT is a function.
+	/// time, CONCAT is a function, and UPDATE ... SET may name the table before its columns.
 	/// </summary>
 	public class DbServices : IDbServices, IDisposable
 	{
@@ -82,7 +82,7 @@ namespace GARMEREL.Lib.Data
 				}
 				return "@p" + index;
 			});
-			cmd.CommandText = text;
+			cmd.CommandText = UnqualifySet(text);
 			for (int i = 0; i < names.Count; i++)
 			{
 				object value = parms != null && i < parms.Length ? parms[i] : null;
@@ -91,6 +91,15 @@ namespace GARMEREL.Lib.Data
 				cmd.Parameters.AddWithValue("@p" + i, value ?? DBNull.Value);
 			}
 			return cmd;
+		}
+
+		private static readonly Regex UpdateSet = new Regex(@"^\s*UPDATE\s+(\w+)\s+SET\b(.*?)(\bWHERE\b|$)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
+		/// <summary>SQLite takes no table name before the columns of UPDATE ... SET.</summary>
+		private static string UnqualifySet(string sql)
+		{
+			return UpdateSet.Replace(sql, m => "UPDATE " + m.Groups[1].Value + " SET"
+				+ Regex.Replace(m.Groups[2].Value, @"\b" + m.Groups[1].Value + @"\.", "", RegexOptions.IgnoreCase) + m.Groups[3].Value);
 		}
 
 		public void QueryFill(DataSet dataSet, string tableName, string sql, params object[] parms)

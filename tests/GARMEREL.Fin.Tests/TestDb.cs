@@ -4,6 +4,9 @@ using GARMEREL.Eai.FenviTix.Adapter;
 using GARMEREL.Lib;
 using GARMEREL.Lib.Data;
 
+// The servers that get no database of their caller share RMSBroker's default one: tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GARMEREL.Fin.Tests
 {
 	/// <summary>A SQLite file of the test's own, made from db/schema.sql and the integration host's tables.</summary>

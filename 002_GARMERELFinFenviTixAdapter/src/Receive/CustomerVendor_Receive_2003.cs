@@ -138,8 +138,8 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
                     SetFieldsCustomerVendor(rowMsg);
                     SetGovernamentalInformation(rowMsg);
                     SetCodMunicipio(rowMsg);
-                    SetInfoPais(rowMsg);
                     SetAddress(rowMsg);
+                    SetInfoPais(rowMsg);
                     SetShippingAddress(rowMsg);
 
                     //Monta Limite de Credito
@@ -295,6 +295,22 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
                     row["PAISENTREGA"] = BusinessContent.ShippingAddress.Country.CountryDescription;
                 }
             }
+        }
+
+        protected override DataSet DoBeforeCopyDsMessageToDsDataServer(DataSet dsDataServer)
+        {
+            // The payment rows travel to the data server's DataSet, where DoAfterUpsert saves them.
+            AddTbDadosPagto(dsDataServer);
+            return base.DoBeforeCopyDsMessageToDsDataServer(dsDataServer);
+        }
+
+        protected override EAIExecDataServerResult DoExecute(EAIExecDataServerParams parms)
+        {
+            // The links queued by a delete of a record that stays as the other type go out with the
+            // response, so they are removed.
+            var resultado = base.DoExecute(parms);
+            resultado.DeParas.AddRange(lstDeParaItem);
+            return resultado;
         }
 
         protected override void DoAfterUpsert(DataSet dsDataServer)

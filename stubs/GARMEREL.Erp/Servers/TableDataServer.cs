@@ -31,10 +31,10 @@ namespace GARMEREL.Erp
 		/// <summary>Columns of this table that hold the first table's key, in its order; by default the key columns of the same name.</summary>
 		public string[] ParentColumns { get; private set; }
 
-		/// <summary>False for a table that only carries keys and is not kept in the database.</summary>
+		/// <summary>False for a table that the data server carries but does not save.</summary>
 		public bool Stored { get; private set; }
 
-		/// <summary>Columns of a table that is not stored.</summary>
+		/// <summary>Columns of a table that only carries keys and is not in the database; null for a table of the database.</summary>
 		public string[] Columns { get; set; }
 	}
 
@@ -47,7 +47,7 @@ namespace GARMEREL.Erp
 			dataSet = new DataSet();
 			foreach (ServerTable def in Tables)
 			{
-				if (def.Stored)
+				if (def.Columns == null)
 					DBS.QueryFillUnSec(dataSet, def.Name, "SELECT * FROM " + def.Name + " WHERE 1 = 0");
 				else
 				{
@@ -57,6 +57,14 @@ namespace GARMEREL.Erp
 				}
 				DataTable t = dataSet.Tables[def.Name];
 				t.PrimaryKey = def.Keys.Select(k => t.Columns[k]).ToArray();
+				DataColumn identity = def.Identity == null ? null : t.Columns[def.Identity];
+				if (identity != null && identity.DataType != typeof(string))
+				{
+					// new rows get a temporary negative number until they are saved
+					identity.AutoIncrement = true;
+					identity.AutoIncrementSeed = -1;
+					identity.AutoIncrementStep = -1;
+				}
 			}
 		}
 
@@ -78,8 +86,10 @@ namespace GARMEREL.Erp
 						values.Add(primaryKey[k]);
 					}
 				}
-				if (!def.Stored)
+				if (def.Columns != null)
 				{
+					if (values.Any(v => v == null || v == DBNull.Value))
+						continue;
 					DataRow row = table.NewRow();
 					for (int c = 0; c < columns.Count; c++)
 						row[columns[c]] = values[c] ?? DBNull.Value;
@@ -115,7 +125,7 @@ namespace GARMEREL.Erp
 						foreach (DataColumn col in table.Columns)
 							if (row.IsNull(col) && col.ExtendedProperties.ContainsKey(ColProps.DefaultValue))
 								row[col] = col.ExtendedProperties[ColProps.DefaultValue];
-					if (def.Identity != null && RMSConvert.ToInt32(row[def.Identity]) <= 0)
+					if (def.Identity != null && IsUnset(row[def.Identity]))
 						row[def.Identity] = NextIdentity(def, row);
 					string[] columns = table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(c => stored.Contains(c.ToUpperInvariant())).ToArray();
 					rowsAffected += DBS.QueryExec("INSERT OR REPLACE INTO " + def.Name + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", columns.Select(c => ":" + c)) + ")",
@@ -125,12 +135,20 @@ namespace GARMEREL.Erp
 			dataSet.AcceptChanges();
 		}
 
+		/// <summary>An identity value still to be given: empty, or a number not above 0.</summary>
+		private static bool IsUnset(object value)
+		{
+			decimal number;
+			string text = RMSConvert.ToString(value).Trim();
+			return text.Length == 0 || (decimal.TryParse(text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out number) && number <= 0);
+		}
+
 		/// <summary>The next number of the identity column among the rows with the same other key values.</summary>
 		private int NextIdentity(ServerTable def, DataRow row)
 		{
 			string[] group = def.Keys.Where(k => k != def.Identity).ToArray();
 			string where = group.Length == 0 ? "" : " WHERE " + string.Join(" AND ", group.Select(k => k + " = :" + k));
-			return RMSConvert.ToInt32(DBS.QueryValue(0, "SELECT MAX(" + def.Identity + ") FROM " + def.Name + where, group.Select(k => row[k]).ToArray())) + 1;
+			return RMSConvert.ToInt32(DBS.QueryValue(0, "SELECT MAX(CAST(" + def.Identity + " AS INTEGER)) FROM " + def.Name + where, group.Select(k => row[k]).ToArray())) + 1;
 		}
 
 		private HashSet<string> StoredColumns(string table)

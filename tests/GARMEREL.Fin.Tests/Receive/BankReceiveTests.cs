@@ -42,8 +42,8 @@ INSERT INTO GEAITRANSACAO (TRANSACAO, VERSAO, ATIVO, COMPARTCOLIGADA, COMPARTFIL
 				r = Mensagem.Receber(dbs, Mensagem.Envelope("BANK", "1.000", Conteudo().Replace("Paulista", "Paulista Centro"), internalId: "1|237|4321|98765"));
 				Assert.True(r.Success, r.Error);
 				Assert.Equal("Paulista Centro", dbs.QueryValue(null, "SELECT NOME FROM GAGENCIA WHERE NUMBANCO = '237'"));
-				Assert.Equal(1L, dbs.QueryValue(null, "SELECT COUNT(*) FROM FCONVENIO WHERE CONVENIO = '555666'"));
-				Assert.Equal(1L, dbs.QueryValue(null, "SELECT COUNT(*) FROM GEAIDEPARA WHERE TABELARM = 'FCONTA'"));
+				Assert.Equal(1L, (long)dbs.QueryValue(null, "SELECT COUNT(*) FROM FCONVENIO WHERE CONVENIO = '555666'"));
+				Assert.Equal(1L, (long)dbs.QueryValue(null, "SELECT COUNT(*) FROM GEAIDEPARA WHERE TABELARM = 'FCONTA'"));
 			}
 		}
 
@@ -98,8 +98,8 @@ INSERT INTO GEAITRANSACAO (TRANSACAO, VERSAO, ATIVO, COMPARTCOLIGADA, COMPARTFIL
 			{
 				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("BANK", "2.001", Conteudo(extra: "<CompanyInternalId>01|0101</CompanyInternalId>"), compartilhamento: "C"));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal(2L, dbs.QueryValue(null, "SELECT COUNT(*) FROM FCXA WHERE CODCXA = 'BRAD01'"));
-				Assert.Equal(new[] { 1L, 2L }, dbs.QuerySelect("FCONVENIO", "SELECT CODCOLIGADA FROM FCONVENIO WHERE CONVENIO = '555666' ORDER BY 1").Rows.Cast<System.Data.DataRow>().Select(x => (long)x[0]).ToArray());
+				Assert.Equal(2L, (long)dbs.QueryValue(null, "SELECT COUNT(*) FROM FCXA WHERE CODCXA = 'BRAD01'"));
+				Assert.Equal(new[] { 1, 2 }, dbs.QuerySelect("FCONVENIO", "SELECT CODCOLIGADA FROM FCONVENIO WHERE CONVENIO = '555666' ORDER BY 1").Rows.Cast<System.Data.DataRow>().Select(x => System.Convert.ToInt32(x[0])).ToArray());
 				string link = (string)dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = 'FCONVENIO' AND VALOREXTERNO = 'CONV-1'");
 				Assert.Equal("1|" + dbs.QueryValue(null, "SELECT IDCONVENIO FROM FCONVENIO WHERE CODCOLIGADA = 1"), link);
 			}
@@ -116,7 +116,7 @@ INSERT INTO FCONVENIO (CODCOLIGADA, IDCONVENIO, NUMBANCO, NUMAGENCIA, NROCONTA, 
 				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("BANK", "2.001", Conteudo(extra: "<CompanyInternalId>01|0101</CompanyInternalId>")));
 				Assert.True(r.Success, r.Error);
 				Assert.Equal("OUTRO", dbs.QueryValue(null, "SELECT CONVENIO FROM FCONVENIO WHERE CODCOLIGADA = 1 AND IDCONVENIO = 7"));
-				Assert.Equal(8L, dbs.QueryValue(null, "SELECT IDCONVENIO FROM FCONVENIO WHERE CODCOLIGADA = 1 AND CONVENIO = '555666'"));
+				Assert.Equal(8, dbs.QueryValue(null, "SELECT IDCONVENIO FROM FCONVENIO WHERE CODCOLIGADA = 1 AND CONVENIO = '555666'"));
 			}
 		}
 

@@ -1,0 +1,32 @@
+// Stand-ins for the ERP's finance data servers of currencies, customers/suppliers and their payment data.
+using System.Data;
+
+namespace GARMEREL.Erp
+{
+	/// <summary>Currencies (GMOEDA), keyed by symbol.</summary>
+	public class FinMoedaData : TableDataServer
+	{
+		protected override ServerTable[] Tables
+		{
+			get { return new[] { new ServerTable("GMOEDA", "SIMBOLO") }; }
+		}
+	}
+
+	/// <summary>Customers and suppliers (FCFO); a code that comes empty or 0 gets the next number of the company.</summary>
+	public class FinCFODataBR : TableDataServer
+	{
+		protected override ServerTable[] Tables
+		{
+			get { return new[] { new ServerTable("FCFO", "CODCOLIGADA|CODCFO", identity: "CODCFO") }; }
+		}
+	}
+
+	/// <summary>Payment data of a customer or supplier (FDADOSPGTO), numbered per customer/supplier.</summary>
+	public class FinDadosPgtoDataBR : TableDataServer
+	{
+		protected override ServerTable[] Tables
+		{
+			get { return new[] { new ServerTable("FDADOSPGTO", "CODCOLIGADA|CODCOLCFO|CODCFO|IDPGTO", identity: "IDPGTO") }; }
+		}
+	}
+}
