@@ -82,12 +82,9 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
             }
         }
 
-        /// <summary>
-        /// This calls the base begin-prepare step, not the base prepare step.
-        /// </summary>
         protected override void DoPrepareDataset(ref EAIPrepareDataServerResult parms)
         {
-            base.DoBeginPrepareDataset(ref parms);
+            base.DoPrepareDataset(ref parms);
             List<DataRow> erase = new List<DataRow>();
             List<EAIMsgDeParaItem> updatedePara = new List<EAIMsgDeParaItem>();
             foreach (DataRow dr in parms.DataSet.Tables[TableName].Rows)

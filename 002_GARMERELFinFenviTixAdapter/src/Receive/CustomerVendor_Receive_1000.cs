@@ -195,7 +195,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
         {
             var resultado = base.DoExecute(parms);
 
-            if (AdapterContext.ContextItem.Message.EventType != EventTypeEnum.Delete)
+            if (AdapterContext.ContextItem.Message.EventType == EventTypeEnum.Delete)
             {
                 foreach (var item in lstDeParaItem)
                     resultado.DeParas.Add(item);

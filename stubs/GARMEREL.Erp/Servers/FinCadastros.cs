@@ -30,3 +30,15 @@ namespace GARMEREL.Erp
 		}
 	}
 }
+
+namespace GARMEREL.Erp
+{
+	/// <summary>Quotations of a currency (GCOTACAO), one per date and reference currency.</summary>
+	public class FinCotacaoMoedaData : TableDataServer
+	{
+		protected override ServerTable[] Tables
+		{
+			get { return new[] { new ServerTable("GCOTACAO", "SIMBOLO|DATA|SIMBOLOREF") }; }
+		}
+	}
+}
