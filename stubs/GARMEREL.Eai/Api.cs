@@ -55,7 +55,10 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 		public IDbServices DBS { get; private set; }
 	}
 
-	/// <summary>The integration parameters, kept per company in GEAIPARAMETRO (company 0 holds the value for all).</summary>
+	/// <summary>
+	/// The integration parameters, kept per company in GEAIPARAMETRO (company 0 holds the value for all);
+	/// a parameter of TIPO INTEIRO is an int, any other is text.
+	/// </summary>
 	public class EAIAPIBase
 	{
 		public object GetParameter(IDbServices dbs, string name)
@@ -65,8 +68,13 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 
 		public object GetParameter(IDbServices dbs, string name, int codColigada)
 		{
-			return dbs.QueryValue(null, "SELECT VALOR FROM GEAIPARAMETRO WHERE NOME = :NOME AND CODCOLIGADA IN (:CODCOLIGADA, 0) ORDER BY CODCOLIGADA DESC",
-				name, codColigada);
+			using (DataTable t = dbs.QuerySelect("GEAIPARAMETRO", "SELECT VALOR, TIPO FROM GEAIPARAMETRO WHERE NOME = :NOME AND CODCOLIGADA IN (:CODCOLIGADA, 0) ORDER BY CODCOLIGADA DESC",
+				name, codColigada))
+			{
+				if (t.Rows.Count == 0 || t.Rows[0].IsNull("VALOR"))
+					return null;
+				return RMSConvert.ToString(t.Rows[0]["TIPO"]) == "INTEIRO" ? (object)RMSConvert.ToInt32(t.Rows[0]["VALOR"]) : RMSConvert.ToString(t.Rows[0]["VALOR"]);
+			}
 		}
 	}
 

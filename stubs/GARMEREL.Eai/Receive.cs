@@ -237,7 +237,8 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 				DataTable table = dataSet.Tables[info.TableName];
 				foreach (InfoColumnDePara column in info.ColumnsName.Where(c => table.Columns.Contains(c.TagName)))
 				{
-					string[] targets = (column.ForeignKeyDePara ? column.FieldsForeignKey : column.CamposRm)?.Split('|');
+					bool foreignKey = column.ForeignKeyDePara || column.FieldsForeignKey != null;
+					string[] targets = (foreignKey ? column.FieldsForeignKey : column.CamposRm)?.Split('|');
 					if (targets == null)
 						continue;
 					foreach (DataRow row in table.Rows)
@@ -249,7 +250,7 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 							: EAIHost.FindDePara(AdapterContext.DBS, column.TabelaRm, "VALOREXTERNO", external).FirstOrDefault(d => d.IdApp == idApp);
 						if (link == null)
 						{
-							if (column.ForeignKeyDePara && column.InternalIdForeignKeyObrigatorio)
+							if (foreignKey && column.InternalIdForeignKeyObrigatorio && external.Length > 0)
 								throw new EAIRejectException(string.Format("{0} ({1}): o InternalId '{2}' não tem de/para com {3}.",
 									column.ColumnCaption, column.ColumnCaptionCode, external, column.TabelaRm));
 							continue;
@@ -317,21 +318,26 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 			var result = new EAIExecDataServerResult();
 			bool delete = AdapterContext.ContextItem.Message.EventType == EventTypeEnum.Delete;
 			DataTable main = parms.DataSet.Tables[TableName];
-			DataColumn[] key = DsSchemaDataServer.Tables[TableName].PrimaryKey;
+			DataTable schema = DsSchemaDataServer.Tables[TableName] ?? DataServer.ReadRecord(AdapterContext.ContextItem.RMContext, new object[0]).Tables[TableName];
+			DataColumn[] key = schema.PrimaryKey;
 			foreach (DataRow row in main.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToList())
 			{
 				object[] pk = KeyOf(row, key);
 				DataSet ds = DataServer.ReadRecord(AdapterContext.ContextItem.RMContext, pk);
-				if (ds.Tables[TableName].Rows.Count == 0)
+				if (!ds.Tables.Contains(TableName))
 					DataServer.GetDataSet(out ds);
 				ds = DoBeforeCopyDsMessageToDsDataServer(ds);
 				Dictionary<DataRow, DataRow> copied = CopyMessage(parms.DataSet, ds, delete);
 				ds = DoAfterCopyDsMessageToDsDataServer(ds, pk);
-				foreach (DataTable t in ds.Tables)
-					foreach (DataRow changed in t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Unchanged))
-						if (_saved.Add(t.TableName + "|" + string.Join("|", t.PrimaryKey.Select(c => changed[c, changed.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current]))))
-							Result.SavedRows[t.TableName] = (Result.SavedRows.ContainsKey(t.TableName) ? Result.SavedRows[t.TableName] : 0) + 1;
-				DataServer.SaveRecord(AdapterContext.ContextItem.RMContext, ref ds);
+				var changes = ds.Tables.Cast<DataTable>().SelectMany(t => t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Unchanged)
+					.Select(r => t.TableName + "|" + string.Join("|", t.PrimaryKey.Select(c => r[c, r.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current]))))
+					.ToList();
+				if (DataServer.SaveRecord(AdapterContext.ContextItem.RMContext, ref ds) > 0)
+					foreach (string change in changes.Where(_saved.Add))
+					{
+						string table = change.Substring(0, change.IndexOf('|'));
+						Result.SavedRows[table] = (Result.SavedRows.ContainsKey(table) ? Result.SavedRows[table] : 0) + 1;
+					}
 				foreach (var pair in copied.Where(p => p.Value.RowState != DataRowState.Detached))
 					foreach (DataColumn col in pair.Value.Table.PrimaryKey)
 						if (pair.Key.Table.Columns.Contains(col.ColumnName))
@@ -349,7 +355,7 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 			foreach (InfoTableDePara info in DeParaTables.Where(t => message.Tables.Contains(t.TableName)))
 			{
 				DataTable table = message.Tables[info.TableName];
-				foreach (InfoColumnDePara column in info.ColumnsName.Where(c => !c.ForeignKeyDePara && c.CamposRm != null && table.Columns.Contains(c.TagName)))
+				foreach (InfoColumnDePara column in info.ColumnsName.Where(c => !c.ForeignKeyDePara && c.FieldsForeignKey == null && c.CamposRm != null && table.Columns.Contains(c.TagName)))
 					foreach (DataRow row in table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted))
 					{
 						string external = RMSConvert.ToString(row[column.TagName]).Trim();

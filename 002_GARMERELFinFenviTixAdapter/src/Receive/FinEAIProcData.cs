@@ -32,7 +32,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
 
             //FLANBAIXA
             DBS.QueryFillUnSec(dataSet, "FLANBAIXA",
-                @"SELECT CODCOLIGADA, IDLAN FROM FLAN (NOLOCK) WHERE 1 = 0 ");
+                @"SELECT CODCOLIGADA, IDLAN, IDBAIXA FROM FLANBAIXA (NOLOCK) WHERE 1 = 0 ");
         }
 
         /// <summary>
