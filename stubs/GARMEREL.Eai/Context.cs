@@ -97,7 +97,6 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 			TagName = tagName;
 			CamposRm = camposRm;
 			TabelaRm = tabelaRm;
-			InternalIdForeignKeyObrigatorio = true;
 		}
 
 		public string TagName { get; set; }

@@ -250,7 +250,7 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 							: EAIHost.FindDePara(AdapterContext.DBS, column.TabelaRm, "VALOREXTERNO", external).FirstOrDefault(d => d.IdApp == idApp);
 						if (link == null)
 						{
-							if (foreignKey && column.InternalIdForeignKeyObrigatorio && external.Length > 0)
+							if (column.InternalIdForeignKeyObrigatorio && external.Length > 0)
 								throw new EAIRejectException(string.Format("{0} ({1}): o InternalId '{2}' não tem de/para com {3}.",
 									column.ColumnCaption, column.ColumnCaptionCode, external, column.TabelaRm));
 							continue;

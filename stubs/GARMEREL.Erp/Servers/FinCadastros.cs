@@ -42,3 +42,15 @@ namespace GARMEREL.Erp
 		}
 	}
 }
+
+namespace GARMEREL.Erp
+{
+	/// <summary>Payable and receivable entries (FLAN).</summary>
+	public class FinLanDataBR : TableDataServer
+	{
+		protected override ServerTable[] Tables
+		{
+			get { return new[] { new ServerTable("FLAN", "CODCOLIGADA|IDLAN") }; }
+		}
+	}
+}
