@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
+using System.Linq;
 using GARMEREL.Fin.Banco;
 using GARMEREL.Fin.Banco.IntegracaoBancaria;
 using GARMEREL.Eai.FenviTix.Adapter;
@@ -8,6 +11,7 @@ using GARMEREL.Fin.FenviTix.Adapter;
 using GARMEREL.Fin.Lib;
 using GARMEREL.Lib;
 using GARMEREL.Lib.Data;
+using GARMEREL.Lib.Server;
 
 namespace GARMEREL.Fin.Example
 {
@@ -27,10 +31,15 @@ namespace GARMEREL.Fin.Example
 					if (args.Length < 2)
 						goto default;
 					return Receive(args[1]);
+				case "send":
+					if (args.Length < 2)
+						goto default;
+					return Send(args[1], args.Skip(2).ToArray());
 				case "banco":
 					return Banco(args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples", "dda.txt"));
 				default:
-					Console.WriteLine("usage: GARMEREL.Fin.Example.exe init [SEED_FILE] | receive FILE | banco [DDA_FILE]");
+					Console.WriteLine("usage: GARMEREL.Fin.Example.exe init [SEED_FILE] | receive FILE | send WHAT KEYS... | banco [DDA_FILE]");
+					Console.WriteLine("  send status | send currency SIMBOLO [delete]");
 					Console.WriteLine("The database is the file named by GARMEREL_DB, or garmerel.db in the working folder.");
 					return 1;
 			}
@@ -77,6 +86,71 @@ namespace GARMEREL.Fin.Example
 					Console.WriteLine("Mensagem rejeitada: {0}", result.Error);
 				return result.Success ? 0 : 2;
 			}
+		}
+
+		/// <summary>Reads the named rows and calls FinEAIMod, as the ERP does, then prints the message sent and the links.</summary>
+		static int Send(string what, string[] keys)
+		{
+			typeof(FinEAIMod).Assembly.GetTypes();
+			using (var dbs = new DbServices(Path.GetFullPath(DbServices.DefaultPath)))
+			using (FinEAIMod mod = RMSModule.CreateModule<FinEAIMod>(dbs))
+			{
+				RMSBroker.DefaultDbServices = () => dbs;
+				const string usuario = "mestre";
+				if (what == "status")
+				{
+					Console.WriteLine("ExistEntityEAI20ToSendActive(CURRENCY): {0}", mod.ExistEntityEAI20ToSendActive("CURRENCY"));
+					Console.WriteLine("ExistEntityFcfoEAI20ToSendActive: {0}", mod.ExistEntityFcfoEAI20ToSendActive());
+					Console.WriteLine("EntityFcfoActiveEAI20: {0}", mod.EntityFcfoActiveEAI20());
+					ResultPropsFcfo props = mod.GetPropsFcfo();
+					Console.WriteLine("GetPropsFcfo: ReadOnlyCodExterno={0} ReadOnlyCodLoja={1} ReadOnlyCodFilial={2} VisibleCodFilial={3} RequiredCodFilial={4} CodExternoIgualCodCfo={5}",
+						props.ReadOnlyCodExterno, props.ReadOnlyCodLoja, props.ReadOnlyCodFilial, props.VisibleCodFilial, props.RequiredCodFilial, props.CodExternoIgualCodCfo);
+					Console.WriteLine("GetShareModeFilial(CUSTOMERVENDOR): {0}", mod.GetShareModeFilial("CUSTOMERVENDOR", dbs));
+					Console.WriteLine("GetParameter(MOEDAPADRAO): {0}", mod.GetParameter(dbs, "MOEDAPADRAO", 0));
+					Console.WriteLine("IsIntegrationEAI2TINProtheusActive: {0}", mod.IsIntegrationEAI2TINProtheusActive());
+					Console.WriteLine("HasIntegracaoSIGAMNTxRMEAI2Ativa: {0}", mod.HasIntegracaoSIGAMNTxRMEAI2Ativa());
+					Console.WriteLine("HasIntegracaoEAI2Ativa: {0}", mod.HasIntegracaoEAI2Ativa());
+					Console.WriteLine("IsIntegracaoEduBackOfficeProtheusEAI2Ativa: {0}", mod.IsIntegracaoEduBackOfficeProtheusEAI2Ativa());
+					return 0;
+				}
+				var before = Links(dbs);
+				int sent = RMSConvert.ToInt32(dbs.QueryValue(0, "SELECT MAX(IDMENSAGEM) FROM GEAIMENSAGEM"));
+				try
+				{
+					switch (what)
+					{
+						case "currency":
+							DataTable moeda = dbs.QuerySelect("GMOEDA", "SELECT * FROM GMOEDA WHERE SIMBOLO = :SIMBOLO", keys[0]);
+							if (keys.Contains("delete"))
+								moeda.Rows[0].Delete();
+							mod.SendCurrency(moeda.Rows[0], dbs, usuario, 1, 1);
+							break;
+						default:
+							Console.WriteLine("send: unknown WHAT '{0}'", what);
+							return 1;
+					}
+				}
+				catch (Exception e)
+				{
+					Console.WriteLine("Envio recusado: {0}", e.Message);
+					return 2;
+				}
+				using (DataTable outbox = dbs.QuerySelect("GEAIMENSAGEM", "SELECT MENSAGEM FROM GEAIMENSAGEM WHERE IDMENSAGEM > :ID ORDER BY IDMENSAGEM", sent))
+					foreach (DataRow row in outbox.Rows)
+						Console.WriteLine(row["MENSAGEM"]);
+				var after = Links(dbs);
+				foreach (string link in after.Except(before))
+					Console.WriteLine("De/para gravado: {0}", link);
+				foreach (string link in before.Except(after))
+					Console.WriteLine("De/para removido: {0}", link);
+				return 0;
+			}
+		}
+
+		static List<string> Links(IDbServices dbs)
+		{
+			using (DataTable t = dbs.QuerySelect("GEAIDEPARA", "SELECT TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO FROM GEAIDEPARA"))
+				return t.Rows.Cast<DataRow>().Select(r => string.Format("{0} [{1}] {2} <- {3}", r[0], r[1], r[2], r[3])).ToList();
 		}
 
 		/// <summary>Validates two slips for a collection remittance and cuts the fields of a DDA line.</summary>

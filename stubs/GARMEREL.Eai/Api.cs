@@ -37,6 +37,7 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 		public object Data { get; set; }
 		public bool Success { get; set; }
 		public string Message { get; set; }
+		public List<string> Log { get; set; }
 	}
 
 	public class ParamsShareMode

@@ -71,6 +71,8 @@ CREATE TABLE IF NOT EXISTS GEAIMENSAGEM (IDMENSAGEM INTEGER PRIMARY KEY AUTOINCR
 		{
 			foreach (EAIMsgDeParaItem item in items)
 			{
+				if (FindDePara(dbs, item.TabelaRM, "VALOREXTERNO", item.ValorExterno).Any(l => l.ValorRM == item.ValorRM))
+					continue;
 				RemoveDePara(dbs, item);
 				int id = RMSAutoInc.CreateRMSAutoInc(dbs).GetNewValue("G", 1, "IDEAIDEPARA", null, null);
 				dbs.QueryExec("INSERT INTO GEAIDEPARA (ID, IDAPP, TRANSACAO, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO, GLOBALID, RECCREATEDON) VALUES (:ID, :IDAPP, :TRANSACAO, :TABELARM, :CAMPOSRM, :VALORRM, :VALOREXTERNO, :GLOBALID, $DATE)",
@@ -109,17 +111,22 @@ CREATE TABLE IF NOT EXISTS GEAIMENSAGEM (IDMENSAGEM INTEGER PRIMARY KEY AUTOINCR
 				copy.Tables.Add(row.Table.Clone());
 			copy.EnforceConstraints = false;
 			copy.Tables[row.Table.TableName].ImportRow(row);
+			DataRowVersion version = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default;
 			foreach (DataRelation rel in row.Table.ChildRelations)
-				foreach (DataRow child in row.GetChildRows(rel))
+				foreach (DataRow child in row.GetChildRows(rel, version))
 					copy.Tables[rel.ChildTable.TableName].ImportRow(child);
-			return copy;
+			return Readable(copy);
 		}
 
-		/// <summary>Sends a DataSet through the adapter configured for the transaction.</summary>
-		public static List<SendResult> Send(IDbServices dbs, DataSet dataSet, DataRowState state, ParamsSimpleSend parms)
+		/// <summary>The rows being deleted keep their values, so that the adapter can read them.</summary>
+		public static DataSet Readable(DataSet dataSet)
 		{
-			throw new NotImplementedException("The send path of the integration stand-in is not yet written.");
+			foreach (DataTable table in dataSet.Tables)
+				foreach (DataRow deleted in table.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Deleted).ToList())
+					deleted.RejectChanges();
+			return dataSet;
 		}
+
 	}
 
 	/// <summary>The id links an adapter reads and writes while it receives a message.</summary>

@@ -13,7 +13,7 @@ using GARMEREL.Lib.Server;
 namespace GARMEREL.Eai.FenviTix.Adapter
 {
 	/// <summary>Base of the send adapters: a DataSet of ERP rows becomes an outgoing message.</summary>
-	public class AdapterWebServiceBase
+	public partial class AdapterWebServiceBase
 	{
 		/// <summary>Names the XSLT, embedded in the assembly of T, that turns the DataSet into the message.</summary>
 		public class XsltParms
@@ -53,30 +53,11 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 			return new ListInfoTableDePara();
 		}
 
-		protected internal virtual EAIPrepareMessageResult DoPrepareMessage(EAIPrepareMessageParam parms)
-		{
-			return new EAIPrepareMessageResult();
-		}
-
-		protected internal virtual EAITransformMessageResult DoTransformMessage(EAITransformMessageParam parms)
-		{
-			return new EAITransformMessageResult(parms.XmlOriginal, parms.ObjOriginal);
-		}
-
 		protected internal virtual void DoInitializeDBDePara(EAIInitializeDeParaParams parms)
 		{
 		}
 
 		protected internal virtual void DoDeleteInitializedDBDePara(EAIInitializeDeParaParams parms)
-		{
-		}
-
-		protected internal virtual EAICompleteDeParaResponseSendResult DoCompleteDeParaResponse(EAICompleteDeParaResponseSendParams parms)
-		{
-			return new EAICompleteDeParaResponseSendResult { Result = parms.DeParaList };
-		}
-
-		protected internal virtual void DoUpdateDBDePara(EAIUpdateDBDeParaSendParams parms)
 		{
 		}
 
@@ -132,7 +113,7 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 
 		protected List<SendResult> SendMessageDataSetEAI20(DataSet dataSet, DataRowState state, ParamsSimpleSend parms)
 		{
-			return EAIHost.Send(DBS, dataSet, state, parms);
+			return EAIHost.Send(DBS, EAIHost.Readable(dataSet.Copy()), state, parms);
 		}
 
 		/// <summary>Throws when a message could not be sent.</summary>
