@@ -39,7 +39,8 @@ namespace GARMEREL.Fin.Example
 					return Banco(args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "samples", "dda.txt"));
 				default:
 					Console.WriteLine("usage: GARMEREL.Fin.Example.exe init [SEED_FILE] | receive FILE | send WHAT KEYS... | banco [DDA_FILE]");
-					Console.WriteLine("  send status | send currency SIMBOLO [delete]");
+					Console.WriteLine("  send status | send currency SIMBOLO [delete] | send customervendor CODCOLIGADA CODCFO [new|delete]");
+					Console.WriteLine("  send simulation TRANSACTION | send deparaclifor CODCOLCFO CODCFO VALOREXTERNO PAGREC");
 					Console.WriteLine("The database is the file named by GARMEREL_DB, or garmerel.db in the working folder.");
 					return 1;
 			}
@@ -124,6 +125,43 @@ namespace GARMEREL.Fin.Example
 							if (keys.Contains("delete"))
 								moeda.Rows[0].Delete();
 							mod.SendCurrency(moeda.Rows[0], dbs, usuario, 1, 1);
+							break;
+						case "customervendor":
+							DataSet clifor = new DataSet();
+							dbs.QueryFill(clifor, "FCFO", "SELECT * FROM FCFO WHERE CODCOLIGADA = :CODCOLIGADA AND CODCFO = :CODCFO", int.Parse(keys[0]), keys[1]);
+							dbs.QueryFill(clifor, "FCFOCONTATO", "SELECT * FROM FCFOCONTATO WHERE CODCOLIGADA = :CODCOLIGADA AND CODCFO = :CODCFO", int.Parse(keys[0]), keys[1]);
+							dbs.QueryFill(clifor, "FDADOSPGTO", "SELECT * FROM FDADOSPGTO WHERE CODCOLCFO = :CODCOLIGADA AND CODCFO = :CODCFO", int.Parse(keys[0]), keys[1]);
+							DataTable fcfo = clifor.Tables["FCFO"];
+							clifor.Relations.Add(new[] { fcfo.Columns["CODCOLIGADA"], fcfo.Columns["CODCFO"] }, new[] { clifor.Tables["FCFOCONTATO"].Columns["CODCOLIGADA"], clifor.Tables["FCFOCONTATO"].Columns["CODCFO"] });
+							clifor.Relations.Add(new[] { fcfo.Columns["CODCOLIGADA"], fcfo.Columns["CODCFO"] }, new[] { clifor.Tables["FDADOSPGTO"].Columns["CODCOLCFO"], clifor.Tables["FDADOSPGTO"].Columns["CODCFO"] });
+							if (keys.Contains("new"))
+								fcfo.Rows[0].SetAdded();
+							if (keys.Contains("delete"))
+								fcfo.Rows[0].Delete();
+							mod.SendCostumerVendor(clifor, dbs, usuario, int.Parse(keys[0]));
+							if (keys.Contains("new"))
+							{
+								// the ERP keeps the external code the trigger took from the receipt
+								Console.WriteLine("CODEXTERNO: {0}", fcfo.Rows[0]["CODEXTERNO"]);
+								dbs.QueryExec("UPDATE FCFO SET CODEXTERNO = :CODEXTERNO WHERE CODCOLIGADA = :CODCOLIGADA AND CODCFO = :CODCFO", fcfo.Rows[0]["CODEXTERNO"], int.Parse(keys[0]), keys[1]);
+							}
+							break;
+						case "simulation":
+							EaiSimulationsResult simulation = EAIHost.Simulate(dbs, keys[0], usuario);
+							if (simulation == null)
+							{
+								Console.WriteLine("{0}: o adaptador da versão configurada não tem simulação.", keys[0]);
+								break;
+							}
+							Console.WriteLine("{0}: {1} [{2}] {3} linha(s): {4}", keys[0], simulation.StatusSimulations, simulation.TableNameRM, simulation.RowsAffected,
+								string.Join(", ", simulation.ValuesRM ?? new List<string>()));
+							break;
+						case "deparaclifor":
+							mod.SendDeParaCliFor(new SendDeParaCliForParms
+							{
+								Transaction = "CUSTOMERVENDOR", CodColigada = 1, CodFilial = 1, CodColCfo = int.Parse(keys[0]), CodCfo = keys[1],
+								ValorExterno = keys[2], PagRec = short.Parse(keys[3]), CodUsuario = usuario
+							});
 							break;
 						default:
 							Console.WriteLine("send: unknown WHAT '{0}'", what);

@@ -91,11 +91,10 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 
 	public static partial class EAIHost
 	{
-		/// <summary>The class whose [AdapterAttr] names the transaction and version, among the loaded assemblies.</summary>
+		/// <summary>The class whose [AdapterAttr] names the transaction and version, among the program's assemblies.</summary>
 		public static Type FindAdapter(string transaction, string version, Type baseType)
 		{
-			return AppDomain.CurrentDomain.GetAssemblies()
-				.SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
+			return RMSBroker.Types()
 				.FirstOrDefault(t => !t.IsAbstract && baseType.IsAssignableFrom(t) && t.GetCustomAttributes<AdapterAttr>(false)
 					.Any(a => a.Transaction.Equals(transaction, StringComparison.OrdinalIgnoreCase) && a.Version == version));
 		}

@@ -54,6 +54,21 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 			return new List<SendResult> { result };
 		}
 
+		/// <summary>Runs the diagnostic of the transaction's send adapter: it writes a test record and gives its keys.</summary>
+		public static EaiSimulationsResult Simulate(IDbServices dbs, string transaction, string codUsuario)
+		{
+			DataRow config = Transaction(dbs, transaction);
+			if (config == null)
+				throw new EAIRejectException("A transação " + transaction + " não está configurada.");
+			string version = RMSConvert.ToString(config["VERSAO"]);
+			Type type = FindAdapter(transaction, version, typeof(AdapterWebServiceBase));
+			if (type == null)
+				throw new EAIRejectException("Nenhum adaptador de envio para " + transaction + " " + version + ".");
+			var adapter = (AdapterWebServiceBase)Activator.CreateInstance(type, true);
+			adapter.Prepare(dbs, DataRowState.Added, new ParamsSimpleSend { Transaction = transaction, CodUsuario = codUsuario, CodSistema = "F" }, config, version);
+			return adapter.EaiSendSimulation();
+		}
+
 		/// <summary>The company and branch of the message: the external id linked to them, or their numbers.</summary>
 		internal static string[] CompanyOf(IDbServices dbs, int codColigada, int codFilial)
 		{
@@ -84,22 +99,7 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 		/// <summary>The steps of the send path, in the host's order; returns the receipt.</summary>
 		internal string Run(IDbServices dbs, DataSet dataSet, DataRowState state, ParamsSimpleSend parms, DataRow config, string version)
 		{
-			Transaction = parms.Transaction.ToUpperInvariant();
-			var context = new EAIContextItem();
-			context.Message.EventType = state == DataRowState.Deleted ? EventTypeEnum.Delete : EventTypeEnum.upsert;
-			context.RMContext.CodUsuario = parms.CodUsuario;
-			context.RMContext.CodSistema = parms.CodSistema;
-			context.RMContext.DataSistema = DateTime.Today;
-			context.CurrentRoute.Version = version;
-			context.CurrentRoute.IdApp = RMSConvert.ToInt32(config["IDAPP"], 1);
-			context.CurrentRoute.TransactionApp.App.ID = context.CurrentRoute.IdApp;
-			context.CurrentRoute.TransactionApp.Transaction.TransactionName = Transaction;
-			AdapterContext = new EAIAdapterContext { DBS = dbs, ContextItem = context };
-			APIWebServices = new EAIAPIAdapterBase(new EAIAPIContext(dbs));
-
-			DoInitializeAdapter();
-			if (string.IsNullOrEmpty(AdapterName))
-				AdapterName = Transaction;
+			EAIContextItem context = Prepare(dbs, state, parms, config, version);
 			DeParaTables = DoGetInfoTableDePara();
 			EAIPrepareMessageResult prepared = DoPrepareMessage(new EAIPrepareMessageParam { ObjOriginal = dataSet });
 			DoInitializeDBDePara(new EAIInitializeDeParaParams());
@@ -140,6 +140,27 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 			DoUpdateDBDePara(new EAIUpdateDBDeParaSendParams { DeParas = completed.Result ?? prepared.DeParaList });
 			LastMessage = text;
 			return receipt.ToString();
+		}
+
+		/// <summary>The context of the message and the adapter's own settings.</summary>
+		internal EAIContextItem Prepare(IDbServices dbs, DataRowState state, ParamsSimpleSend parms, DataRow config, string version)
+		{
+			Transaction = parms.Transaction.ToUpperInvariant();
+			var context = new EAIContextItem();
+			context.Message.EventType = state == DataRowState.Deleted ? EventTypeEnum.Delete : EventTypeEnum.upsert;
+			context.RMContext.CodUsuario = parms.CodUsuario;
+			context.RMContext.CodSistema = parms.CodSistema;
+			context.RMContext.DataSistema = DateTime.Today;
+			context.CurrentRoute.Version = version;
+			context.CurrentRoute.IdApp = RMSConvert.ToInt32(config["IDAPP"], 1);
+			context.CurrentRoute.TransactionApp.App.ID = context.CurrentRoute.IdApp;
+			context.CurrentRoute.TransactionApp.Transaction.TransactionName = Transaction;
+			AdapterContext = new EAIAdapterContext { DBS = dbs, ContextItem = context };
+			APIWebServices = new EAIAPIAdapterBase(new EAIAPIContext(dbs));
+			DoInitializeAdapter();
+			if (string.IsNullOrEmpty(AdapterName))
+				AdapterName = Transaction;
+			return context;
 		}
 
 		/// <summary>The message last put in the outbox by this adapter.</summary>

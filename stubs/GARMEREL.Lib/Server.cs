@@ -1,5 +1,6 @@
 // Stand-in for the ERP framework's servers, modules, processes and broker (GARMEREL.Lib, GARMEREL.Lib.Server).
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using GARMEREL.Lib.Data;
@@ -102,17 +103,25 @@ namespace GARMEREL.Lib
 		}
 	}
 
-	/// <summary>Finds a server by its class name among the loaded assemblies and creates it.</summary>
+	/// <summary>Finds a server by its class name among the program's assemblies and creates it.</summary>
 	public static class RMSBroker
 	{
 		/// <summary>The database that the servers it creates work on, when the caller sets none.</summary>
 		public static Func<IDbServices> DefaultDbServices { get; set; } = () => DbServices.Default;
 
+		/// <summary>The types of the program's assemblies: those loaded and those deployed beside it.</summary>
+		public static IEnumerable<Type> Types()
+		{
+			foreach (string file in System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "GARMEREL.*.dll"))
+				if (!AppDomain.CurrentDomain.GetAssemblies().Any(a => !a.IsDynamic && string.Equals(a.Location, file, StringComparison.OrdinalIgnoreCase)))
+					try { System.Reflection.Assembly.LoadFrom(file); } catch (Exception) { }
+			return AppDomain.CurrentDomain.GetAssemblies()
+				.SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } });
+		}
+
 		public static T CreateServer<T>(string serverName)
 		{
-			Type type = AppDomain.CurrentDomain.GetAssemblies()
-				.SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
-				.FirstOrDefault(t => t.Name == serverName && !t.IsAbstract && typeof(T).IsAssignableFrom(t));
+			Type type = Types().FirstOrDefault(t => t.Name == serverName && !t.IsAbstract && typeof(T).IsAssignableFrom(t));
 			if (type == null)
 				throw new RMSException("Server not found: " + serverName);
 			object server = Activator.CreateInstance(type);

@@ -60,6 +60,11 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send
             infotabledepara.ColumnsName.Add(infocolumndepara);
 
             result.Add(infotabledepara);
+
+            // The bank accounts carry the external id of the account they name, when it has one.
+            InfoTableDePara infoTableDadosPgto = new InfoTableDePara("FDADOSPGTO", "BANK");
+            infoTableDadosPgto.ColumnsName.Add(new InfoColumnDePara("BankInternalId", "CODCOLIGADA|NUMBANCO|NUMAGENCIA|NROCONTA", "FCONTA") { ForeignKeyDePara = true, FieldsForeignKey = "CODCOLIGADA|NUMEROBANCO|CODIGOAGENCIA|CONTACORRENTE", InternalIdForeignKeyObrigatorio = false });
+            result.Add(infoTableDadosPgto);
             return result;
         }
 
@@ -131,11 +136,9 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send
             // filled and no country conversion is done.
             if (AdapterContext.ContextItem.Message.EventType != Eai.FenviTix.Lib.EventTypeEnum.Delete)
             {
-                SetFieldsCfo(cliFor, (DataSet)parms.ObjOriginal);
-                // This runs after the business content has been filled. It rewrites the country
-                // columns of the row in place, so values already copied into cliFor keep what they
-                // held when they were read.
+                // The country columns of the row are rewritten in place before the content is filled.
                 SetInfoPais(row);
+                SetFieldsCfo(cliFor, (DataSet)parms.ObjOriginal);
             }
 
             result.BusinessContent = cliFor;
@@ -353,6 +356,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send
         private static void SetCommunicationInformation(DataRow row, ref Contact_Model_V1 contato)
         {
             // A null phone, extension, fax or email is sent as an empty string.
+            contato.CommunicationInformation = new Eai.FenviTix.Adapter.Types.ContactCommunicationInformation();
             contato.CommunicationInformation.PhoneNumber = RMSConvert.ToString(row["TELEFONE"], string.Empty);
             contato.CommunicationInformation.PhoneExtension = RMSConvert.ToString(row["RAMAL"], string.Empty);
             contato.CommunicationInformation.FaxNumber = RMSConvert.ToString(row["FAX"], string.Empty);

@@ -44,7 +44,8 @@ namespace GARMEREL.Erp
 
 		protected override void DoGetDataSet(out DataSet dataSet)
 		{
-			dataSet = new DataSet();
+			// the keys index the rows; a row gets its key values after it is added, and the database checks them on save
+			dataSet = new DataSet { EnforceConstraints = false };
 			foreach (ServerTable def in Tables)
 			{
 				if (def.Columns == null)
@@ -125,7 +126,7 @@ namespace GARMEREL.Erp
 						foreach (DataColumn col in table.Columns)
 							if (row.IsNull(col) && col.ExtendedProperties.ContainsKey(ColProps.DefaultValue))
 								row[col] = col.ExtendedProperties[ColProps.DefaultValue];
-					if (def.Identity != null && IsUnset(row[def.Identity]))
+					if (def.Identity != null && IsUnset(row[def.Identity], table.Columns[def.Identity].DataType == typeof(string)))
 						row[def.Identity] = NextIdentity(def, row);
 					string[] columns = table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(c => stored.Contains(c.ToUpperInvariant())).ToArray();
 					rowsAffected += DBS.QueryExec("INSERT OR REPLACE INTO " + def.Name + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", columns.Select(c => ":" + c)) + ")",
@@ -135,12 +136,11 @@ namespace GARMEREL.Erp
 			dataSet.AcceptChanges();
 		}
 
-		/// <summary>An identity value still to be given: empty, or a number not above 0.</summary>
-		private static bool IsUnset(object value)
+		/// <summary>An identity value still to be given: empty, a code "0", or a number not above 0.</summary>
+		private static bool IsUnset(object value, bool code)
 		{
-			decimal number;
 			string text = RMSConvert.ToString(value).Trim();
-			return text.Length == 0 || (decimal.TryParse(text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out number) && number <= 0);
+			return text.Length == 0 || (code ? text == "0" : RMSConvert.ToDecimal(text) <= 0);
 		}
 
 		/// <summary>The next number of the identity column among the rows with the same other key values.</summary>
