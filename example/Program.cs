@@ -41,6 +41,7 @@ namespace GARMEREL.Fin.Example
 					Console.WriteLine("usage: GARMEREL.Fin.Example.exe init [SEED_FILE] | receive FILE | send WHAT KEYS... | banco [DDA_FILE]");
 					Console.WriteLine("  send status | send currency SIMBOLO [delete] | send customervendor CODCOLIGADA CODCFO [new|delete]");
 					Console.WriteLine("  send simulation TRANSACTION | send deparaclifor CODCOLCFO CODCFO VALOREXTERNO PAGREC");
+					Console.WriteLine("  send payable|receivable CODCOLIGADA IDLAN [replace] [delete]");
 					Console.WriteLine("The database is the file named by GARMEREL_DB, or garmerel.db in the working folder.");
 					return 1;
 			}
@@ -163,6 +164,19 @@ namespace GARMEREL.Fin.Example
 								ValorExterno = keys[2], PagRec = short.Parse(keys[3]), CodUsuario = usuario
 							});
 							break;
+						case "payable":
+						case "receivable":
+							DataRow lancamento = Lancamento(dbs, mod, int.Parse(keys[0]), int.Parse(keys[1]));
+							DataRowState estado = keys.Contains("delete") ? DataRowState.Deleted : DataRowState.Modified;
+							if (what == "payable" && keys.Contains("replace"))
+								mod.SendAccountPayableDocumentReplace(lancamento, estado, usuario, "", dbs);
+							else if (what == "payable")
+								mod.SendAccountPayableDocument(lancamento, estado, usuario, "", dbs);
+							else if (keys.Contains("replace"))
+								mod.SendAccountReceivableDocumentReplace(lancamento, estado, usuario, "", dbs);
+							else
+								mod.SendAccountReceivableDocument(lancamento, estado, usuario, "", dbs);
+							break;
 						default:
 							Console.WriteLine("send: unknown WHAT '{0}'", what);
 							return 1;
@@ -173,9 +187,13 @@ namespace GARMEREL.Fin.Example
 					Console.WriteLine("Envio recusado: {0}", e.Message);
 					return 2;
 				}
-				using (DataTable outbox = dbs.QuerySelect("GEAIMENSAGEM", "SELECT MENSAGEM FROM GEAIMENSAGEM WHERE IDMENSAGEM > :ID ORDER BY IDMENSAGEM", sent))
+				using (DataTable outbox = dbs.QuerySelect("GEAIMENSAGEM", "SELECT MENSAGEM, LOG FROM GEAIMENSAGEM WHERE IDMENSAGEM > :ID ORDER BY IDMENSAGEM", sent))
 					foreach (DataRow row in outbox.Rows)
+					{
 						Console.WriteLine(row["MENSAGEM"]);
+						foreach (string line in RMSConvert.ToString(row["LOG"]).Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries))
+							Console.WriteLine("Log: {0}", line);
+					}
 				var after = Links(dbs);
 				foreach (string link in after.Except(before))
 					Console.WriteLine("De/para gravado: {0}", link);
@@ -183,6 +201,17 @@ namespace GARMEREL.Fin.Example
 					Console.WriteLine("De/para removido: {0}", link);
 				return 0;
 			}
+		}
+
+		/// <summary>An entry with its splits, accounting, educational data, replaced entries and complementary values, in FinEAIMod's layout.</summary>
+		static DataRow Lancamento(IDbServices dbs, FinEAIMod mod, int codColigada, int idLan)
+		{
+			DataSet lancto = mod.GetDataSetLancto();
+			foreach (DataTable table in lancto.Tables)
+				dbs.QueryFill(lancto, table.TableName, table.TableName == "FLANINTEGRACAO"
+					? "SELECT FLANINTEGRACAO.*, FLANINTEGRACAODEF.ACAO FROM FLANINTEGRACAO JOIN FLANINTEGRACAODEF ON FLANINTEGRACAODEF.CODCOLIGADA = FLANINTEGRACAO.CODCOLIGADA AND FLANINTEGRACAODEF.IDCAMPO = FLANINTEGRACAO.IDCAMPO WHERE FLANINTEGRACAO.CODCOLIGADA = :CODCOLIGADA AND FLANINTEGRACAO.IDLAN = :IDLAN"
+					: "SELECT * FROM " + table.TableName + " WHERE CODCOLIGADA = :CODCOLIGADA AND IDLAN = :IDLAN", codColigada, idLan);
+			return lancto.Tables["FLAN"].Rows[0];
 		}
 
 		static List<string> Links(IDbServices dbs)

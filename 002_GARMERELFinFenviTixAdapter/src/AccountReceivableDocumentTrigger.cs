@@ -52,6 +52,19 @@ namespace GARMEREL.Fin.FenviTix.Adapter
         /// <param name="dbs"></param>
         public void SendAccountReceivableDocument(System.Data.DataRow drLancamento, System.Data.DataRowState drState, string codUsuario, string contextoIntegracao, IDbServices DBS)
         {
+            SendDocument(drLancamento, drState, codUsuario, contextoIntegracao, transactionId);
+        }
+
+        /// <summary>
+        /// Fazer a integração de substituição de Contas a Receber
+        /// </summary>
+        public void SendAccountReceivableDocumentReplace(System.Data.DataRow drLancamento, System.Data.DataRowState drState, string codUsuario, string contextoIntegracao, IDbServices DBS)
+        {
+            SendDocument(drLancamento, drState, codUsuario, contextoIntegracao, AdapterInformation.AccountReceivableDocumentReplace);
+        }
+
+        private void SendDocument(System.Data.DataRow drLancamento, System.Data.DataRowState drState, string codUsuario, string contextoIntegracao, string transactionId)
+        {
             // This uses the same active-check rule as the payable trigger. An inactive message
             // type raises a validation error instead of skipping.
             if (ExistEntityEAI20ToSendActive(transactionId))

@@ -354,6 +354,15 @@ namespace GARMEREL.Fin.FenviTix.Adapter
         }
 
         /// <summary>
+        /// Envia as mensagens de regra substitutiva do documento a receber.
+        /// </summary>
+        public void SendAccountReceivableDocumentReplace(DataRow drLancamento, DataRowState drState, string codUsuario, string contextoIntegracao, IDbServices DBS)
+        {
+            AccountReceivableDocumentTrigger trigger = CreateModule<AccountReceivableDocumentTrigger>();
+            trigger.SendAccountReceivableDocumentReplace(drLancamento, drState, codUsuario, contextoIntegracao, DBS);
+        }
+
+        /// <summary>
         /// Envia o Financing para integração
         /// </summary>
         public void SendFinancing(DataSet dsFinLan, DataRowState drState, string codUsuario, string contextoIntegracao, IDbServices DBS)

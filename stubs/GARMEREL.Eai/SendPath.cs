@@ -126,12 +126,12 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 						new XElement("Event", context.Message.EventType == EventTypeEnum.Delete ? "delete" : "upsert")),
 					content));
 			string text = message.ToString();
-			dbs.QueryExec("INSERT INTO GEAIMENSAGEM (TRANSACAO, VERSAO, EVENTO, DATA, MENSAGEM) VALUES (:TRANSACAO, :VERSAO, :EVENTO, $DATE, :MENSAGEM)",
-				Transaction, version, context.Message.EventType.ToString(), text);
+			dbs.QueryExec("INSERT INTO GEAIMENSAGEM (TRANSACAO, VERSAO, EVENTO, DATA, MENSAGEM, LOG) VALUES (:TRANSACAO, :VERSAO, :EVENTO, $DATE, :MENSAGEM, :LOG)",
+				Transaction, version, context.Message.EventType.ToString(), text, string.Join(Environment.NewLine, Log));
 
 			var ids = prepared.DeParaList.Select(d => new EAIInternalIdItem
 			{
-				Name = Transaction + "InternalId", Origin = d.ValorRM,
+				Name = d.TransactionName + "InternalId", Origin = d.ValorRM,
 				Destination = Transaction + "|" + EAIHost.OtherApplication + "|" + (string.IsNullOrEmpty(d.ValorExterno) ? EAIHost.OtherId(d.ValorRM) : d.ValorExterno)
 			}).ToList();
 			var receipt = new XElement("ResponseMessage", new XElement("ReceivedMessage", new XElement("Transaction", Transaction), new XElement("Status", "ok")),
@@ -256,12 +256,12 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 			return new EAITransformMessageResult(output.ToString(), parms.ObjOriginal);
 		}
 
-		/// <summary>The links of the record's own ids take the id the other application answered with.</summary>
+		/// <summary>The links of the record's own ids take the id the other application answered with, named by their transaction.</summary>
 		protected internal virtual EAICompleteDeParaResponseSendResult DoCompleteDeParaResponse(EAICompleteDeParaResponseSendParams parms)
 		{
 			foreach (EAIMsgDeParaItem item in parms.DeParaList.Where(d => string.IsNullOrEmpty(d.ValorExterno)))
 			{
-				EAIInternalIdItem id = parms.InternalIdList.FirstOrDefault(i => i.Origin == item.ValorRM);
+				EAIInternalIdItem id = parms.InternalIdList.FirstOrDefault(i => i.Origin == item.ValorRM && i.Name == item.TransactionName + "InternalId");
 				if (id != null)
 					item.ValorExterno = string.Join("|", id.Destination.Split('|').Skip(2));
 			}

@@ -343,13 +343,12 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
             InfoTableDePara FINAccounting = new InfoTableDePara("FLANCONTAB", "ACCOUNTPAYABLEDOCUMENTACCOUNTING");
             FINAccounting.DescriptionName = Properties.Resources.sFinCaptionRateiosLancamento;
 
-            // The debit tag is mapped from CODCCUSTOCRED and the credit tag from CODCCUSTODEB. The
-            // next entry does the same.
+            // The debit tag is mapped from CODCCUSTODEB and the credit tag from CODCCUSTOCRED.
             FINAccounting.ColumnsName.Add(new InfoColumnDePara("CostCenterDebitInternalid", null, "GCCUSTO")
             {
                 ForeignKeyDePara = true,
-                FieldsForeignKey = "CODCOLIGADA|CODCCUSTOCRED",
-                ColumnCaptionCode = "CODCCUSTOCRED",
+                FieldsForeignKey = "CODCOLIGADA|CODCCUSTODEB",
+                ColumnCaptionCode = "CODCCUSTODEB",
                 ColumnCaption = Properties.Resources.SFinColumnCaptionCodCentroCusto,
                 InternalIdForeignKeyObrigatorio = false
             });
@@ -357,8 +356,8 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
             FINAccounting.ColumnsName.Add(new InfoColumnDePara("CostCenterCreditInternalid", null, "GCCUSTO")
             {
                 ForeignKeyDePara = true,
-                FieldsForeignKey = "CODCOLIGADA|CODCCUSTODEB",
-                ColumnCaptionCode = "CODCCUSTODEB",
+                FieldsForeignKey = "CODCOLIGADA|CODCCUSTOCRED",
+                ColumnCaptionCode = "CODCCUSTOCRED",
                 ColumnCaption = Properties.Resources.SFinColumnCaptionCodCentroCusto,
                 InternalIdForeignKeyObrigatorio = false
             });
@@ -494,7 +493,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
                 businessContent.CurrencyCode = RMSConvert.ToString(row["CODMOEVALORORIGINAL"]);
                 businessContent.CurrencyInternalId = RMSConvert.ToString(row["CURRENCYINTERNALID"]);
                 businessContent.FinancialNatureInternalId = RMSConvert.ToString(row["FINANCIALNATUREINTERNALID"]);
-                businessContent.DocumentPrefix = RMSConvert.ToString(row["SERIEDOCUMENTOS"]);
+                businessContent.DocumentPrefix = RMSConvert.ToString(row["SERIEDOCUMENTO"]);
                 businessContent.ApportionmentDistribution = SetApportionments((DataSet)parms.ObjOriginal);
             }
             result.BusinessContent = businessContent;
@@ -523,7 +522,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
                 item.Percentual = RMSConvert.ToString(row["PERCENTUAL"]);
                 item.Observation = RMSConvert.ToString(row["HISTORICO"]);
                 item.AccountingItemCode = RMSConvert.ToInt32(row["IDITEMCONTABIL"]);
-                item.AccountingItemInternalId = RMSConvert.ToString(row["ACCOUNTINGITEMCODE"]);
+                item.AccountingItemInternalId = RMSConvert.ToString(row["ACCOUNTINGITEMINTERNALID"]);
                 item.ClassValueCode = RMSConvert.ToInt32(row["IDCLASSEVALOR"]);
                 item.ClassValueInternalId = RMSConvert.ToString(row["CLASSVALUEINTERNALID"]);
 

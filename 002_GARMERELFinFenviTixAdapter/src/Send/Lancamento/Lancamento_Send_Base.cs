@@ -164,8 +164,8 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
             infoTableFLANCONTAB.ColumnsName.Add(new InfoColumnDePara("CostCenterDebitInternalid", null, "GCCUSTO")
             {
                 ForeignKeyDePara = true,
-                FieldsForeignKey = "CODCOLIGADA|CODCCUSTOCRED",
-                ColumnCaptionCode = "CODCCUSTOCRED",
+                FieldsForeignKey = "CODCOLIGADA|CODCCUSTODEB",
+                ColumnCaptionCode = "CODCCUSTODEB",
                 ColumnCaption = Resources.SFinColumnCaptionCodCentroCusto,
                 InternalIdForeignKeyObrigatorio = false
             });
@@ -173,8 +173,8 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
             infoTableFLANCONTAB.ColumnsName.Add(new InfoColumnDePara("CostCenterCreditInternalid", null, "GCCUSTO")
             {
                 ForeignKeyDePara = true,
-                FieldsForeignKey = "CODCOLIGADA|CODCCUSTODEB",
-                ColumnCaptionCode = "CODCCUSTODEB",
+                FieldsForeignKey = "CODCOLIGADA|CODCCUSTOCRED",
+                ColumnCaptionCode = "CODCCUSTOCRED",
                 ColumnCaption = Resources.SFinColumnCaptionCodCentroCusto,
                 InternalIdForeignKeyObrigatorio = false
             });

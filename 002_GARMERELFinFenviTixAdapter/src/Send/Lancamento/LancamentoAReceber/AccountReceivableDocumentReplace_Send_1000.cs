@@ -23,6 +23,11 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento.LancamentoAReceber
             return AdapterWebServiceBase.XsltParms.CreateXsltParms<AccountReceivableDocument_Send_2000>("Transformacao.Send.LancamentoAReceber.AccountReceivableDocumentReplace_Send_1000.xslt");
         }
 
+        protected override string GetDescriptioTipoLancto()
+        {
+            return Properties.Resources.sFinCaptionTitulosAReceber;
+        }
+
         /// <summary>
         /// Adds nothing before the base preparation. No receivable defaults such as PARCELA are
         /// applied here.
