@@ -41,7 +41,7 @@ namespace GARMEREL.Fin.Example
 					Console.WriteLine("usage: GARMEREL.Fin.Example.exe init [SEED_FILE] | receive FILE | send WHAT KEYS... | banco [DDA_FILE]");
 					Console.WriteLine("  send status | send currency SIMBOLO [delete] | send customervendor CODCOLIGADA CODCFO [new|delete]");
 					Console.WriteLine("  send simulation TRANSACTION | send deparaclifor CODCOLCFO CODCFO VALOREXTERNO PAGREC");
-					Console.WriteLine("  send payable|receivable CODCOLIGADA IDLAN [replace] [delete]");
+					Console.WriteLine("  send payable|receivable CODCOLIGADA IDLAN [replace] [delete] | send financing CODCOLIGADA IDLAN...");
 					Console.WriteLine("The database is the file named by GARMEREL_DB, or garmerel.db in the working folder.");
 					return 1;
 			}
@@ -176,6 +176,18 @@ namespace GARMEREL.Fin.Example
 								mod.SendAccountReceivableDocumentReplace(lancamento, estado, usuario, "", dbs);
 							else
 								mod.SendAccountReceivableDocument(lancamento, estado, usuario, "", dbs);
+							break;
+						case "financing":
+							// the plan's entries with their splits, related by the key as the ERP's data server relates them
+							DataSet plano = new DataSet();
+							foreach (string idLan in keys.Skip(1))
+							{
+								dbs.QueryFill(plano, "FLAN", "SELECT * FROM FLAN WHERE CODCOLIGADA = :CODCOLIGADA AND IDLAN = :IDLAN", int.Parse(keys[0]), int.Parse(idLan));
+								dbs.QueryFill(plano, "FLANRATCCU", "SELECT * FROM FLANRATCCU WHERE CODCOLIGADA = :CODCOLIGADA AND IDLAN = :IDLAN", int.Parse(keys[0]), int.Parse(idLan));
+							}
+							plano.Relations.Add(new[] { plano.Tables["FLAN"].Columns["CODCOLIGADA"], plano.Tables["FLAN"].Columns["IDLAN"] },
+								new[] { plano.Tables["FLANRATCCU"].Columns["CODCOLIGADA"], plano.Tables["FLANRATCCU"].Columns["IDLAN"] });
+							mod.SendFinancing(plano, DataRowState.Modified, usuario, "", dbs);
 							break;
 						default:
 							Console.WriteLine("send: unknown WHAT '{0}'", what);

@@ -21,19 +21,18 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
     public class Financing_Send_1001 : Lancamento_Send_Base
     {
         /// <summary>
-        /// Cached on the first call. Later calls return this instance whatever company code they
-        /// pass.
+        /// Read once per company and kept for the later calls of that company.
         /// </summary>
-        private FinValorOpcParams _finValorOpcParams = null;
+        private readonly Dictionary<int, FinValorOpcParams> _finValorOpcParams = new Dictionary<int, FinValorOpcParams>();
 
         protected FinEAIAdapterUtils adapterUtils;
 
         private FinValorOpcParams GetFinValorOpcParams(int codColigada)
         {
-            if (_finValorOpcParams == null)
-                _finValorOpcParams = FinValorOpcParams.Read(codColigada);
+            if (!_finValorOpcParams.ContainsKey(codColigada))
+                _finValorOpcParams[codColigada] = FinValorOpcParams.Read(codColigada);
 
-            return _finValorOpcParams;
+            return _finValorOpcParams[codColigada];
         }
 
         /// <summary>
@@ -189,8 +188,8 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
                                    GetSequentialId(flan, codColigada),
                                    codColigada);
 
-                // Walks every FLAN row on each company pass, not just the rows of that company.
-                foreach (DataRow lan in flan.Rows)
+                // Each company pass walks only the FLAN rows of that company.
+                foreach (DataRow lan in flan.Select("CODCOLIGADA = " + codColigada))
                 {
                     // Length above 8 ensures characters 6 to 8 exist. For example "AB1234567X"
                     // gives the instalment "567".
