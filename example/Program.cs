@@ -8,6 +8,7 @@ using GARMEREL.Fin.Banco.IntegracaoBancaria;
 using GARMEREL.Eai.FenviTix.Adapter;
 using GARMEREL.Eai.FenviTix.IService;
 using GARMEREL.Fin.FenviTix.Adapter;
+using GARMEREL.Fin.FenviTix.Adapter.Send.Acordo;
 using GARMEREL.Fin.Lib;
 using GARMEREL.Lib;
 using GARMEREL.Lib.Data;
@@ -42,6 +43,7 @@ namespace GARMEREL.Fin.Example
 					Console.WriteLine("  send status | send currency SIMBOLO [delete] | send customervendor CODCOLIGADA CODCFO [new|delete]");
 					Console.WriteLine("  send simulation TRANSACTION | send deparaclifor CODCOLCFO CODCFO VALOREXTERNO PAGREC");
 					Console.WriteLine("  send payable|receivable CODCOLIGADA IDLAN [replace] [delete] | send financing CODCOLIGADA IDLAN...");
+					Console.WriteLine("  send financingtrading CODCOLIGADA IDACORDO [delete]");
 					Console.WriteLine("The database is the file named by GARMEREL_DB, or garmerel.db in the working folder.");
 					return 1;
 			}
@@ -188,6 +190,16 @@ namespace GARMEREL.Fin.Example
 							plano.Relations.Add(new[] { plano.Tables["FLAN"].Columns["CODCOLIGADA"], plano.Tables["FLAN"].Columns["IDLAN"] },
 								new[] { plano.Tables["FLANRATCCU"].Columns["CODCOLIGADA"], plano.Tables["FLANRATCCU"].Columns["IDLAN"] });
 							mod.SendFinancing(plano, DataRowState.Modified, usuario, "", dbs);
+							break;
+						case "financingtrading":
+							// the agreement first, then the lists of the receivables it settles and creates
+							DataSet acordo = new DataSet();
+							foreach (string table in new[] { "FACORDO", "TITULOSBAIXADOS", "VALORESBX", "TITULOSACORDO", "RATEIOCCUSTO", "VALORESCRIADOS" })
+								dbs.QueryFill(acordo, table, "SELECT * FROM " + table + " WHERE CODCOLIGADA = :CODCOLIGADA AND IDACORDO = :IDACORDO", int.Parse(keys[0]), int.Parse(keys[1]));
+							if (keys.Contains("delete"))
+								acordo.Tables["FACORDO"].Rows[0].Delete();
+							using (FinancingTradingTrigger trigger = RMSModule.CreateModule<FinancingTradingTrigger>(dbs))
+								trigger.SendFinancingTrading(acordo, keys.Contains("delete") ? DataRowState.Deleted : DataRowState.Modified, usuario, "", dbs);
 							break;
 						default:
 							Console.WriteLine("send: unknown WHAT '{0}'", what);

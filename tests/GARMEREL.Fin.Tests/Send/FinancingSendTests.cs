@@ -2,7 +2,10 @@ using System.Data;
 using System.Linq;
 using System.Xml.Linq;
 using GARMEREL.Fin.FenviTix.Adapter;
+using GARMEREL.Fin.FenviTix.Adapter.Send.Acordo;
+using GARMEREL.Lib;
 using GARMEREL.Lib.Data;
+using GARMEREL.Lib.Server;
 using Xunit;
 
 namespace GARMEREL.Fin.Tests.Send
@@ -41,6 +44,50 @@ INSERT INTO FLAN (CODCOLIGADA, IDLAN, CODFILIAL, PAGREC, NUMERODOCUMENTO, PARCEL
 				// company 2's parameters make the optional value a discount; its forecast goes out as PR with flag 0
 				Assert.Equal("2|7|PR|0|950.00", string.Join("|", new[] { "InternalId", "DocumentTypeCode", "Flag", "NetValue" }.Select(n => Envio.Texto(parcelas[1], n))));
 				Assert.Single(parcelas[1].Descendants("ComplementaryValue"));
+			}
+		}
+	
+		const string Acordo = Receive.Mensagem.Empresa + @"
+INSERT INTO GEAITRANSACAO (TRANSACAO, VERSAO) VALUES ('FINANCINGTRADING', '2.000');
+INSERT INTO FACORDO (CODCOLIGADA, IDACORDO, CODFILIAL, DATA, OBSERVACAO) VALUES (1, 9, 1, '2026-05-02 00:00:00', 'acordo');
+INSERT INTO FLAN (CODCOLIGADA, IDLAN, CODFILIAL, PAGREC, CODCOLCFO, CODCFO, VALORORIGINAL) VALUES (1, 250, 1, 1, 1, 'C1', 100);
+INSERT INTO FLANBAIXA (CODCOLIGADA, IDLAN, IDBAIXA, VALORBAIXA, VALORJUROS, ACRESCIMOACORDO, VALORDESCONTO, DESCONTOACORDO, IDACORDO) VALUES (1, 250, 3, 100, 10, 5.5, 1, 2, 9);
+INSERT INTO FLANBAIXAVALOR (CODCOLIGADA, IDLAN, IDBAIXA, CODIGO, VALOR) VALUES (1, 250, 3, 'JUR', 5);
+INSERT INTO FLAN (CODCOLIGADA, IDLAN, CODFILIAL, PAGREC, NUMERODOCUMENTO, PARCELA, CODCOLCFO, CODCFO, VALORORIGINAL, DATAVENCIMENTO, IDACORDO) VALUES (1, 300, 1, 1, '300', '1', 1, 'C1', 110, '2026-06-01 00:00:00', 9);
+INSERT INTO FLANRATCCU (CODCOLIGADA, IDLAN, IDRATCCU, CODCCUSTO, VALOR) VALUES (1, 300, 1, '01', 110);
+INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VALUES (1001, 1, 'FLAN', 'CODCOLIGADA|IDLAN', '1|250', 'T1|1|250');
+INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VALUES (1002, 1, 'FCFO', 'CODCOLIGADA|CODCFO', '1|C1', 'T1|C1');
+INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VALUES (1003, 1, 'GCCUSTO', 'CODCOLIGADA|CODCCUSTO', '1|01', 'T1|1|01');";
+
+		static DataSet Lista(DbServices dbs)
+		{
+			var acordo = new DataSet();
+			foreach (string table in new[] { "FACORDO", "TITULOSBAIXADOS", "VALORESBX", "TITULOSACORDO", "RATEIOCCUSTO", "VALORESCRIADOS" })
+				dbs.QueryFill(acordo, table, "SELECT * FROM " + table + " WHERE CODCOLIGADA = 1 AND IDACORDO = 9");
+			return acordo;
+		}
+
+		[Fact]
+		public void AgreementGoesOutWithTheDocumentsItSettlesAndCreates()
+		{
+			using (DbServices dbs = TestDb.Create(Acordo))
+			using (FinancingTradingTrigger trigger = RMSModule.CreateModule<FinancingTradingTrigger>(dbs))
+			{
+				trigger.SendFinancingTrading(Lista(dbs), DataRowState.Modified, "mestre", "", dbs);
+				XElement c = Envio.Conteudo(Envio.Enviadas(dbs).Single());
+				Assert.Equal("9|acordo", Envio.Texto(c, "TradingId") + "|" + Envio.Texto(c, "HistoryText"));
+				// the settled document by its link, the agreement's surcharge and discount added to interest and discount
+				XElement baixa = c.Descendants("Discharge").Single();
+				Assert.Equal("T1|1|250|T1|C1|100|15.5|3|1|JUR",
+					string.Join("|", new[] { "AccountReceivableDocumentInternalId", "CustomerCode", "PaymentValue", "InterestValue", "DiscountValue", "ComplementaryValueInternalId" }.Select(n => Envio.Texto(baixa, n))));
+				XElement novo = c.Descendants("ReceivableDocument").Single();
+				Assert.Equal("1|300|T1|C1|110|T1|1|01|110", string.Join("|", new[] { "InternalId", "CustomerInternalId", "GrossValue", "CostCenterInternalId", "Value" }.Select(n => Envio.Texto(novo, n))));
+
+				DataSet dois = Lista(dbs);
+				dois.Tables["FACORDO"].ImportRow(dois.Tables["FACORDO"].Rows[0]);
+				dois.Tables["FACORDO"].Rows[1]["IDACORDO"] = 10;
+				var e = Assert.Throws<RMSValidateException>(() => trigger.SendFinancingTrading(dois, DataRowState.Modified, "mestre", "", dbs));
+				Assert.Equal(GARMEREL.Fin.FenviTix.Adapter.Properties.Resources.sFinValidExistemmaisdeumAcordoouNenhumAcordoGerado, e.Message);
 			}
 		}
 	}

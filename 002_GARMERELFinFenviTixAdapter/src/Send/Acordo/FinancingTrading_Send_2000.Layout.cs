@@ -83,9 +83,9 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Acordo
             tagContent.InternalId = RMSConvert.ToString(rowAcordo0["INTERNALID"]);
             tagContent.TradingId = RMSConvert.ToInt32(rowAcordo0["IDACORDO"]);
 
-            // For an upsert only the identifying keys are sent; history text, date, settled titles
-            // and new titles are filled only for other event types.
-            if (AdapterContext.ContextItem.Message.EventType != EventTypeEnum.upsert)
+            // A delete sends only the identifying keys; history text, date, settled titles and new
+            // titles are filled for the other event types.
+            if (AdapterContext.ContextItem.Message.EventType != EventTypeEnum.Delete)
             {
                 tagContent.HistoryText = RMSConvert.ToString(rowAcordo0["OBSERVACAO"], string.Empty);
 
