@@ -43,7 +43,8 @@ namespace GARMEREL.Fin.Example
 					Console.WriteLine("  send status | send currency SIMBOLO [delete] | send customervendor CODCOLIGADA CODCFO [new|delete]");
 					Console.WriteLine("  send simulation TRANSACTION | send deparaclifor CODCOLCFO CODCFO VALOREXTERNO PAGREC");
 					Console.WriteLine("  send payable|receivable CODCOLIGADA IDLAN [replace] [delete] | send financing CODCOLIGADA IDLAN...");
-					Console.WriteLine("  send financingtrading CODCOLIGADA IDACORDO [delete]");
+					Console.WriteLine("  send financingtrading CODCOLIGADA IDACORDO [delete] | send complementaryvalues CODCOLIGADA");
+					Console.WriteLine("  send statusparcel CODCOLIGADA IDBOLETO [remeter] | send settlements CODCOLIGADA IDLAN IDBAIXA [IDLAN IDBAIXA...]");
 					Console.WriteLine("The database is the file named by GARMEREL_DB, or garmerel.db in the working folder.");
 					return 1;
 			}
@@ -200,6 +201,30 @@ namespace GARMEREL.Fin.Example
 								acordo.Tables["FACORDO"].Rows[0].Delete();
 							using (FinancingTradingTrigger trigger = RMSModule.CreateModule<FinancingTradingTrigger>(dbs))
 								trigger.SendFinancingTrading(acordo, keys.Contains("delete") ? DataRowState.Deleted : DataRowState.Modified, usuario, "", dbs);
+							break;
+						case "complementaryvalues":
+							DataSet definicoes = new DataSet();
+							dbs.QueryFill(definicoes, "FLANINTEGRACAODEF", "SELECT * FROM FLANINTEGRACAODEF WHERE CODCOLIGADA = :CODCOLIGADA", int.Parse(keys[0]));
+							mod.SendListOfComplementaryValue(definicoes, DataRowState.Modified, usuario, "", dbs);
+							break;
+						case "statusparcel":
+							mod.SendUpdateContractStatusParcel(dbs, usuario, int.Parse(keys[0]), int.Parse(keys[1]), keys.Contains("remeter"));
+							break;
+						case "settlements":
+							// the cancelled settlements in FinEAIMod's layout, with the settlements' cost-centre splits
+							DataSet cancelamento = mod.RetornarEstruturaDataSetCancelamentoBaixa();
+							for (int i = 1; i + 1 < keys.Length; i += 2)
+							{
+								DataRow baixa = dbs.QuerySelect("FLANBAIXA", "SELECT FLANBAIXA.*, FLAN.CODFILIAL FROM FLANBAIXA JOIN FLAN ON FLAN.CODCOLIGADA = FLANBAIXA.CODCOLIGADA AND FLAN.IDLAN = FLANBAIXA.IDLAN WHERE FLANBAIXA.CODCOLIGADA = :CODCOLIGADA AND FLANBAIXA.IDLAN = :IDLAN AND FLANBAIXA.IDBAIXA = :IDBAIXA",
+									int.Parse(keys[0]), int.Parse(keys[i]), int.Parse(keys[i + 1])).Rows[0];
+								if (cancelamento.Tables["HEADER"].Rows.Count == 0)
+									cancelamento.Tables["HEADER"].Rows.Add(baixa["CODCOLIGADA"], baixa["CODFILIAL"]);
+								cancelamento.Tables["BAIXA"].Rows.Add(baixa["CODCOLIGADA"], baixa["IDLAN"], baixa["IDBAIXA"], string.Format("{0:yyyy-MM-dd}", baixa["DATACANCELAMENTO"]),
+									baixa["CODMOEDA"], baixa["CODCOLCXA"], baixa["CODCXA"]);
+								dbs.QueryFill(cancelamento, "FLANBAIXARATCCU", "SELECT * FROM FLANBAIXARATCCU WHERE CODCOLIGADA = :CODCOLIGADA AND IDLAN = :IDLAN AND IDBAIXA = :IDBAIXA",
+									int.Parse(keys[0]), int.Parse(keys[i]), int.Parse(keys[i + 1]));
+							}
+							mod.SendListOfAccountReceivableSettlementsDischarge(cancelamento, DataRowState.Modified, usuario, "", dbs);
 							break;
 						default:
 							Console.WriteLine("send: unknown WHAT '{0}'", what);

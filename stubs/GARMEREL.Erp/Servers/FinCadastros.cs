@@ -54,3 +54,15 @@ namespace GARMEREL.Erp
 		}
 	}
 }
+
+namespace GARMEREL.Erp
+{
+	/// <summary>Stand-in for the real-estate module's data server of components (XCOMPONENTE), keyed by component code.</summary>
+	public class ImbComponenteData : TableDataServer
+	{
+		protected override ServerTable[] Tables
+		{
+			get { return new[] { new ServerTable("XCOMPONENTE", "COD_COMPN") }; }
+		}
+	}
+}
