@@ -37,10 +37,7 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 				if (config == null || !RMSConvert.ToBoolean(config["ATIVO"]))
 					throw new EAIRejectException("A transação " + parms.Transaction + " não está habilitada.");
 				string version = RMSConvert.ToString(config["VERSAO"]);
-				Type type = FindAdapter(parms.Transaction, version, typeof(AdapterWebServiceBase));
-				if (type == null)
-					throw new EAIRejectException("Nenhum adaptador de envio para " + parms.Transaction + " " + version + ".");
-				adapter = (AdapterWebServiceBase)Activator.CreateInstance(type, true);
+				adapter = SendAdapter(parms.Transaction, version);
 				result.Data = adapter.Run(dbs, dataSet, state, parms, config, version);
 				result.Success = true;
 			}
@@ -61,12 +58,18 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 			if (config == null)
 				throw new EAIRejectException("A transação " + transaction + " não está configurada.");
 			string version = RMSConvert.ToString(config["VERSAO"]);
+			AdapterWebServiceBase adapter = SendAdapter(transaction, version);
+			adapter.Prepare(dbs, DataRowState.Added, new ParamsSimpleSend { Transaction = transaction, CodUsuario = codUsuario, CodSistema = "F" }, config, version);
+			return adapter.EaiSendSimulation();
+		}
+
+		/// <summary>The send adapter of a transaction's version.</summary>
+		private static AdapterWebServiceBase SendAdapter(string transaction, string version)
+		{
 			Type type = FindAdapter(transaction, version, typeof(AdapterWebServiceBase));
 			if (type == null)
 				throw new EAIRejectException("Nenhum adaptador de envio para " + transaction + " " + version + ".");
-			var adapter = (AdapterWebServiceBase)Activator.CreateInstance(type, true);
-			adapter.Prepare(dbs, DataRowState.Added, new ParamsSimpleSend { Transaction = transaction, CodUsuario = codUsuario, CodSistema = "F" }, config, version);
-			return adapter.EaiSendSimulation();
+			return (AdapterWebServiceBase)Activator.CreateInstance(type, true);
 		}
 
 		/// <summary>The company and branch of the message: the external id linked to them, or their numbers.</summary>

@@ -49,11 +49,6 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 			return lancto.Tables["FLAN"].Rows[0];
 		}
 
-		static string Textos(XElement conteudo, params string[] nomes)
-		{
-			return string.Join("|", nomes.Select(n => Envio.Texto(conteudo, n)));
-		}
-
 		[Theory]
 		[InlineData("2.000")]
 		[InlineData("2.001")]
@@ -65,15 +60,15 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				dbs.QueryExec("UPDATE GEAITRANSACAO SET VERSAO = :V WHERE TRANSACAO = 'ACCOUNTPAYABLEDOCUMENT'", versao);
 				mod.SendAccountPayableDocument(Lancamento(dbs, mod, 10), DataRowState.Modified, "mestre", "", dbs);
 				XElement c = Envio.Conteudo(Envio.Enviadas(dbs).Single());
-				Assert.Equal("1|10|01|0101|NF|2026-03-01|2026-04-01|45", Textos(c, "InternalId", "CompanyInternalId", "DocumentTypeCode", "IssueDate", "DueDate", "VendorCode"));
+				Assert.Equal("1|10|01|0101|NF|2026-03-01|2026-04-01|45", Envio.Textos(c, "InternalId", "CompanyInternalId", "DocumentTypeCode", "IssueDate", "DueDate", "VendorCode"));
 				// the net value adds the complementary value whose action adds (50) and takes off the one that subtracts (30)
-				Assert.Equal("1000.00|1020.00", Textos(c, "GrossValue", "NetValue"));
+				Assert.Equal("1000.00|1020.00", Envio.Textos(c, "GrossValue", "NetValue"));
 				// the default nature of the parameters takes the place of the entry's own
 				Assert.Equal("NAT-0101", Envio.Texto(c, "FinancialNatureInternalId"));
 				// the split without a percentage takes its share of the original value
-				var rateios = c.Descendants("Apportionment").Select(a => Textos(a, "CostCenterInternalId", "Value", "Percentual")).ToArray();
+				var rateios = c.Descendants("Apportionment").Select(a => Envio.Textos(a, "CostCenterInternalId", "Value", "Percentual")).ToArray();
 				Assert.Equal(new[] { "CC-01|750.00|75.00", "CC-02|250.00|25.00" }, rateios);
-				Assert.Equal("CC-01|CC-02", Textos(c, "DebitCostCenterInternalId", "CreditCostCenterInternalId"));
+				Assert.Equal("CC-01|CC-02", Envio.Textos(c, "DebitCostCenterInternalId", "CreditCostCenterInternalId"));
 				Assert.Equal("1|1", Envio.Texto(c, "ComplementaryValueInternalId"));
 				Assert.Equal(new[] { "1|1 <- 1|1", "1|2 <- 2|1" }, Envio.Tabela(dbs, "SELECT VALORRM || ' <- ' || VALOREXTERNO FROM GEAIDEPARA WHERE TABELARM = 'FLANRATCCU' ORDER BY ID").Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray());
 			}
@@ -87,7 +82,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 			{
 				mod.SendAccountPayableDocument(Lancamento(dbs, mod, 10), DataRowState.Modified, "mestre", "", dbs);
 				XElement c = Envio.Conteudo(Envio.Enviadas(dbs).Single());
-				Assert.Equal("1|10|123|2|NF|45|A|IT-7", Textos(c, "InternalId", "DocumentNumber", "DocumentParcel", "DocumentTypeCode", "VendorCode", "DocumentPrefix", "AccountingItemInternalId"));
+				Assert.Equal("1|10|123|2|NF|45|A|IT-7", Envio.Textos(c, "InternalId", "DocumentNumber", "DocumentParcel", "DocumentTypeCode", "VendorCode", "DocumentPrefix", "AccountingItemInternalId"));
 
 				mod.SendAccountPayableDocument(Lancamento(dbs, mod, 10), DataRowState.Deleted, "mestre", "", dbs);
 				XElement apagado = Envio.Enviadas(dbs).Last();
@@ -105,9 +100,9 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				mod.SendAccountPayableDocumentReplace(Lancamento(dbs, mod, 11), DataRowState.Modified, "mestre", "", dbs);
 				mod.SendAccountReceivableDocumentReplace(Lancamento(dbs, mod, 11), DataRowState.Modified, "mestre", "", dbs);
 				var enviadas = Envio.Enviadas(dbs);
-				Assert.Equal("1|11|01|0101|SE2|123|2", Textos(Envio.Conteudo(enviadas[0]), "InternalId", "OriginalAccountPayableDocumentInternalId"));
+				Assert.Equal("1|11|01|0101|SE2|123|2", Envio.Textos(Envio.Conteudo(enviadas[0]), "InternalId", "OriginalAccountPayableDocumentInternalId"));
 				Assert.Equal("ACCOUNTRECEIVABLEDOCUMENTREPLACE", (string)enviadas[1].Descendants("Transaction").Single());
-				Assert.Equal("1|11|1|10", Textos(Envio.Conteudo(enviadas[1]), "InternalId", "OriginalAccountReceivableDocumentInternalId"));
+				Assert.Equal("1|11|1|10", Envio.Textos(Envio.Conteudo(enviadas[1]), "InternalId", "OriginalAccountReceivableDocumentInternalId"));
 			}
 		}
 
@@ -124,7 +119,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				mod.SendAccountReceivableDocument(Lancamento(dbs, mod, 10), DataRowState.Modified, "mestre", "", dbs);
 				XElement c = Envio.Conteudo(Envio.Enviadas(dbs).Single());
 				// a single receivable goes out as parcel 1, and the receivable keeps its own nature
-				Assert.Equal("1|10|45|1|", Textos(c, "InternalId", "CustomerCode", "DocumentParcel", "FinancialNatureInternalId"));
+				Assert.Equal("1|10|45|1|", Envio.Textos(c, "InternalId", "CustomerCode", "DocumentParcel", "FinancialNatureInternalId"));
 				// the first split's task is of sheet type 1: from there on the splits go without project and task
 				Assert.Equal(new[] { "", "" }, c.Descendants("Apportionment").Select(a => Envio.Texto(a, "ProjectInternalId")).ToArray());
 			}

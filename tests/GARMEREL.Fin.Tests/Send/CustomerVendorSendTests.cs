@@ -47,7 +47,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				XElement c = Envio.Conteudo(Envio.Enviadas(dbs).Single());
 				// the key takes the customer's own company (CODCOLCFO 0), the country its code in classification 2
 				Assert.Equal("0|C1|C1|Cliente Um|Customer|Company|11222333000144|BRA",
-					string.Join("|", new[] { "InternalId", "Code", "Name", "Type", "EntityType", "Id", "CountryCode" }.Select(n => Envio.Texto(c, n))));
+					Envio.Textos(c, "InternalId", "Code", "Name", "Type", "EntityType", "Id", "CountryCode"));
 				Assert.Equal("CNPJ", (string)c.Descendants("Id").Single().Attribute("name"));
 				Assert.Equal("C1|0", dbs.QueryValue(null, "SELECT VALOREXTERNO FROM GEAIDEPARA WHERE TABELARM = 'FCFO' AND VALORRM = '0|C1'"));
 
@@ -56,7 +56,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				mod.SendCostumerVendor(fornecedor, dbs, "mestre", 1);
 				XElement m = Envio.Enviadas(dbs).Last();
 				Assert.Equal("delete", (string)m.Descendants("Event").Single());
-				Assert.Equal("Vendor|Person|12345678909", string.Join("|", new[] { "Type", "EntityType", "Id" }.Select(n => Envio.Texto(Envio.Conteudo(m), n))));
+				Assert.Equal("Vendor|Person|12345678909", Envio.Textos(Envio.Conteudo(m), "Type", "EntityType", "Id"));
 			}
 		}
 
@@ -70,9 +70,9 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				XElement c = Envio.Conteudo(Envio.Enviadas(dbs).Single());
 				Assert.Equal("BusinessContent", c.Name.NamespaceName);
 				// the model's key keeps the company of the row (CODCOLIGADA), not CODCOLCFO
-				Assert.Equal("1|C1|11222333000144|BRA", string.Join("|", new[] { "InternalId", "Id", "CountryCode" }.Select(n => Envio.Texto(c, n))));
-				Assert.Equal("Ana|1133334444|ana@um.example", string.Join("|", new[] { "Name", "PhoneNumber", "Email" }.Select(n => Envio.Texto(c.Descendants().First(e => e.Name.LocalName == "Contact"), n))));
-				Assert.Equal("341|0500|12345|CONTA-341", string.Join("|", new[] { "BankCode", "BranchCode", "CheckingAccountNumber", "BankInternalId" }.Select(n => Envio.Texto(c, n))));
+				Assert.Equal("1|C1|11222333000144|BRA", Envio.Textos(c, "InternalId", "Id", "CountryCode"));
+				Assert.Equal("Ana|1133334444|ana@um.example", Envio.Textos(c.Descendants().First(e => e.Name.LocalName == "Contact"), "Name", "PhoneNumber", "Email"));
+				Assert.Equal("341|0500|12345|CONTA-341", Envio.Textos(c, "BankCode", "BranchCode", "CheckingAccountNumber", "BankInternalId"));
 			}
 		}
 

@@ -33,6 +33,12 @@ namespace GARMEREL.Fin.Tests.Send
 			return (string)conteudo.Descendants().First(e => e.Name.LocalName == nome);
 		}
 
+		/// <summary>The texts of the named elements, joined with '|'.</summary>
+		public static string Textos(XElement conteudo, params string[] nomes)
+		{
+			return string.Join("|", nomes.Select(n => Texto(conteudo, n)));
+		}
+
 		public static DataTable Tabela(DbServices dbs, string sql, params object[] parms)
 		{
 			return dbs.QuerySelect("T", sql, parms);

@@ -38,11 +38,11 @@ INSERT INTO FLAN (CODCOLIGADA, IDLAN, CODFILIAL, PAGREC, NUMERODOCUMENTO, PARCEL
 
 				// company 1 adds its optional value and takes off the credit note and the discount: 1000 + 50 - 20 - 30;
 				// its issue date after the due date comes back to the due date
-				Assert.Equal("1|5|NF|1|1000.00|2026-05-01", string.Join("|", new[] { "InternalId", "DocumentTypeCode", "Flag", "NetValue", "IssueDate" }.Select(n => Envio.Texto(parcelas[0], n))));
+				Assert.Equal("1|5|NF|1|1000.00|2026-05-01", Envio.Textos(parcelas[0], "InternalId", "DocumentTypeCode", "Flag", "NetValue", "IssueDate"));
 				Assert.Equal(new[] { "9:30.00", "VALOROP1:50.00", "VALORNOTACREDITO:20.00" },
 					parcelas[0].Descendants("ComplementaryValue").Select(v => Envio.Texto(v, "Code") + ":" + Envio.Texto(v, "Value")).ToArray());
 				// company 2's parameters make the optional value a discount; its forecast goes out as PR with flag 0
-				Assert.Equal("2|7|PR|0|950.00", string.Join("|", new[] { "InternalId", "DocumentTypeCode", "Flag", "NetValue" }.Select(n => Envio.Texto(parcelas[1], n))));
+				Assert.Equal("2|7|PR|0|950.00", Envio.Textos(parcelas[1], "InternalId", "DocumentTypeCode", "Flag", "NetValue"));
 				Assert.Single(parcelas[1].Descendants("ComplementaryValue"));
 			}
 		}
@@ -79,9 +79,9 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				// the settled document by its link, the agreement's surcharge and discount added to interest and discount
 				XElement baixa = c.Descendants("Discharge").Single();
 				Assert.Equal("T1|1|250|T1|C1|100|15.5|3|1|JUR",
-					string.Join("|", new[] { "AccountReceivableDocumentInternalId", "CustomerCode", "PaymentValue", "InterestValue", "DiscountValue", "ComplementaryValueInternalId" }.Select(n => Envio.Texto(baixa, n))));
+					Envio.Textos(baixa, "AccountReceivableDocumentInternalId", "CustomerCode", "PaymentValue", "InterestValue", "DiscountValue", "ComplementaryValueInternalId"));
 				XElement novo = c.Descendants("ReceivableDocument").Single();
-				Assert.Equal("1|300|T1|C1|110|T1|1|01|110", string.Join("|", new[] { "InternalId", "CustomerInternalId", "GrossValue", "CostCenterInternalId", "Value" }.Select(n => Envio.Texto(novo, n))));
+				Assert.Equal("1|300|T1|C1|110|T1|1|01|110", Envio.Textos(novo, "InternalId", "CustomerInternalId", "GrossValue", "CostCenterInternalId", "Value"));
 
 				DataSet dois = Lista(dbs);
 				dois.Tables["FACORDO"].ImportRow(dois.Tables["FACORDO"].Rows[0]);

@@ -12,11 +12,6 @@ namespace GARMEREL.Fin.Tests.Send
 {
 	public class ListSendTests
 	{
-		static string Campos(XElement e, params string[] nomes)
-		{
-			return string.Join("|", nomes.Select(n => Envio.Texto(e, n)));
-		}
-
 		[Fact]
 		public void ComplementaryValuesGoOutWithoutAccentsAndTheirSimulationGivesItsKeys()
 		{
@@ -29,7 +24,7 @@ INSERT INTO XCOMPONENTEVRINTEGRACAO (CODCOMPN, CODCOLIGADA, IDCAMPO) VALUES (-2,
 				var definicoes = new DataSet();
 				dbs.QueryFill(definicoes, "FLANINTEGRACAODEF", "SELECT * FROM FLANINTEGRACAODEF");
 				mod.SendListOfComplementaryValue(definicoes, DataRowState.Modified, "mestre", "", dbs);
-				Assert.Equal("1|JUR|Correcao de juros", Campos(Envio.Conteudo(Envio.Enviadas(dbs).Single()), "InternalId", "Description"));
+				Assert.Equal("1|JUR|Correcao de juros", Envio.Textos(Envio.Conteudo(Envio.Enviadas(dbs).Single()), "InternalId", "Description"));
 
 				EaiSimulationsResult r = EAIHost.Simulate(dbs, "LISTOFCOMPLEMENTARYVALUE", "mestre");
 				Assert.Equal(EaiStatusDiagnosticoEnum.OBJETO_APTO, r.StatusSimulations);
@@ -59,7 +54,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				mod.SendUpdateContractStatusParcel(dbs, "mestre", 1, 7, remeter);
 				var parcelas = Envio.Enviadas(dbs).Select(m => Envio.Conteudo(m).Descendants("Parcel").Single()).ToArray();
 				Assert.Equal(new[] { "1|10", "1|11" }, parcelas.Select(p => Envio.Texto(p, "InternalId")).ToArray());
-				Assert.Equal(esperado, parcelas[0].Element("Status").Value + "|" + Campos(parcelas[0], "OurNumber", "BankCode") + "|" + (string)parcelas[0].Element("BankInternalId"));
+				Assert.Equal(esperado, parcelas[0].Element("Status").Value + "|" + Envio.Textos(parcelas[0], "OurNumber", "BankCode") + "|" + (string)parcelas[0].Element("BankInternalId"));
 			}
 		}
 
@@ -109,9 +104,9 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				mod.SendListOfAccountReceivableSettlementsDischarge(cancelamento, DataRowState.Modified, "mestre", "", dbs);
 
 				XElement[] baixas = Envio.Conteudo(Envio.Enviadas(dbs).Single()).Descendants("Settlement").ToArray();
-				Assert.Equal("1|250|3|T1|1|250|BRL|341|0001|12345-6|CONTA-341", Campos(baixas[0], "InternalId", "AccountReceivableDocumentInternalId", "CurrencyInternalId", "BankCode", "AgencyNumber", "AccountNumber", "BankInternalId"));
+				Assert.Equal("1|250|3|T1|1|250|BRL|341|0001|12345-6|CONTA-341", Envio.Textos(baixas[0], "InternalId", "AccountReceivableDocumentInternalId", "CurrencyInternalId", "BankCode", "AgencyNumber", "AccountNumber", "BankInternalId"));
 				// the compensation cash box goes as it is, in all three bank fields
-				Assert.Equal("DEFCOMP001|DEFCOMP001|DEFCOMP001|", Campos(baixas[1], "BankCode", "AgencyNumber", "AccountNumber", "BankInternalId"));
+				Assert.Equal("DEFCOMP001|DEFCOMP001|DEFCOMP001|", Envio.Textos(baixas[1], "BankCode", "AgencyNumber", "AccountNumber", "BankInternalId"));
 				Assert.Equal(rateios, baixas[0].Descendants("Apportionment").Count());
 			}
 		}
