@@ -272,8 +272,11 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 			return key.Select(c => row.Table.Columns.Contains(c.ColumnName) ? EAIHost.ToColumn(row[c.ColumnName], c.DataType) : DBNull.Value).ToArray();
 		}
 
-		/// <summary>Copies the message rows into the data server's DataSet by column name, keyed by its tables' keys.</summary>
-		private Dictionary<DataRow, DataRow> CopyMessage(DataSet message, DataSet dataServer, bool delete)
+		/// <summary>
+		/// Copies the message rows of one record into the data server's DataSet by column name, keyed by its tables' keys:
+		/// of the main table only the record's own row, of the other tables every row.
+		/// </summary>
+		private Dictionary<DataRow, DataRow> CopyMessage(DataSet message, DataSet dataServer, bool delete, DataRow record)
 		{
 			var copied = new Dictionary<DataRow, DataRow>();
 			foreach (DataTable source in message.Tables)
@@ -283,6 +286,8 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 					continue;
 				foreach (DataRow row in source.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted))
 				{
+					if (source == record.Table && row != record)
+						continue;
 					object[] key = KeyOf(row, target.PrimaryKey);
 					if (key.Any(k => k == DBNull.Value))
 						continue;
@@ -326,7 +331,7 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 				if (!ds.Tables.Contains(TableName))
 					DataServer.GetDataSet(out ds);
 				ds = DoBeforeCopyDsMessageToDsDataServer(ds);
-				Dictionary<DataRow, DataRow> copied = CopyMessage(parms.DataSet, ds, delete);
+				Dictionary<DataRow, DataRow> copied = CopyMessage(parms.DataSet, ds, delete, row);
 				ds = DoAfterCopyDsMessageToDsDataServer(ds, pk);
 				var changes = ds.Tables.Cast<DataTable>().SelectMany(t => t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Unchanged)
 					.Select(r => t.TableName + "|" + string.Join("|", t.PrimaryKey.Select(c => r[c, r.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current]))))
@@ -383,9 +388,11 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 			(delete ? Result.LinksRemoved : Result.LinksWritten).AddRange(parms.DeParas);
 		}
 
-		/// <summary>Copies the rows to the other companies that share them.</summary>
+		/// <summary>Copies the rows to the other companies that share them, where the ERP keeps the register per company (COMPARTCOLIGADA Exclusive).</summary>
 		protected internal virtual void DoReplicate(EAIReplicateDataServerParms parms)
 		{
+			if (CompartilhamentoColigada != SharingModeEnum.Exclusive)
+				return;
 			EAIMessageInformation info = AdapterContext.ContextItem.FenviTixItem.MessageInformation;
 			ApiReplicate.ReplicateRegisters(parms.DataSet, new ReplicateParms
 			{

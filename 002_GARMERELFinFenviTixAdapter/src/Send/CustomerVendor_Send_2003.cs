@@ -164,7 +164,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send
             cliFor.ListOfBankingInformation = SetBankingInformationList(dsCliFor);
 
             // A null credit limit is sent as 0.
-            cliFor.CreditInformation.CreditLimit = RMSConvert.ToInt32(row["LIMITECREDITO"], 0);
+            cliFor.CreditInformation.CreditLimit = RMSConvert.ToDecimal(row["LIMITECREDITO"], 0);
         }
 
         void SetFieldsCustomerVendor(CustomerVendor_Model_V2_BusinessContent cliFor, DataRow row)

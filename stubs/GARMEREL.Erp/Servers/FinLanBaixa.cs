@@ -2,6 +2,7 @@
 // their settlements (FLANBAIXA).
 using System;
 using System.Data;
+using System.Linq;
 using GARMEREL.Fin.Lan;
 using GARMEREL.Fin.Lib;
 using GARMEREL.Lib;
@@ -71,10 +72,13 @@ namespace GARMEREL.Erp
 						if (RMSConvert.ToInt32(lan["STATUSLAN"]) == (int)FinLanStatusEnum.Baixado)
 							throw new RMSApplicationException(string.Format("Lançamento {0} da coligada {1} já está baixado.", idLan, p.CodColigada));
 						int idBaixa = RMSConvert.ToInt32(DBS.QueryValue(0, "SELECT MAX(IDBAIXA) FROM FLANBAIXA WHERE CODCOLIGADA = :CODCOLIGADA AND IDLAN = :IDLAN", p.CodColigada, idLan)) + 1;
-						DBS.QueryExec(@"INSERT INTO FLANBAIXA (CODCOLIGADA, IDLAN, IDBAIXA, DATABAIXA, VALORBAIXA, CODCOLCXA, CODCXA, IDFORMAPAGTO, CODMOEDA, STATUS, RECCREATEDBY, RECCREATEDON)
-VALUES (:CODCOLIGADA, :IDLAN, :IDBAIXA, :DATABAIXA, :VALORBAIXA, :CODCOLCXA, :CODCXA, :IDFORMAPAGTO, :CODMOEDA, 0, :RECCREATEDBY, $DATE)",
-							p.CodColigada, idLan, idBaixa, p.DataBaixa, pagamento.MeioPagamento.Valor, pagamento.MeioPagamento.CodColCxa, pagamento.MeioPagamento.CodCxa,
-							pagamento.MeioPagamento.IdFormaPagto, p.CodMoeda, p.CodUsuario);
+						FinValoresAlteracaoTBCParamsProc valores = p.ValoresAlteracao.FirstOrDefault(v => v.CodColigada == p.CodColigada && v.IdLan == idLan)
+							?? new FinValoresAlteracaoTBCParamsProc();
+						DBS.QueryExec(@"INSERT INTO FLANBAIXA (CODCOLIGADA, IDLAN, IDBAIXA, DATABAIXA, VALORBAIXA, VALORDESCONTO, VALORJUROS, VALORMULTA, CODCOLCXA, CODCXA, IDFORMAPAGTO,
+  CODMOEDA, STATUS, RECCREATEDBY, RECCREATEDON)
+VALUES (:CODCOLIGADA, :IDLAN, :IDBAIXA, :DATABAIXA, :VALORBAIXA, :VALORDESCONTO, :VALORJUROS, :VALORMULTA, :CODCOLCXA, :CODCXA, :IDFORMAPAGTO, :CODMOEDA, 0, :RECCREATEDBY, $DATE)",
+							p.CodColigada, idLan, idBaixa, p.DataBaixa, pagamento.MeioPagamento.Valor, valores.ValorDesconto, valores.ValorJuros, valores.ValorMulta,
+							pagamento.MeioPagamento.CodColCxa, pagamento.MeioPagamento.CodCxa, pagamento.MeioPagamento.IdFormaPagto, p.CodMoeda, p.CodUsuario);
 						DBS.QueryExec("UPDATE FLAN SET DATABAIXA = :DATABAIXA WHERE CODCOLIGADA = :CODCOLIGADA AND IDLAN = :IDLAN", p.DataBaixa, p.CodColigada, idLan);
 						AtualizaStatus(p.CodColigada, idLan);
 					}

@@ -63,5 +63,18 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				Assert.False(Mensagem.Receber(dbs, Status(versao, "SE1|250", "1")).Success);
 			}
 		}
+
+		[Fact]
+		public void SeveralInstallmentsOfASharedMessageChangeOnlyTheirOwnStatus()
+		{
+			using (DbServices dbs = TestDb.Create(Mensagem.Empresa + Dados + "INSERT INTO GCOLIGADA (CODCOLIGADA, NOME) VALUES (2, 'Empresa 2'); UPDATE FLAN SET CNABNOSSONUMERO = NULL;"))
+			{
+				string parcelas = "<Parcel><InternalId>SE1|251</InternalId><RemitedBank>0</RemitedBank></Parcel><Parcel><InternalId>SE1|250</InternalId><RemitedBank>0</RemitedBank></Parcel>";
+				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("UPDATECONTRACTSTATUSPARCEL", "1.000",
+					"<CompanyInternalId>01|0101</CompanyInternalId><ListOfParcel>" + parcelas + "</ListOfParcel>", compartilhamento: "C"));
+				Assert.True(r.Success, r.Error);
+				Assert.Equal("1|250|1|0,1|251|1|0", dbs.QueryValue(null, "SELECT group_concat(CODCOLIGADA || '|' || IDLAN || '|' || PAGREC || '|' || CNABSTATUS) FROM (SELECT * FROM FLAN ORDER BY CODCOLIGADA, IDLAN)"));
+			}
+		}
 	}
 }

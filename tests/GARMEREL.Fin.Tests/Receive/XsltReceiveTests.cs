@@ -42,7 +42,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 			{
 				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("CUSTOMERVENDOR", versao, Cliente()));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal("1|Cliente Ltda|12345678000190|SP|50308", string.Join("|", dbs.QuerySelect("F", "SELECT PAGREC, NOME, CGCCFO, CODETD, CODMUNICIPIO FROM FCFO WHERE CODCOLIGADA = 1 AND CODCFO = '01;CC00042'").Rows[0].ItemArray));
+				Assert.Equal("1|Cliente Ltda|12345678000190|SP|50308|1", string.Join("|", dbs.QuerySelect("F", "SELECT PAGREC, NOME, CGCCFO, CODETD, CODMUNICIPIO, IDPAIS FROM FCFO WHERE CODCOLIGADA = 1 AND CODCFO = '01;CC00042'").Rows[0].ItemArray));
 				Assert.Equal("1|01;CC00042|237|11223|237-4321-11223|D", string.Join("|", dbs.QuerySelect("P", "SELECT CODCOLCFO, CODCFO, NUMEROBANCO, CONTACORRENTE, DESCRICAO, FORMAPAGAMENTO FROM FDADOSPGTO").Rows[0].ItemArray));
 				Assert.Equal("1|01;CC00042", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = 'FCFO' AND VALOREXTERNO = '01|0101|C00042'"));
 			}

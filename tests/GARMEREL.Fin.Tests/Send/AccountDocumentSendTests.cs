@@ -120,8 +120,6 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				XElement c = Envio.Conteudo(Envio.Enviadas(dbs).Single());
 				// a single receivable goes out as parcel 1, and the receivable keeps its own nature
 				Assert.Equal("1|10|45|1|", Envio.Textos(c, "InternalId", "CustomerCode", "DocumentParcel", "FinancialNatureInternalId"));
-				// the first split's task is of sheet type 1: from there on the splits go without project and task
-				Assert.Equal(new[] { "", "" }, c.Descendants("Apportionment").Select(a => Envio.Texto(a, "ProjectInternalId")).ToArray());
 			}
 		}
 

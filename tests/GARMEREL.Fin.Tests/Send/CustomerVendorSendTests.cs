@@ -15,7 +15,7 @@ namespace GARMEREL.Fin.Tests.Send
 INSERT INTO GEAITRANSACAO (TRANSACAO, VERSAO) VALUES ('CUSTOMERVENDOR', '1.000');
 INSERT INTO GEAIPARAMETRO (NOME, VALOR) VALUES ('CODCLASSIFICPAIS', '2');
 INSERT INTO GPAISCLASSIFICACAO (CODCLASSIFICACAO, IDPAIS, CODPAIS) VALUES (2, 1, 'BRA');
-INSERT INTO FCFO (CODCOLIGADA, CODCFO, CODCOLCFO, NOME, CGCCFO, PAGREC, PESSOAFISOUJUR, CIDADE, IDPAIS, IDPAISENTREGA) VALUES (1, 'C1', 0, 'Cliente Um', '11.222.333/0001-44', 1, 'J', 'Campinas', '1', '1');
+INSERT INTO FCFO (CODCOLIGADA, CODCFO, CODCOLCFO, NOME, CGCCFO, PAGREC, PESSOAFISOUJUR, CIDADE, IDPAIS, IDPAISENTREGA, LIMITECREDITO) VALUES (1, 'C1', 0, 'Cliente Um', '11.222.333/0001-44', 1, 'J', 'Campinas', '1', '1', 7350.75);
 INSERT INTO FCFO (CODCOLIGADA, CODCFO, CODCOLCFO, NOME, CGCCFO, PAGREC, PESSOAFISOUJUR, CODEXTERNO) VALUES (1, 'F1', 1, 'Fornecedor Um', '123.456.789-09', 2, 'F', 'EXT-F1');
 INSERT INTO FCFOCONTATO (CODCOLIGADA, CODCFO, IDCONTATO, NOME, TELEFONE, EMAIL) VALUES (1, 'C1', 1, 'Ana', '1133334444', 'ana@um.example');
 INSERT INTO FDADOSPGTO (CODCOLIGADA, CODCOLCFO, CODCFO, IDPGTO, DESCRICAO, NUMEROBANCO, CODIGOAGENCIA, CONTACORRENTE) VALUES (1, 1, 'C1', 1, 'Conta', '341', '0500', '12345');
@@ -70,7 +70,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				XElement c = Envio.Conteudo(Envio.Enviadas(dbs).Single());
 				Assert.Equal("BusinessContent", c.Name.NamespaceName);
 				// the model's key keeps the company of the row (CODCOLIGADA), not CODCOLCFO
-				Assert.Equal("1|C1|11222333000144|BRA", Envio.Textos(c, "InternalId", "Id", "CountryCode"));
+				Assert.Equal("1|C1|11222333000144|BRA|7350.75", Envio.Textos(c, "InternalId", "Id", "CountryCode", "CreditLimit"));
 				Assert.Equal("Ana|1133334444|ana@um.example", Envio.Textos(c.Descendants().First(e => e.Name.LocalName == "Contact"), "Name", "PhoneNumber", "Email"));
 				Assert.Equal("341|0500|12345|CONTA-341", Envio.Textos(c, "BankCode", "BranchCode", "CheckingAccountNumber", "BankInternalId"));
 			}

@@ -90,11 +90,12 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
                 DataRow rowLancto = dataSet.Tables[AdapterInformation.FinLan].Rows[0];
                 rowLancto["PARCELA"] = 1;
 
-                // Once a row's task has TIPOPLANILHA 1, the later rows skip the MTAREFA query.
+                // tipoPlanilha is passed by value. A result of 1 in one row is not seen by the
+                // next row, so every row makes its own MTAREFA query.
                 int tipoPlanilha = 0;
                 foreach(DataRow rowRateio in dataSet.Tables["FLANRATCCU"].Rows)
                 { 
-                    doPrepareRateioCentroCusto(rowRateio, ref tipoPlanilha);
+                    doPrepareRateioCentroCusto(rowRateio, tipoPlanilha);
                 }
             }
         }
@@ -103,7 +104,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
         /// When the task's TIPOPLANILHA is 1, IDPRJ and IDTRF are cleared to DBNull, so that row
         /// goes out without a project or task. Null ids are read as 0 before the lookup.
         /// </summary>
-        protected void doPrepareRateioCentroCusto(DataRow rowRateio, ref int tipoPlanilha)
+        protected void doPrepareRateioCentroCusto(DataRow rowRateio, int tipoPlanilha)
         {
             if(tipoPlanilha != 1)
                 tipoPlanilha = GetTipoPlanilha(RMSConvert.ToInt32(rowRateio["CODCOLIGADA"], 0), RMSConvert.ToInt32(rowRateio["IDPRJ"], 0), RMSConvert.ToInt32(rowRateio["IDTRF"], 0));

@@ -1,6 +1,6 @@
 <?xml version="1.0" encoding="utf-8"?>
 <!-- CUSTOMERVENDOR 1.000: the customer or supplier (FCFO) and its bank accounts (FDADOSPGTO). CODCFO comes blank:
-     the adapter builds it from store, type, external code and branch. The country is its code (CODPAIS). -->
+     the adapter builds it from store, type, external code and branch. The country is given by IDPAIS. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:output method="xml" indent="yes"/>
   <xsl:template match="/">
@@ -33,7 +33,7 @@
         <CODMUNICIPIO><xsl:value-of select="$c/Address/City/CityCode"/></CODMUNICIPIO>
         <CODETD><xsl:value-of select="$c/Address/State/StateCode"/></CODETD>
         <CEP><xsl:value-of select="$c/Address/ZIPCode"/></CEP>
-        <CODPAIS><xsl:value-of select="$c/Address/Country/CountryCode"/></CODPAIS>
+        <IDPAIS><xsl:value-of select="$c/Address/Country/CountryCode"/></IDPAIS>
         <TELEFONE><xsl:value-of select="$c/Phone"/></TELEFONE>
         <EMAIL><xsl:value-of select="$c/Email"/></EMAIL>
       </FCFO>
