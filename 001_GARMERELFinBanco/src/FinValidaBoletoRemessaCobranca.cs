@@ -41,7 +41,8 @@ namespace GARMEREL.Fin.Banco
 				}
 				catch (Exception e)
 				{
-					if (e.Message != _msgError.ToString()) _msgError.Append(e.Message);
+					if (e.Message != _msgError.ToString())
+						_msgError.Append(e.Message);
 					return false;
 				}
 			}

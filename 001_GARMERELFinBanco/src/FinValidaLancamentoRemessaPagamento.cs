@@ -42,7 +42,8 @@ namespace GARMEREL.Fin.Banco
                 {
                     // The exception message of a failed check is the full error text already in the
                     // builder; only another exception's message is appended.
-                    if (ex.Message != _msgError.ToString()) _msgError.Append(ex.Message);
+                    if (ex.Message != _msgError.ToString())
+                        _msgError.Append(ex.Message);
                     return false;
                 }
 

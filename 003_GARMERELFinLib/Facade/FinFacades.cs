@@ -1,4 +1,5 @@
 using System.Data;
+using GARMEREL.Eai.FenviTix.Adapter;
 using GARMEREL.Lib;
 using GARMEREL.Lib.Server;
 
@@ -9,7 +10,7 @@ namespace GARMEREL.Fin.Facade
 	{
 		bool Ativa(string parametro)
 		{
-			return RMSConvert.ToBoolean(DBS.QueryValue(null, "SELECT VALOR FROM GEAIPARAMETRO WHERE NOME = :NOME AND CODCOLIGADA = 0", parametro));
+			return RMSConvert.ToBoolean(new EAIAPIBase().GetParameter(DBS, parametro));
 		}
 
 		/// <summary>Any transaction enabled in the host.</summary>

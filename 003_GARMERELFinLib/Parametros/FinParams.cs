@@ -23,31 +23,51 @@ namespace GARMEREL.Fin.Parametros
 	/// <summary>For each of the eight complementary values of a company: whether it is used and what it does.</summary>
 	public class FinValorOpcParams
 	{
-		public FinAcaoValorOpEnum AcaoValorOp1, AcaoValorOp2, AcaoValorOp3, AcaoValorOp4, AcaoValorOp5, AcaoValorOp6, AcaoValorOp7, AcaoValorOp8;
-		public bool UsarValorOp1, UsarValorOp2, UsarValorOp3, UsarValorOp4, UsarValorOp5, UsarValorOp6, UsarValorOp7, UsarValorOp8;
+		public FinAcaoValorOpEnum AcaoValorOp1 { get; private set; }
+		public FinAcaoValorOpEnum AcaoValorOp2 { get; private set; }
+		public FinAcaoValorOpEnum AcaoValorOp3 { get; private set; }
+		public FinAcaoValorOpEnum AcaoValorOp4 { get; private set; }
+		public FinAcaoValorOpEnum AcaoValorOp5 { get; private set; }
+		public FinAcaoValorOpEnum AcaoValorOp6 { get; private set; }
+		public FinAcaoValorOpEnum AcaoValorOp7 { get; private set; }
+		public FinAcaoValorOpEnum AcaoValorOp8 { get; private set; }
+		public bool UsarValorOp1 { get; private set; }
+		public bool UsarValorOp2 { get; private set; }
+		public bool UsarValorOp3 { get; private set; }
+		public bool UsarValorOp4 { get; private set; }
+		public bool UsarValorOp5 { get; private set; }
+		public bool UsarValorOp6 { get; private set; }
+		public bool UsarValorOp7 { get; private set; }
+		public bool UsarValorOp8 { get; private set; }
 
 		public static FinValorOpcParams Read(int codColigada)
 		{
 			IDbServices dbs = RMSBroker.DefaultDbServices();
-			var p = new FinValorOpcParams();
 			using (DataTable t = dbs.QuerySelect("FPARAMETROS", "SELECT * FROM FPARAMETROS WHERE CODCOLIGADA = :CODCOLIGADA", codColigada))
 			{
 				if (t.Rows.Count == 0)
-					return p;
+					return new FinValorOpcParams();
 				DataRow r = t.Rows[0];
-				FinAcaoValorOpEnum[] acao = new FinAcaoValorOpEnum[8];
-				bool[] usar = new bool[8];
-				for (int i = 0; i < 8; i++)
+				return new FinValorOpcParams
 				{
-					acao[i] = (FinAcaoValorOpEnum)RMSConvert.ToInt32(r["ACAOVALOROP" + (i + 1)]);
-					usar[i] = RMSConvert.ToBoolean(r["USARVALOROP" + (i + 1)]);
-				}
-				p.AcaoValorOp1 = acao[0]; p.AcaoValorOp2 = acao[1]; p.AcaoValorOp3 = acao[2]; p.AcaoValorOp4 = acao[3];
-				p.AcaoValorOp5 = acao[4]; p.AcaoValorOp6 = acao[5]; p.AcaoValorOp7 = acao[6]; p.AcaoValorOp8 = acao[7];
-				p.UsarValorOp1 = usar[0]; p.UsarValorOp2 = usar[1]; p.UsarValorOp3 = usar[2]; p.UsarValorOp4 = usar[3];
-				p.UsarValorOp5 = usar[4]; p.UsarValorOp6 = usar[5]; p.UsarValorOp7 = usar[6]; p.UsarValorOp8 = usar[7];
+					AcaoValorOp1 = (FinAcaoValorOpEnum)RMSConvert.ToInt32(r["ACAOVALOROP1"]),
+					AcaoValorOp2 = (FinAcaoValorOpEnum)RMSConvert.ToInt32(r["ACAOVALOROP2"]),
+					AcaoValorOp3 = (FinAcaoValorOpEnum)RMSConvert.ToInt32(r["ACAOVALOROP3"]),
+					AcaoValorOp4 = (FinAcaoValorOpEnum)RMSConvert.ToInt32(r["ACAOVALOROP4"]),
+					AcaoValorOp5 = (FinAcaoValorOpEnum)RMSConvert.ToInt32(r["ACAOVALOROP5"]),
+					AcaoValorOp6 = (FinAcaoValorOpEnum)RMSConvert.ToInt32(r["ACAOVALOROP6"]),
+					AcaoValorOp7 = (FinAcaoValorOpEnum)RMSConvert.ToInt32(r["ACAOVALOROP7"]),
+					AcaoValorOp8 = (FinAcaoValorOpEnum)RMSConvert.ToInt32(r["ACAOVALOROP8"]),
+					UsarValorOp1 = RMSConvert.ToBoolean(r["USARVALOROP1"]),
+					UsarValorOp2 = RMSConvert.ToBoolean(r["USARVALOROP2"]),
+					UsarValorOp3 = RMSConvert.ToBoolean(r["USARVALOROP3"]),
+					UsarValorOp4 = RMSConvert.ToBoolean(r["USARVALOROP4"]),
+					UsarValorOp5 = RMSConvert.ToBoolean(r["USARVALOROP5"]),
+					UsarValorOp6 = RMSConvert.ToBoolean(r["USARVALOROP6"]),
+					UsarValorOp7 = RMSConvert.ToBoolean(r["USARVALOROP7"]),
+					UsarValorOp8 = RMSConvert.ToBoolean(r["USARVALOROP8"])
+				};
 			}
-			return p;
 		}
 	}
 }

@@ -33,17 +33,23 @@ CREATE TABLE IF NOT EXISTS GEAIMENSAGEM (IDMENSAGEM INTEGER PRIMARY KEY AUTOINCR
 				return t.Rows.Count > 0 ? t.Rows[0] : null;
 		}
 
-		public static bool IsEnabled(IDbServices dbs, string transaction)
+		/// <summary>The configuration of a transaction that is configured and active; null otherwise.</summary>
+		internal static DataRow ActiveTransaction(IDbServices dbs, string transaction)
 		{
 			DataRow row = Transaction(dbs, transaction);
-			return row != null && RMSConvert.ToBoolean(row["ATIVO"]);
+			return row != null && RMSConvert.ToBoolean(row["ATIVO"]) ? row : null;
+		}
+
+		public static bool IsEnabled(IDbServices dbs, string transaction)
+		{
+			return ActiveTransaction(dbs, transaction) != null;
 		}
 
 		/// <summary>The mode a transaction is enabled in; null when it is not configured.</summary>
 		public static EnabledModeEnum? GetEnabledMode(IDbServices dbs, string transaction)
 		{
-			DataRow row = Transaction(dbs, transaction);
-			if (row == null || !RMSConvert.ToBoolean(row["ATIVO"]))
+			DataRow row = ActiveTransaction(dbs, transaction);
+			if (row == null)
 				return null;
 			return (EnabledModeEnum)Enum.Parse(typeof(EnabledModeEnum), RMSConvert.ToString(row["MODO"], "Optional"), true);
 		}

@@ -99,6 +99,19 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 					.Any(a => a.Transaction.Equals(transaction, StringComparison.OrdinalIgnoreCase) && a.Version == version));
 		}
 
+		/// <summary>The XSLT embedded in an assembly under a name, or under a name that ends with it.</summary>
+		internal static XslCompiledTransform LoadXslt(Assembly assembly, string name)
+		{
+			string resource = assembly.GetManifestResourceNames().FirstOrDefault(n => n == name || n.EndsWith("." + name));
+			if (resource == null)
+				throw new EAIRejectException("XSLT não encontrado: " + name);
+			var xslt = new XslCompiledTransform();
+			using (Stream stream = assembly.GetManifestResourceStream(resource))
+			using (XmlReader reader = XmlReader.Create(stream))
+				xslt.Load(reader);
+			return xslt;
+		}
+
 		internal static SharingModeEnum ShareModeOf(object config, SharingModeEnum defaultMode)
 		{
 			SharingModeEnum? mode = ShareMode(config);
@@ -115,8 +128,8 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 				EAIEnvelope envelope = EAIEnvelope.Parse(messageXml);
 				result.Transaction = envelope.Transaction;
 				result.Version = envelope.Version;
-				DataRow config = Transaction(dbs, envelope.Transaction);
-				if (config == null || !RMSConvert.ToBoolean(config["ATIVO"]))
+				DataRow config = ActiveTransaction(dbs, envelope.Transaction);
+				if (config == null)
 					throw new EAIRejectException("A transação " + envelope.Transaction + " não está habilitada.");
 				Type type = FindAdapter(envelope.Transaction, envelope.Version, typeof(EAIAdapterReceiveBase));
 				if (type == null)
@@ -409,15 +422,7 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 		/// <summary>The XSLT named by GetXsltFileName, embedded in GetAssembly(), over the whole message.</summary>
 		internal DataSet Transform(EAIEnvelope envelope)
 		{
-			string name = GetXsltFileName();
-			Assembly assembly = GetAssembly();
-			string resource = assembly.GetManifestResourceNames().FirstOrDefault(n => n == name || n.EndsWith("." + name));
-			if (resource == null)
-				throw new EAIRejectException("XSLT não encontrado: " + name);
-			var xslt = new XslCompiledTransform();
-			using (Stream stream = assembly.GetManifestResourceStream(resource))
-			using (XmlReader reader = XmlReader.Create(stream))
-				xslt.Load(reader);
+			XslCompiledTransform xslt = EAIHost.LoadXslt(GetAssembly(), GetXsltFileName());
 			var output = new StringWriter();
 			using (XmlReader input = envelope.Document.CreateReader())
 			using (XmlWriter writer = XmlWriter.Create(output, xslt.OutputSettings))

@@ -33,8 +33,8 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 			AdapterWebServiceBase adapter = null;
 			try
 			{
-				DataRow config = Transaction(dbs, parms.Transaction);
-				if (config == null || !RMSConvert.ToBoolean(config["ATIVO"]))
+				DataRow config = ActiveTransaction(dbs, parms.Transaction);
+				if (config == null)
 					throw new EAIRejectException("A transação " + parms.Transaction + " não está habilitada.");
 				string version = RMSConvert.ToString(config["VERSAO"]);
 				adapter = SendAdapter(parms.Transaction, version);
@@ -141,7 +141,6 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 				new XElement("ListOfInternalId", ids.Select(i => new XElement("InternalId", new XElement("Name", i.Name), new XElement("Origin", i.Origin), new XElement("Destination", i.Destination)))));
 			EAICompleteDeParaResponseSendResult completed = DoCompleteDeParaResponse(new EAICompleteDeParaResponseSendParams { DeParaList = prepared.DeParaList, InternalIdList = ids });
 			DoUpdateDBDePara(new EAIUpdateDBDeParaSendParams { DeParas = completed.Result ?? prepared.DeParaList });
-			LastMessage = text;
 			return receipt.ToString();
 		}
 
@@ -165,9 +164,6 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 				AdapterName = Transaction;
 			return context;
 		}
-
-		/// <summary>The message last put in the outbox by this adapter.</summary>
-		public string LastMessage { get; private set; }
 
 		/// <summary>The model as its BusinessContent element.</summary>
 		private static XElement Serialize(object model)
@@ -245,13 +241,7 @@ namespace GARMEREL.Eai.FenviTix.Adapter
 			XsltParms xsltParms = DoGetXsltParms();
 			if (xsltParms == null)
 				throw new EAIRejectException("O adaptador " + GetType().Name + " não tem XSLT nem modelo para a mensagem.");
-			string resource = xsltParms.Assembly.GetManifestResourceNames().FirstOrDefault(n => n == xsltParms.ResourceName || n.EndsWith("." + xsltParms.ResourceName));
-			if (resource == null)
-				throw new EAIRejectException("XSLT não encontrado: " + xsltParms.ResourceName);
-			var xslt = new XslCompiledTransform();
-			using (Stream stream = xsltParms.Assembly.GetManifestResourceStream(resource))
-			using (XmlReader reader = XmlReader.Create(stream))
-				xslt.Load(reader);
+			XslCompiledTransform xslt = EAIHost.LoadXslt(xsltParms.Assembly, xsltParms.ResourceName);
 			var output = new StringWriter();
 			using (XmlReader input = XmlReader.Create(new StringReader(parms.XmlOriginal)))
 			using (XmlWriter writer = XmlWriter.Create(output, new XmlWriterSettings { OmitXmlDeclaration = true }))

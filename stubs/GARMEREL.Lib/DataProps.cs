@@ -1,6 +1,5 @@
 // Stand-in for the ERP framework's screen metadata (GARMEREL.Lib): DataProps keeps the
 // key/value pairs that property classes set on a table or on its columns, in their ExtendedProperties.
-using System;
 using System.Data;
 
 namespace GARMEREL.Lib
@@ -58,26 +57,17 @@ namespace GARMEREL.Lib
 		/// <summary>Sets key/value pairs on the table; a later value of a key replaces the earlier one.</summary>
 		public static void SetProps(this DataTable table, params object[] pairs)
 		{
-			if (table == null)
-				throw new ArgumentNullException(nameof(table));
 			Store(table.ExtendedProperties, pairs);
 		}
 
-		/// <summary>Sets key/value pairs on a column, which must exist in the table.</summary>
+		/// <summary>Sets key/value pairs on a column of the table.</summary>
 		public static void SetProps(this DataTable table, string column, params object[] pairs)
 		{
-			if (table == null)
-				throw new ArgumentNullException(nameof(table));
-			DataColumn col = table.Columns[column];
-			if (col == null)
-				throw new ArgumentException("Column " + column + " does not exist in table " + table.TableName, nameof(column));
-			Store(col.ExtendedProperties, pairs);
+			Store(table.Columns[column].ExtendedProperties, pairs);
 		}
 
 		private static void Store(PropertyCollection props, object[] pairs)
 		{
-			if (pairs.Length % 2 != 0)
-				throw new ArgumentException("Properties come in key/value pairs", nameof(pairs));
 			for (int i = 0; i < pairs.Length; i += 2)
 				props[pairs[i]] = pairs[i + 1];
 		}

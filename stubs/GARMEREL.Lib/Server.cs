@@ -45,14 +45,6 @@ namespace GARMEREL.Lib
 			DoGetDataSet(out dataSet);
 		}
 
-		public DataSet ReadView(RMSContext context, object[] filter, object ownerData = null)
-		{
-			DataSet dataSet;
-			DoGetDataSet(out dataSet);
-			DoReadView(dataSet, filter, ownerData);
-			return dataSet;
-		}
-
 		public DataSet ReadRecord(RMSContext context, object[] primaryKey, object ownerData = null)
 		{
 			DataSet dataSet;

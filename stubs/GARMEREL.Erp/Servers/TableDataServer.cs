@@ -9,15 +9,14 @@ using GARMEREL.Lib.Data;
 
 namespace GARMEREL.Erp
 {
-	/// <summary>One table of a data server: its key, the column numbered on insert, and how it hangs on the first table.</summary>
+	/// <summary>One table of a data server: its key and the column numbered on insert.</summary>
 	public class ServerTable
 	{
-		public ServerTable(string name, string keys, string identity = null, string parentColumns = null, bool stored = true)
+		public ServerTable(string name, string keys, string identity = null, bool stored = true)
 		{
 			Name = name;
 			Keys = keys.Split('|');
 			Identity = identity;
-			ParentColumns = parentColumns == null ? null : parentColumns.Split('|');
 			Stored = stored;
 		}
 
@@ -27,9 +26,6 @@ namespace GARMEREL.Erp
 
 		/// <summary>Key column that gets the next number of its group when it comes empty, 0 or -1.</summary>
 		public string Identity { get; private set; }
-
-		/// <summary>Columns of this table that hold the first table's key, in its order; by default the key columns of the same name.</summary>
-		public string[] ParentColumns { get; private set; }
 
 		/// <summary>False for a table that the data server carries but does not save.</summary>
 		public bool Stored { get; private set; }
@@ -80,10 +76,9 @@ namespace GARMEREL.Erp
 				var values = new List<object>();
 				for (int k = 0; k < first.Keys.Length && k < primaryKey.Length; k++)
 				{
-					string column = i == 0 ? first.Keys[k] : def.ParentColumns != null ? def.ParentColumns[k] : first.Keys[k];
-					if (column.Length > 0 && table.Columns.Contains(column))
+					if (table.Columns.Contains(first.Keys[k]))
 					{
-						columns.Add(column);
+						columns.Add(first.Keys[k]);
 						values.Add(primaryKey[k]);
 					}
 				}

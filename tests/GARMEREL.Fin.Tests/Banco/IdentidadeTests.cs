@@ -51,7 +51,6 @@ namespace GARMEREL.Fin.Tests.Banco
 			Assert.Equal("Coligada 1 | IdConvenio: 10 | Convênio 123", new FinConvenioBase { CodColigada = 1, IdConvenio = 10, Convenio = "123" }.ToString());
 			Assert.Equal("Coligada: 1 | IdBorderô: 5 ", new FinBordero { CodColigada = 1, IdBordero = 5 }.ToString());
 			Assert.Equal(string.Format(Resources.SFinColigadaCodCxa, 1, "001"), new FinRemCxa { CodColigada = 1, CodCxa = "001" }.ToString());
-			Assert.Equal(string.Format(Resources.SFinColigadaIdLan, 1, 50), new FinRemLancamentosRemessa { CodColigada = 1, IdLan = 50 }.ToString());
 			Assert.Equal(string.Format(Resources.SFinColigada0Extrato1, 1, 9), new FinRemExtratoRemessa { CodColigada = 1, IdXcx = 9 }.ToString());
 			Assert.Equal("Coligada 1 | Lançamento 50", new FinRemLancamentosRemessa { CodColigada = 1, IdLan = 50 }.ToString());
 			Assert.Equal("Conciliado", new FinTitulosConciliadosResult { StatusCapturaCobranca = FinStatusCapturaCobrancaEnum.Conciliado }.StatusCapturaCobrancaDescription);

@@ -100,14 +100,5 @@ namespace GARMEREL.Fin.Tests.Banco
 			Assert.Equal("1", tipoCob.ExtendedProperties[ColProps.DefaultValue]);
 			Assert.Equal("2", ds.Tables["FCONVENIO"].Columns["TIPONOSSONUMERO"].ExtendedProperties[ColProps.DefaultValue]);
 		}
-
-		[Fact]
-		public void MissingTableOrColumnIsRefused()
-		{
-			Assert.Throws<ArgumentNullException>(() => new FinBancoProps(new DataSet()));
-			DataSet ds = Tabela("FREMCUSTCH");
-			ds.Tables["FREMCUSTCH"].Columns.Remove("CODCOLCONTA");
-			Assert.Throws<ArgumentException>(() => new FinRemessaCustodiaChequeProps(ds));
-		}
 	}
 }

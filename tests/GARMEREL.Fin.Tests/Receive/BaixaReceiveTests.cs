@@ -37,15 +37,15 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 			{
 				ReceiveResult r = Mensagem.Receber(dbs, Baixa());
 				Assert.True(r.Success, r.Error);
-				Assert.Equal("2026-12-13 00:00:00|1010|2|10|2|1|CX001|3|R$|0", string.Join("|", dbs.QuerySelect("B", "SELECT strftime('%Y-%m-%d %H:%M:%S', DATABAIXA), VALORBAIXA, VALORDESCONTO, VALORJUROS, VALORMULTA, CODCOLCXA, CODCXA, IDFORMAPAGTO, CODMOEDA, STATUS FROM FLANBAIXA WHERE IDLAN = 250 AND IDBAIXA = 1").Rows[0].ItemArray));
-				Assert.Equal("1|2|10|2|1010", string.Join("|", dbs.QuerySelect("F", "SELECT STATUSLAN, VALORDESCONTO, VALORJUROS, VALORMULTA, VALORBAIXADO FROM FLAN WHERE IDLAN = 250").Rows[0].ItemArray));
-				Assert.Equal("1|250|1", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = 'FLANBAIXA' AND VALOREXTERNO = 'SE5|1'"));
+				Assert.Equal("2026-12-13 00:00:00|1010|2|10|2|1|CX001|3|R$|0", string.Join("|", dbs.QuerySelect("B", "SELECT strftime('%Y-%m-%d %H:%M:%S', DATABAIXA), VALORBAIXA, VALORDESCONTO, VALORJUROS, VALORMULTA, CODCOLCXA, CODCXA, IDFORMAPAGTO, CODMOEDA, STATUS FROM FLANBAIXA WHERE IDLAN = :IDLAN AND IDBAIXA = :IDBAIXA", 250, 1).Rows[0].ItemArray));
+				Assert.Equal("1|2|10|2|1010", string.Join("|", dbs.QuerySelect("F", "SELECT STATUSLAN, VALORDESCONTO, VALORJUROS, VALORMULTA, VALORBAIXADO FROM FLAN WHERE IDLAN = :IDLAN", 250).Rows[0].ItemArray));
+				Assert.Equal("1|250|1", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = :TABELARM AND VALOREXTERNO = :VALOREXTERNO", "FLANBAIXA", "SE5|1"));
 
 				r = Mensagem.Receber(dbs, Estorno("SE5|1"));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal("1|2026-12-14 00:00:00|teste", string.Join("|", dbs.QuerySelect("B", "SELECT STATUS, strftime('%Y-%m-%d %H:%M:%S', DATACANCELAMENTO), USUARIOCANCELAMENTO FROM FLANBAIXA WHERE IDBAIXA = 1").Rows[0].ItemArray));
-				Assert.Equal("0|0", string.Join("|", dbs.QuerySelect("F", "SELECT STATUSLAN, VALORBAIXADO FROM FLAN WHERE IDLAN = 250").Rows[0].ItemArray));
-				Assert.False(dbs.QueryFind("SELECT 1 FROM GEAIDEPARA WHERE TABELARM = 'FLANBAIXA'"));
+				Assert.Equal("1|2026-12-14 00:00:00|teste", string.Join("|", dbs.QuerySelect("B", "SELECT STATUS, strftime('%Y-%m-%d %H:%M:%S', DATACANCELAMENTO), USUARIOCANCELAMENTO FROM FLANBAIXA WHERE IDBAIXA = :IDBAIXA", 1).Rows[0].ItemArray));
+				Assert.Equal("0|0", string.Join("|", dbs.QuerySelect("F", "SELECT STATUSLAN, VALORBAIXADO FROM FLAN WHERE IDLAN = :IDLAN", 250).Rows[0].ItemArray));
+				Assert.False(dbs.QueryFind("SELECT 1 FROM GEAIDEPARA WHERE TABELARM = :TABELARM", "FLANBAIXA"));
 
 				r = Mensagem.Receber(dbs, Estorno("SE5|1"));
 				Assert.False(r.Success);
@@ -65,8 +65,8 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 
 				r = Mensagem.Receber(dbs, Baixa(forma: "CMP", conta: "CONTA-237", valor: "500"));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal("DEFCOMP001", dbs.QueryValue(null, "SELECT CODCXA FROM FLANBAIXA WHERE IDBAIXA = 1"));
-				Assert.Equal(4, dbs.QueryValue(null, "SELECT STATUSLAN FROM FLAN WHERE IDLAN = 250"));
+				Assert.Equal("DEFCOMP001", dbs.QueryValue(null, "SELECT CODCXA FROM FLANBAIXA WHERE IDBAIXA = :IDBAIXA", 1));
+				Assert.Equal(4, dbs.QueryValue(null, "SELECT STATUSLAN FROM FLAN WHERE IDLAN = :IDLAN", 250));
 			}
 		}
 	}

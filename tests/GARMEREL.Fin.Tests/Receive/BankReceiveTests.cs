@@ -32,18 +32,18 @@ INSERT INTO GEAITRANSACAO (TRANSACAO, VERSAO, ATIVO, COMPARTCOLIGADA, COMPARTFIL
 				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("BANK", "1.000", Conteudo(), internalId: "1|237|4321|98765"));
 				Assert.True(r.Success, r.Error);
 				Assert.Equal("GARMEREL.Fin.FenviTix.Adapter.Receive.Banco.Bank_Receive_1000", r.Adapter);
-				Assert.Equal("Banco Bradesco S.A.", dbs.QueryValue(null, "SELECT NOME FROM GBANCO WHERE NUMBANCO = '237'"));
-				Assert.Equal("Paulista", dbs.QueryValue(null, "SELECT NOME FROM GAGENCIA WHERE NUMBANCO = '237' AND NUMAGENCIA = '4321'"));
-				Assert.True(dbs.QueryFind("SELECT 1 FROM FCONTA WHERE CODCOLIGADA = 1 AND NUMBANCO = '237' AND NROCONTA = '98765'"));
-				Assert.Equal("BRADESCO - Banco 237 Agência 4321 Conta 98765", dbs.QueryValue(null, "SELECT DESCRICAO FROM FCXA WHERE CODCOLIGADA = 1 AND CODCXA = 'BRAD01'"));
-				Assert.Equal("1 - 555666", dbs.QueryValue(null, "SELECT NOME FROM FCONVENIO WHERE CODCOLIGADA = 1 AND CONVENIO = '555666'"));
-				Assert.Equal("1|237|4321|98765", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = 'FCONTA' AND VALOREXTERNO = '1|237|4321|98765'"));
+				Assert.Equal("Banco Bradesco S.A.", dbs.QueryValue(null, "SELECT NOME FROM GBANCO WHERE NUMBANCO = :NUMBANCO", "237"));
+				Assert.Equal("Paulista", dbs.QueryValue(null, "SELECT NOME FROM GAGENCIA WHERE NUMBANCO = :NUMBANCO AND NUMAGENCIA = :NUMAGENCIA", "237", "4321"));
+				Assert.True(dbs.QueryFind("SELECT 1 FROM FCONTA WHERE CODCOLIGADA = :CODCOLIGADA AND NUMBANCO = :NUMBANCO AND NROCONTA = :NROCONTA", 1, "237", "98765"));
+				Assert.Equal("BRADESCO - Banco 237 Agência 4321 Conta 98765", dbs.QueryValue(null, "SELECT DESCRICAO FROM FCXA WHERE CODCOLIGADA = :CODCOLIGADA AND CODCXA = :CODCXA", 1, "BRAD01"));
+				Assert.Equal("1 - 555666", dbs.QueryValue(null, "SELECT NOME FROM FCONVENIO WHERE CODCOLIGADA = :CODCOLIGADA AND CONVENIO = :CONVENIO", 1, "555666"));
+				Assert.Equal("1|237|4321|98765", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = :TABELARM AND VALOREXTERNO = :VALOREXTERNO", "FCONTA", "1|237|4321|98765"));
 
 				r = Mensagem.Receber(dbs, Mensagem.Envelope("BANK", "1.000", Conteudo().Replace("Paulista", "Paulista Centro"), internalId: "1|237|4321|98765"));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal("Paulista Centro", dbs.QueryValue(null, "SELECT NOME FROM GAGENCIA WHERE NUMBANCO = '237'"));
-				Assert.Equal(1L, (long)dbs.QueryValue(null, "SELECT COUNT(*) FROM FCONVENIO WHERE CONVENIO = '555666'"));
-				Assert.Equal(1L, (long)dbs.QueryValue(null, "SELECT COUNT(*) FROM GEAIDEPARA WHERE TABELARM = 'FCONTA'"));
+				Assert.Equal("Paulista Centro", dbs.QueryValue(null, "SELECT NOME FROM GAGENCIA WHERE NUMBANCO = :NUMBANCO", "237"));
+				Assert.Equal(1L, (long)dbs.QueryValue(null, "SELECT COUNT(*) FROM FCONVENIO WHERE CONVENIO = :CONVENIO", "555666"));
+				Assert.Equal(1L, (long)dbs.QueryValue(null, "SELECT COUNT(*) FROM GEAIDEPARA WHERE TABELARM = :TABELARM", "FCONTA"));
 			}
 		}
 
@@ -56,14 +56,14 @@ INSERT INTO GEAITRANSACAO (TRANSACAO, VERSAO, ATIVO, COMPARTCOLIGADA, COMPARTFIL
 				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("BANK", "2.000", Conteudo(cedente: "", extra: empresa)));
 				Assert.False(r.Success);
 				Assert.Equal("Os campos convênio, cedente e código do cedente são obrigatórios.", r.Error);
-				Assert.False(dbs.QueryFind("SELECT 1 FROM GBANCO WHERE NUMBANCO = '237'"));
+				Assert.False(dbs.QueryFind("SELECT 1 FROM GBANCO WHERE NUMBANCO = :NUMBANCO", "237"));
 
 				Assert.True(Mensagem.Receber(dbs, Mensagem.Envelope("BANK", "2.000", Conteudo(extra: empresa))).Success);
 				r = Mensagem.Receber(dbs, Mensagem.Envelope("BANK", "2.000", Conteudo(cedente: "", extra: empresa), "delete"));
 				Assert.True(r.Success, r.Error);
-				Assert.False(dbs.QueryFind("SELECT 1 FROM FCONTA WHERE NUMBANCO = '237'"));
-				Assert.False(dbs.QueryFind("SELECT 1 FROM FCONVENIO WHERE CONVENIO = '555666'"));
-				Assert.False(dbs.QueryFind("SELECT 1 FROM GEAIDEPARA WHERE TABELARM = 'FCONTA'"));
+				Assert.False(dbs.QueryFind("SELECT 1 FROM FCONTA WHERE NUMBANCO = :NUMBANCO", "237"));
+				Assert.False(dbs.QueryFind("SELECT 1 FROM FCONVENIO WHERE CONVENIO = :CONVENIO", "555666"));
+				Assert.False(dbs.QueryFind("SELECT 1 FROM GEAIDEPARA WHERE TABELARM = :TABELARM", "FCONTA"));
 				Assert.Equal("1|237|4321|98765", r.LinksRemoved.Single().ValorExterno);
 			}
 		}
@@ -98,10 +98,10 @@ INSERT INTO GEAITRANSACAO (TRANSACAO, VERSAO, ATIVO, COMPARTCOLIGADA, COMPARTFIL
 			{
 				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("BANK", "2.001", Conteudo(extra: "<CompanyInternalId>01|0101</CompanyInternalId>"), compartilhamento: "C"));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal(2L, (long)dbs.QueryValue(null, "SELECT COUNT(*) FROM FCXA WHERE CODCXA = 'BRAD01'"));
-				Assert.Equal(new[] { 1, 2 }, dbs.QuerySelect("FCONVENIO", "SELECT CODCOLIGADA FROM FCONVENIO WHERE CONVENIO = '555666' ORDER BY 1").Rows.Cast<System.Data.DataRow>().Select(x => System.Convert.ToInt32(x[0])).ToArray());
-				string link = (string)dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = 'FCONVENIO' AND VALOREXTERNO = 'CONV-1'");
-				Assert.Equal("1|" + dbs.QueryValue(null, "SELECT IDCONVENIO FROM FCONVENIO WHERE CODCOLIGADA = 1"), link);
+				Assert.Equal(2L, (long)dbs.QueryValue(null, "SELECT COUNT(*) FROM FCXA WHERE CODCXA = :CODCXA", "BRAD01"));
+				Assert.Equal(new[] { 1, 2 }, dbs.QuerySelect("FCONVENIO", "SELECT CODCOLIGADA FROM FCONVENIO WHERE CONVENIO = :CONVENIO ORDER BY 1", "555666").Rows.Cast<System.Data.DataRow>().Select(x => System.Convert.ToInt32(x[0])).ToArray());
+				string link = (string)dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = :TABELARM AND VALOREXTERNO = :VALOREXTERNO", "FCONVENIO", "CONV-1");
+				Assert.Equal("1|" + dbs.QueryValue(null, "SELECT IDCONVENIO FROM FCONVENIO WHERE CODCOLIGADA = :CODCOLIGADA", 1), link);
 			}
 		}
 
@@ -115,8 +115,8 @@ INSERT INTO FCONVENIO (CODCOLIGADA, IDCONVENIO, NUMBANCO, NUMAGENCIA, NROCONTA, 
 			{
 				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("BANK", "2.001", Conteudo(extra: "<CompanyInternalId>01|0101</CompanyInternalId>")));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal("OUTRO", dbs.QueryValue(null, "SELECT CONVENIO FROM FCONVENIO WHERE CODCOLIGADA = 1 AND IDCONVENIO = 7"));
-				Assert.Equal(8, dbs.QueryValue(null, "SELECT IDCONVENIO FROM FCONVENIO WHERE CODCOLIGADA = 1 AND CONVENIO = '555666'"));
+				Assert.Equal("OUTRO", dbs.QueryValue(null, "SELECT CONVENIO FROM FCONVENIO WHERE CODCOLIGADA = :CODCOLIGADA AND IDCONVENIO = :IDCONVENIO", 1, 7));
+				Assert.Equal(8, dbs.QueryValue(null, "SELECT IDCONVENIO FROM FCONVENIO WHERE CODCOLIGADA = :CODCOLIGADA AND CONVENIO = :CONVENIO", 1, "555666"));
 			}
 		}
 

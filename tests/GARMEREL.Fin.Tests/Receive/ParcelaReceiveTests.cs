@@ -35,7 +35,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				Assert.True(Mensagem.Receber(dbs, Reajuste("2026-12-20", "0")).Success);
 				Assert.True(Mensagem.Receber(dbs, Reajuste("2026-12-01", "1")).Success);
 				Assert.True(Mensagem.Receber(dbs, Reajuste("2027-01-15", "0")).Success);
-				var pedidos = dbs.QuerySelect("R", "SELECT strftime('%Y-%m-%d', DATAREAJUSTE), FORCADO, CODUSUARIO FROM IMBREAJUSTELAN WHERE IDLAN = 250 ORDER BY IDREAJUSTE").Rows
+				var pedidos = dbs.QuerySelect("R", "SELECT strftime('%Y-%m-%d', DATAREAJUSTE), FORCADO, CODUSUARIO FROM IMBREAJUSTELAN WHERE IDLAN = :IDLAN ORDER BY IDREAJUSTE", 250).Rows
 					.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
 				// no earlier one: the message's date; forced: the message's date; not forced: the last date asked for
 				Assert.Equal(new[] { "2026-12-20|0|teste", "2026-12-01|1|teste", "2026-12-20|0|teste" }, pedidos);
@@ -55,7 +55,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 			{
 				ReceiveResult r = Mensagem.Receber(dbs, Status(versao, "SE1|250", remetido));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal("0", dbs.QueryValue(null, "SELECT CNABSTATUS FROM FLAN WHERE IDLAN = 250"));
+				Assert.Equal("0", dbs.QueryValue(null, "SELECT CNABSTATUS FROM FLAN WHERE IDLAN = :IDLAN", 250));
 
 				r = Mensagem.Receber(dbs, Status(versao, "SE1|251", remetido));
 				Assert.False(r.Success);

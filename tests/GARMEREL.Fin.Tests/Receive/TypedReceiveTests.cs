@@ -12,7 +12,6 @@ INSERT INTO GEAITRANSACAO (TRANSACAO, VERSAO, COMPARTCOLIGADA, COMPARTFILIAL) VA
 INSERT INTO GEAITRANSACAO (TRANSACAO, VERSAO, COMPARTCOLIGADA, COMPARTFILIAL) VALUES ('CURRENCY', '2.001', 'Shared', 'Shared');
 INSERT INTO GEAITRANSACAO (TRANSACAO, VERSAO, COMPARTCOLIGADA, COMPARTFILIAL) VALUES ('CUSTOMERVENDOR', '2.003', 'Exclusive', 'Shared');
 INSERT INTO GEAIPARAMETRO (NOME, VALOR) VALUES ('CODCLASSIFICPAIS', '1');
-INSERT INTO GPAIS (IDPAIS, CODPAIS, DESCRICAO) VALUES (1, 'BR', 'Brasil');
 INSERT INTO GPAISCLASSIFICACAO (CODCLASSIFICACAO, IDPAIS, CODPAIS) VALUES (1, 1, '105');
 INSERT INTO GETD (CODETD, NOME, IDPAIS) VALUES ('SP', 'São Paulo', 1);";
 
@@ -37,11 +36,11 @@ INSERT INTO GETD (CODETD, NOME, IDPAIS) VALUES ('SP', 'São Paulo', 1);";
 					+ "<Febraban>104</Febraban><Cnpj>00360305000104</Cnpj><ListOfAgency>" + Agencia("0235-7", "Sé") + Agencia("1870", "Centro") + "</ListOfAgency></BusinessContent>";
 				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("BANK", "2.002", "").Replace("<BusinessContent></BusinessContent>", content));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal("Caixa|CEF|00360305000104", string.Join("|", dbs.QuerySelect("G", "SELECT NOME, NOMEREDUZIDO, CNPJ FROM GBANCO WHERE NUMBANCO = '104'").Rows[0].ItemArray));
-				Assert.Equal("0235|7|Sé|sala 2|Campinas|SP|República Feder", string.Join("|", dbs.QuerySelect("G", "SELECT NUMAGENCIA, DIGAG, NOME, COMPLEMENTO, CIDADE, ESTADO, PAIS FROM GAGENCIA WHERE NUMAGENCIA = '0235'").Rows[0].ItemArray));
-				Assert.Equal("", dbs.QueryValue(null, "SELECT DIGAG FROM GAGENCIA WHERE NUMAGENCIA = '1870'"));
+				Assert.Equal("Caixa|CEF|00360305000104", string.Join("|", dbs.QuerySelect("G", "SELECT NOME, NOMEREDUZIDO, CNPJ FROM GBANCO WHERE NUMBANCO = :NUMBANCO", "104").Rows[0].ItemArray));
+				Assert.Equal("0235|7|Sé|sala 2|Campinas|SP|República Feder", string.Join("|", dbs.QuerySelect("G", "SELECT NUMAGENCIA, DIGAG, NOME, COMPLEMENTO, CIDADE, ESTADO, PAIS FROM GAGENCIA WHERE NUMAGENCIA = :NUMAGENCIA", "0235").Rows[0].ItemArray));
+				Assert.Equal("", dbs.QueryValue(null, "SELECT DIGAG FROM GAGENCIA WHERE NUMAGENCIA = :NUMAGENCIA", "1870"));
 
-				dbs.QueryExec("UPDATE GEAITRANSACAO SET COMPARTFILIAL = 'Exclusive' WHERE TRANSACAO = 'BANK'");
+				dbs.QueryExec("UPDATE GEAITRANSACAO SET COMPARTFILIAL = :COMPARTFILIAL WHERE TRANSACAO = :TRANSACAO", "Exclusive", "BANK");
 				r = Mensagem.Receber(dbs, Mensagem.Envelope("BANK", "2.002", "").Replace("<BusinessContent></BusinessContent>", content));
 				Assert.False(r.Success);
 				Assert.Equal("Nível de compartilhamento incompatível.", r.Error);
@@ -60,16 +59,16 @@ INSERT INTO GETD (CODETD, NOME, IDPAIS) VALUES ('SP', 'São Paulo', 1);";
 			{
 				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("CURRENCY", "2.001", Moeda("01|EUR", "EUR", "Euro")));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal("Euro|77|0|3", string.Join("|", dbs.QuerySelect("G", "SELECT DESCRICAO, TIPO, DEFASAGEM, NUMCASASDECIMAIS FROM GMOEDA WHERE SIMBOLO = 'EUR'").Rows[0].ItemArray));
-				Assert.Equal("EUR", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = 'GMOEDA' AND VALOREXTERNO = '01|EUR'"));
+				Assert.Equal("Euro|77|0|3", string.Join("|", dbs.QuerySelect("G", "SELECT DESCRICAO, TIPO, DEFASAGEM, NUMCASASDECIMAIS FROM GMOEDA WHERE SIMBOLO = :SIMBOLO", "EUR").Rows[0].ItemArray));
+				Assert.Equal("EUR", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = :TABELARM AND VALOREXTERNO = :VALOREXTERNO", "GMOEDA", "01|EUR"));
 
 				Assert.True(Mensagem.Receber(dbs, Mensagem.Envelope("CURRENCY", "2.001", Moeda("01|EUR", "EUR", "Euro europeu"))).Success);
-				Assert.Equal("Euro europeu", dbs.QueryValue(null, "SELECT DESCRICAO FROM GMOEDA WHERE SIMBOLO = 'EUR'"));
+				Assert.Equal("Euro europeu", dbs.QueryValue(null, "SELECT DESCRICAO FROM GMOEDA WHERE SIMBOLO = :SIMBOLO", "EUR"));
 
 				r = Mensagem.Receber(dbs, Mensagem.Envelope("CURRENCY", "2.001", Moeda("01|EUR", "EURO$", "Euro")));
 				Assert.False(r.Success);
 				Assert.Equal("Não é permitido alterar o símbolo de uma moeda integrada.", r.Error);
-				Assert.False(dbs.QueryFind("SELECT 1 FROM GMOEDA WHERE SIMBOLO = 'EURO$'"));
+				Assert.False(dbs.QueryFind("SELECT 1 FROM GMOEDA WHERE SIMBOLO = :SIMBOLO", "EURO$"));
 			}
 		}
 
@@ -99,9 +98,9 @@ INSERT INTO GETD (CODETD, NOME, IDPAIS) VALUES ('SP', 'São Paulo', 1);";
 			{
 				ReceiveResult r = Mensagem.Receber(dbs, Envelope(Cliente()));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal("Mercado Ltda|1|J|12345678000190|SP|1|50", string.Join("|", dbs.QuerySelect("F", "SELECT NOME, PAGREC, PESSOAFISOUJUR, CGCCFO, CODETD, IDPAIS, LIMITECREDITO / 1000 FROM FCFO WHERE CODCOLIGADA = 1 AND CODCFO = 'C0042'").Rows[0].ItemArray));
+				Assert.Equal("Mercado Ltda|1|J|12345678000190|SP|1|50", string.Join("|", dbs.QuerySelect("F", "SELECT NOME, PAGREC, PESSOAFISOUJUR, CGCCFO, CODETD, IDPAIS, LIMITECREDITO / 1000 FROM FCFO WHERE CODCOLIGADA = :CODCOLIGADA AND CODCFO = :CODCFO", 1, "C0042").Rows[0].ItemArray));
 				Assert.Equal("1|C0042|341|0500|45678|9|Itaú", string.Join("|", dbs.QuerySelect("P", "SELECT CODCOLCFO, CODCFO, NUMEROBANCO, CODIGOAGENCIA, CONTACORRENTE, DIGITOCONTA, DESCRICAO FROM FDADOSPGTO").Rows[0].ItemArray));
-				Assert.Equal("1|C0042", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = 'FCFO' AND VALOREXTERNO = '01|0101|C0042'"));
+				Assert.Equal("1|C0042", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = :TABELARM AND VALOREXTERNO = :VALOREXTERNO", "FCFO", "01|0101|C0042"));
 				Assert.DoesNotContain(r.Log, l => l.StartsWith("ERRO"));
 
 				r = Mensagem.Receber(dbs, Envelope(Cliente(estado: "ZZ")));
@@ -116,17 +115,17 @@ INSERT INTO GETD (CODETD, NOME, IDPAIS) VALUES ('SP', 'São Paulo', 1);";
 			using (DbServices dbs = Banco())
 			{
 				Assert.True(Mensagem.Receber(dbs, Envelope(Cliente())).Success);
-				dbs.QueryExec("INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VALUES (2000, 1, 'FCFO', 'CODCOLIGADA|CODCFO', '1|C0042', '01|0101|F0042')");
+				dbs.QueryExec("INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VALUES (:ID, :IDAPP, :TABELARM, :CAMPOSRM, :VALORRM, :VALOREXTERNO)", 2000, 1, "FCFO", "CODCOLIGADA|CODCFO", "1|C0042", "01|0101|F0042");
 
 				ReceiveResult r = Mensagem.Receber(dbs, Envelope(Cliente(), "delete"));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal(2, dbs.QueryValue(null, "SELECT PAGREC FROM FCFO WHERE CODCOLIGADA = 1 AND CODCFO = 'C0042'"));
-				Assert.Equal(new[] { "01|0101|F0042" }, dbs.QuerySelect("L", "SELECT VALOREXTERNO FROM GEAIDEPARA WHERE TABELARM = 'FCFO'").Rows.Cast<System.Data.DataRow>().Select(x => (string)x[0]).ToArray());
+				Assert.Equal(2, dbs.QueryValue(null, "SELECT PAGREC FROM FCFO WHERE CODCOLIGADA = :CODCOLIGADA AND CODCFO = :CODCFO", 1, "C0042"));
+				Assert.Equal(new[] { "01|0101|F0042" }, dbs.QuerySelect("L", "SELECT VALOREXTERNO FROM GEAIDEPARA WHERE TABELARM = :TABELARM", "FCFO").Rows.Cast<System.Data.DataRow>().Select(x => (string)x[0]).ToArray());
 
 				r = Mensagem.Receber(dbs, Envelope(Cliente("Vendor").Replace("01|0101|C0042", "01|0101|F0042"), "delete"));
 				Assert.True(r.Success, r.Error);
-				Assert.False(dbs.QueryFind("SELECT 1 FROM FCFO WHERE CODCFO = 'C0042'"));
-				Assert.False(dbs.QueryFind("SELECT 1 FROM GEAIDEPARA WHERE TABELARM = 'FCFO'"));
+				Assert.False(dbs.QueryFind("SELECT 1 FROM FCFO WHERE CODCFO = :CODCFO", "C0042"));
+				Assert.False(dbs.QueryFind("SELECT 1 FROM GEAIDEPARA WHERE TABELARM = :TABELARM", "FCFO"));
 			}
 		}
 	}

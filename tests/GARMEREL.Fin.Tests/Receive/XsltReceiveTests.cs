@@ -42,9 +42,9 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 			{
 				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("CUSTOMERVENDOR", versao, Cliente()));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal("1|Cliente Ltda|12345678000190|SP|50308|1", string.Join("|", dbs.QuerySelect("F", "SELECT PAGREC, NOME, CGCCFO, CODETD, CODMUNICIPIO, IDPAIS FROM FCFO WHERE CODCOLIGADA = 1 AND CODCFO = '01;CC00042'").Rows[0].ItemArray));
+				Assert.Equal("1|Cliente Ltda|12345678000190|SP|50308|1", string.Join("|", dbs.QuerySelect("F", "SELECT PAGREC, NOME, CGCCFO, CODETD, CODMUNICIPIO, IDPAIS FROM FCFO WHERE CODCOLIGADA = :CODCOLIGADA AND CODCFO = :CODCFO", 1, "01;CC00042").Rows[0].ItemArray));
 				Assert.Equal("1|01;CC00042|237|11223|237-4321-11223|D", string.Join("|", dbs.QuerySelect("P", "SELECT CODCOLCFO, CODCFO, NUMEROBANCO, CONTACORRENTE, DESCRICAO, FORMAPAGAMENTO FROM FDADOSPGTO").Rows[0].ItemArray));
-				Assert.Equal("1|01;CC00042", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = 'FCFO' AND VALOREXTERNO = '01|0101|C00042'"));
+				Assert.Equal("1|01;CC00042", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = :TABELARM AND VALOREXTERNO = :VALOREXTERNO", "FCFO", "01|0101|C00042"));
 			}
 		}
 
@@ -53,14 +53,14 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 		{
 			using (DbServices dbs = Banco())
 			{
-				dbs.QueryExec("UPDATE GEAITRANSACAO SET COMPARTCOLIGADA = 'Shared', COMPARTFILIAL = 'Exclusive' WHERE TRANSACAO = 'CUSTOMERVENDOR'");
+				dbs.QueryExec("UPDATE GEAITRANSACAO SET COMPARTCOLIGADA = :COMPARTCOLIGADA, COMPARTFILIAL = :COMPARTFILIAL WHERE TRANSACAO = :TRANSACAO", "Shared", "Exclusive", "CUSTOMERVENDOR");
 				Assert.True(Mensagem.Receber(dbs, Mensagem.Envelope("CUSTOMERVENDOR", "2.000", Cliente("Vendor", codigo: "F1"))).Success);
-				Assert.True(dbs.QueryFind("SELECT 1 FROM FCFO WHERE CODCOLIGADA = 0 AND CODCFO = '01;FF1;1' AND PAGREC = 2"));
+				Assert.True(dbs.QueryFind("SELECT 1 FROM FCFO WHERE CODCOLIGADA = :CODCOLIGADA AND CODCFO = :CODCFO AND PAGREC = :PAGREC", 0, "01;FF1;1", 2));
 
-				dbs.QueryExec("INSERT INTO FPARAMETROS (CODCOLIGADA, USARCODCFOSEQUENCIAL) VALUES (1, 1); INSERT INTO FCFO (CODCOLIGADA, CODCFO) VALUES (0, '000041');");
+				dbs.QueryExec("INSERT INTO FPARAMETROS (CODCOLIGADA, USARCODCFOSEQUENCIAL) VALUES (:CODCOLIGADA, :USARCODCFOSEQUENCIAL); INSERT INTO FCFO (CODCOLIGADA, CODCFO) VALUES (:CODCOLIGADA2, :CODCFO);", 1, 1, 0, "000041");
 				Assert.True(Mensagem.Receber(dbs, Mensagem.Envelope("CUSTOMERVENDOR", "2.000", Cliente(codigo: "C2"))).Success);
-				Assert.Equal("42", dbs.QueryValue(null, "SELECT CODCFO FROM FDADOSPGTO WHERE CODCFO NOT LIKE '01;%'"));
-				Assert.Equal("0|42", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE VALOREXTERNO = '01|0101|C2'"));
+				Assert.Equal("42", dbs.QueryValue(null, "SELECT CODCFO FROM FDADOSPGTO WHERE CODCFO NOT LIKE :CODCFO", "01;%"));
+				Assert.Equal("0|42", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE VALOREXTERNO = :VALOREXTERNO", "01|0101|C2"));
 			}
 		}
 
@@ -71,12 +71,12 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 			{
 				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("CUSTOMERVENDOR", "2.000", Cliente(estado: "S.P.")));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal("SP", dbs.QueryValue(null, "SELECT CODETD FROM FCFO WHERE CODCFO = '01;CC00042'"));
+				Assert.Equal("SP", dbs.QueryValue(null, "SELECT CODETD FROM FCFO WHERE CODCFO = :CODCFO", "01;CC00042"));
 
 				r = Mensagem.Receber(dbs, Mensagem.Envelope("CUSTOMERVENDOR", "2.000", Cliente(estado: "XX")));
 				Assert.True(r.Success, r.Error);
 				Assert.Contains(r.Log, l => l.Contains("O estado XX não está cadastrado."));
-				Assert.True(dbs.QueryFind("SELECT 1 FROM FCFO WHERE CODCFO = '01;CC00042' AND CODETD = ''"));
+				Assert.True(dbs.QueryFind("SELECT 1 FROM FCFO WHERE CODCFO = :CODCFO AND CODETD = :CODETD", "01;CC00042", ""));
 
 				r = Mensagem.Receber(dbs, Mensagem.Envelope("CUSTOMERVENDOR", "2.000", Cliente("Both", codigo: "A1")));
 				Assert.False(r.Success);
@@ -90,15 +90,15 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 			using (DbServices dbs = Banco())
 			{
 				Assert.True(Mensagem.Receber(dbs, Mensagem.Envelope("CUSTOMERVENDOR", "2.000", Cliente())).Success);
-				dbs.QueryExec("INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VALUES (2000, 1, 'FCFO', 'CODCOLIGADA|CODCFO', '1|01;CC00042', 'OUTRO')");
+				dbs.QueryExec("INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VALUES (:ID, :IDAPP, :TABELARM, :CAMPOSRM, :VALORRM, :VALOREXTERNO)", 2000, 1, "FCFO", "CODCOLIGADA|CODCFO", "1|01;CC00042", "OUTRO");
 				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("CUSTOMERVENDOR", "2.000", Cliente(), "delete"));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal(5, dbs.QueryValue(null, "SELECT PAGREC FROM FCFO WHERE CODCFO = '01;CC00042'"));
-				Assert.Equal("OUTRO", dbs.QueryValue(null, "SELECT group_concat(VALOREXTERNO) FROM GEAIDEPARA WHERE TABELARM = 'FCFO'"));
+				Assert.Equal(5, dbs.QueryValue(null, "SELECT PAGREC FROM FCFO WHERE CODCFO = :CODCFO", "01;CC00042"));
+				Assert.Equal("OUTRO", dbs.QueryValue(null, "SELECT group_concat(VALOREXTERNO) FROM GEAIDEPARA WHERE TABELARM = :TABELARM", "FCFO"));
 
 				r = Mensagem.Receber(dbs, Mensagem.Envelope("CUSTOMERVENDOR", "2.000", Cliente().Replace("01|0101|C00042", "OUTRO"), "delete"));
 				Assert.True(r.Success, r.Error);
-				Assert.False(dbs.QueryFind("SELECT 1 FROM FCFO WHERE CODCFO = '01;CC00042'"));
+				Assert.False(dbs.QueryFind("SELECT 1 FROM FCFO WHERE CODCFO = :CODCFO", "01;CC00042"));
 			}
 		}
 
@@ -115,7 +115,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 			{
 				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("CURRENCYQUOTATION", "2.001", Cotacao("01|USD", "11", "5.4321")));
 				Assert.True(r.Success, r.Error);
-				Assert.Equal("US$|R$|5.4321", string.Join("|", dbs.QuerySelect("C", "SELECT SIMBOLO, SIMBOLOREF, VALCOTACAO FROM GCOTACAO WHERE DATA = '2026-12-11 00:00:00'").Rows[0].ItemArray));
+				Assert.Equal("US$|R$|5.4321", string.Join("|", dbs.QuerySelect("C", "SELECT SIMBOLO, SIMBOLOREF, VALCOTACAO FROM GCOTACAO WHERE DATA = :DATA", "2026-12-11 00:00:00").Rows[0].ItemArray));
 
 				Assert.True(Mensagem.Receber(dbs, Mensagem.Envelope("CURRENCYQUOTATION", "2.001", Cotacao("01|USD", "11", "5.5"))).Success);
 				Assert.Equal(5.5m, dbs.QueryValue(null, "SELECT VALCOTACAO FROM GCOTACAO"));

@@ -44,7 +44,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 			DataSet lancto = mod.GetDataSetLancto();
 			foreach (DataTable table in lancto.Tables)
 				dbs.QueryFill(lancto, table.TableName, table.TableName == "FLANINTEGRACAO"
-					? "SELECT FLANINTEGRACAO.*, ACAO FROM FLANINTEGRACAO JOIN FLANINTEGRACAODEF ON FLANINTEGRACAODEF.CODCOLIGADA = FLANINTEGRACAO.CODCOLIGADA AND FLANINTEGRACAODEF.IDCAMPO = FLANINTEGRACAO.IDCAMPO WHERE IDLAN = :IDLAN"
+					? AccountDocumentTriggerBase.SqlValoresComplementares + "IDLAN = :IDLAN"
 					: "SELECT * FROM " + table.TableName + " WHERE IDLAN = :IDLAN", idLan);
 			return lancto.Tables["FLAN"].Rows[0];
 		}
@@ -57,7 +57,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 			using (DbServices dbs = TestDb.Create(Dados))
 			using (FinEAIMod mod = Envio.Modulo(dbs))
 			{
-				dbs.QueryExec("UPDATE GEAITRANSACAO SET VERSAO = :V WHERE TRANSACAO = 'ACCOUNTPAYABLEDOCUMENT'", versao);
+				dbs.QueryExec("UPDATE GEAITRANSACAO SET VERSAO = :V WHERE TRANSACAO = :TRANSACAO", versao, "ACCOUNTPAYABLEDOCUMENT");
 				mod.SendAccountPayableDocument(Lancamento(dbs, mod, 10), DataRowState.Modified, "mestre", "", dbs);
 				XElement c = Envio.Conteudo(Envio.Enviadas(dbs).Single());
 				Assert.Equal("1|10|01|0101|NF|2026-03-01|2026-04-01|45", Envio.Textos(c, "InternalId", "CompanyInternalId", "DocumentTypeCode", "IssueDate", "DueDate", "VendorCode"));
@@ -115,7 +115,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 			using (DbServices dbs = TestDb.Create(Dados))
 			using (FinEAIMod mod = Envio.Modulo(dbs))
 			{
-				dbs.QueryExec("UPDATE GEAITRANSACAO SET VERSAO = :V WHERE TRANSACAO = 'ACCOUNTRECEIVABLEDOCUMENT'", versao);
+				dbs.QueryExec("UPDATE GEAITRANSACAO SET VERSAO = :V WHERE TRANSACAO = :TRANSACAO", versao, "ACCOUNTRECEIVABLEDOCUMENT");
 				mod.SendAccountReceivableDocument(Lancamento(dbs, mod, 10), DataRowState.Modified, "mestre", "", dbs);
 				XElement c = Envio.Conteudo(Envio.Enviadas(dbs).Single());
 				// a single receivable goes out as parcel 1, and the receivable keeps its own nature
@@ -134,7 +134,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				Assert.Contains(GARMEREL.Fin.FenviTix.Adapter.Properties.Resources.sFinErroCodigoClienteFornecedorNaoInformado, log);
 				Assert.Contains(GARMEREL.Fin.FenviTix.Adapter.Properties.Resources.sFinErroCodigoDocumentoNaoInformado, log);
 
-				dbs.QueryExec("UPDATE GEAITRANSACAO SET ATIVO = 0");
+				dbs.QueryExec("UPDATE GEAITRANSACAO SET ATIVO = :ATIVO", 0);
 				var e = Assert.Throws<RMSValidateException>(() => mod.SendAccountReceivableDocument(Lancamento(dbs, mod, 10), DataRowState.Modified, "mestre", "", dbs));
 				Assert.Contains("ACCOUNTRECEIVABLEDOCUMENT", e.Message);
 			}

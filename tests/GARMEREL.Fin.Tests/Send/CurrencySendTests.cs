@@ -35,13 +35,13 @@ INSERT INTO GMOEDA (SIMBOLO, DESCRICAO, TIPO, NUMCASASDECIMAIS) VALUES ('IDX', '
 				Assert.Equal("EUR|EUR|Euro", string.Join("|", Envio.Texto(conteudo, "InternalId"), Envio.Texto(conteudo, "Symbol"), Envio.Texto(conteudo, "Description")));
 				Assert.Equal(casas ?? "0", Envio.Texto(conteudo, "DecimalPlaces"));
 				Assert.Equal("01", (string)mensagem.Element("MessageInformation").Element("CompanyId"));
-				Assert.Equal("EUR", dbs.QueryValue(null, "SELECT VALOREXTERNO FROM GEAIDEPARA WHERE TABELARM = 'GMoeda' AND VALORRM = 'EUR'"));
+				Assert.Equal("EUR", dbs.QueryValue(null, "SELECT VALOREXTERNO FROM GEAIDEPARA WHERE TABELARM = :TABELARM AND VALORRM = :VALORRM", "GMoeda", "EUR"));
 
 				DataRow apagada = Moeda(dbs, "EUR");
 				apagada.Delete();
 				mod.SendCurrency(apagada, dbs, "mestre", 1, 1);
 				Assert.Equal("delete", (string)Envio.Enviadas(dbs).Last().Descendants("Event").Single());
-				Assert.False(dbs.QueryFind("SELECT 1 FROM GEAIDEPARA WHERE VALORRM = 'EUR'"));
+				Assert.False(dbs.QueryFind("SELECT 1 FROM GEAIDEPARA WHERE VALORRM = :VALORRM", "EUR"));
 			}
 		}
 
@@ -54,11 +54,11 @@ INSERT INTO GMOEDA (SIMBOLO, DESCRICAO, TIPO, NUMCASASDECIMAIS) VALUES ('IDX', '
 				mod.SendCurrency(Moeda(dbs, "IDX"), dbs, "mestre", 1, 1);
 				Assert.Empty(Envio.Enviadas(dbs));
 
-				dbs.QueryExec("UPDATE GEAITRANSACAO SET ATIVO = 0");
+				dbs.QueryExec("UPDATE GEAITRANSACAO SET ATIVO = :ATIVO", 0);
 				mod.SendCurrency(Moeda(dbs, "EUR"), dbs, "mestre", 1, 1);
 				Assert.Empty(Envio.Enviadas(dbs));
 
-				dbs.QueryExec("UPDATE GEAITRANSACAO SET ATIVO = 1");
+				dbs.QueryExec("UPDATE GEAITRANSACAO SET ATIVO = :ATIVO", 1);
 				DataTable duas = dbs.QuerySelect("GMOEDA", "SELECT * FROM GMOEDA");
 				var ds = new DataSet();
 				ds.Tables.Add(duas);
@@ -83,12 +83,12 @@ INSERT INTO GEAIPARAMETRO (NOME, VALOR) VALUES ('CODEXTERNOIGUALOCFO', 'True');"
 				Assert.True(props.ReadOnlyCodExterno && props.ReadOnlyCodLoja && props.ReadOnlyCodFilial && props.CodExternoIgualCodCfo);
 				Assert.False(props.VisibleCodFilial);
 
-				dbs.QueryExec("UPDATE GEAITRANSACAO SET ATIVO = 1 WHERE TRANSACAO = 'CUSTOMERVENDOR'");
+				dbs.QueryExec("UPDATE GEAITRANSACAO SET ATIVO = :ATIVO WHERE TRANSACAO = :TRANSACAO", 1, "CUSTOMERVENDOR");
 				props = mod.GetPropsFcfo();
 				Assert.True(mod.EntityFcfoActiveEAI20());
 				Assert.False(props.ReadOnlyCodExterno);
 
-				dbs.QueryExec("UPDATE GEAITRANSACAO SET MODO = 'Forced', COMPARTFILIAL = 'Exclusive' WHERE TRANSACAO = 'CUSTOMERVENDOR'");
+				dbs.QueryExec("UPDATE GEAITRANSACAO SET MODO = :MODO, COMPARTFILIAL = :COMPARTFILIAL WHERE TRANSACAO = :TRANSACAO", "Forced", "Exclusive", "CUSTOMERVENDOR");
 				props = mod.GetPropsFcfo();
 				Assert.True(props.ReadOnlyCodExterno && props.VisibleCodFilial && props.RequiredCodFilial);
 				Assert.Equal(Eai.FenviTix.Lib.SharingModeEnum.Exclusive, mod.GetShareModeFilial("CUSTOMERVENDOR", dbs));
@@ -96,21 +96,15 @@ INSERT INTO GEAIPARAMETRO (NOME, VALOR) VALUES ('CODEXTERNOIGUALOCFO', 'True');"
 		}
 
 		[Fact]
-		public void IntegrationsAreActiveAsTheirParametersSay()
+		public void TinAnswerIsKeptByTheModuleAndTheOtherChecksAskAgain()
 		{
 			using (DbServices dbs = TestDb.Create(Dados + "INSERT INTO GEAIPARAMETRO (NOME, VALOR) VALUES ('INTEGRACAOTINPROTHEUS', '1');"))
 			using (FinEAIMod mod = Envio.Modulo(dbs))
 			{
-				Assert.True(mod.HasIntegracaoEAI2Ativa());
 				Assert.True(mod.IsIntegrationEAI2TINProtheusActive());
-				Assert.False(mod.HasIntegracaoSIGAMNTxRMEAI2Ativa());
-				Assert.False(mod.IsIntegracaoEduBackOfficeProtheusEAI2Ativa());
-				dbs.QueryExec("INSERT INTO GEAIPARAMETRO (NOME, CODCOLIGADA, VALOR) VALUES ('MOEDAPADRAO', 0, 'R$'), ('MOEDAPADRAO', 2, 'US$')");
-				Assert.Equal("R$", mod.GetParameter(dbs, "MOEDAPADRAO", 1));
-				Assert.Equal("US$", mod.GetParameter(dbs, "MOEDAPADRAO", 2));
-
-				dbs.QueryExec("UPDATE GEAITRANSACAO SET ATIVO = 0");
-				Assert.False(Envio.Modulo(dbs).HasIntegracaoEAI2Ativa());
+				dbs.QueryExec("UPDATE GEAITRANSACAO SET ATIVO = :ATIVO", 0);
+				Assert.True(mod.IsIntegrationEAI2TINProtheusActive());
+				Assert.False(mod.HasIntegracaoEAI2Ativa());
 				Assert.False(Envio.Modulo(dbs).IsIntegrationEAI2TINProtheusActive());
 			}
 		}

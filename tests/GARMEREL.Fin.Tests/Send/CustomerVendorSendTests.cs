@@ -49,7 +49,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				Assert.Equal("0|C1|C1|Cliente Um|Customer|Company|11222333000144|BRA",
 					Envio.Textos(c, "InternalId", "Code", "Name", "Type", "EntityType", "Id", "CountryCode"));
 				Assert.Equal("CNPJ", (string)c.Descendants("Id").Single().Attribute("name"));
-				Assert.Equal("C1|0", dbs.QueryValue(null, "SELECT VALOREXTERNO FROM GEAIDEPARA WHERE TABELARM = 'FCFO' AND VALORRM = '0|C1'"));
+				Assert.Equal("C1|0", dbs.QueryValue(null, "SELECT VALOREXTERNO FROM GEAIDEPARA WHERE TABELARM = :TABELARM AND VALORRM = :VALORRM", "FCFO", "0|C1"));
 
 				DataSet fornecedor = Clifor(dbs, "F1");
 				fornecedor.Tables["FCFO"].Rows[0].Delete();
@@ -106,7 +106,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				EaiSimulationsResult r = EAIHost.Simulate(dbs, "CUSTOMERVENDOR", "mestre");
 				Assert.Equal(EaiStatusDiagnosticoEnum.OBJETO_APTO, r.StatusSimulations);
 				Assert.Equal(new[] { "1|-2" }, r.ValuesRM);
-				Assert.Equal("mestre", dbs.QueryValue(null, "SELECT 'mestre' FROM FCFO WHERE CODCOLIGADA = 1 AND CODCFO = '-2' AND NOME LIKE 'TESTE EAI %'"));
+				Assert.True(dbs.QueryFind("SELECT 1 FROM FCFO WHERE CODCOLIGADA = :CODCOLIGADA AND CODCFO = :CODCFO AND NOME LIKE :NOME", 1, "-2", "TESTE EAI %"));
 
 				dbs.QueryExec("CREATE TRIGGER NAOGRAVA BEFORE UPDATE ON FCFO BEGIN SELECT RAISE(ABORT, 'recusado'); END");
 				dbs.QueryExec("CREATE TRIGGER NAOINSERE BEFORE INSERT ON FCFO BEGIN SELECT RAISE(ABORT, 'recusado'); END");
@@ -122,7 +122,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 			{
 				mod.SendDeParaCliFor(new SendDeParaCliForParms { Transaction = "CUSTOMERVENDOR", CodColigada = 1, CodColCfo = 1, CodCfo = "C1", PagRec = 1, ValorExterno = "01;C|000123" });
 				mod.SendDeParaCliFor(new SendDeParaCliForParms { Transaction = "CUSTOMERVENDOR", CodColigada = 1, CodColCfo = 1, CodCfo = "F1", PagRec = 3, ValorExterno = "01;C|000777" });
-				var links = dbs.QuerySelect("L", "SELECT VALORRM || ' <- ' || VALOREXTERNO FROM GEAIDEPARA WHERE TABELARM = 'FCFO' ORDER BY ID").Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray();
+				var links = dbs.QuerySelect("L", "SELECT VALORRM || ' <- ' || VALOREXTERNO FROM GEAIDEPARA WHERE TABELARM = :TABELARM ORDER BY ID", "FCFO").Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray();
 				Assert.Equal(new[] { "1|C1 <- 01;C|000123", "1|F1 <- 01;C|000777", "1|F1 <- 02;F|000777" }, links);
 			}
 		}

@@ -63,7 +63,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 		{
 			var acordo = new DataSet();
 			foreach (string table in new[] { "FACORDO", "TITULOSBAIXADOS", "VALORESBX", "TITULOSACORDO", "RATEIOCCUSTO", "VALORESCRIADOS" })
-				dbs.QueryFill(acordo, table, "SELECT * FROM " + table + " WHERE CODCOLIGADA = 1 AND IDACORDO = 9");
+				dbs.QueryFill(acordo, table, "SELECT * FROM " + table + " WHERE CODCOLIGADA = :CODCOLIGADA AND IDACORDO = :IDACORDO", 1, 9);
 			return acordo;
 		}
 

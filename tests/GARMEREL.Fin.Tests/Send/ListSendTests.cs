@@ -29,7 +29,7 @@ INSERT INTO XCOMPONENTEVRINTEGRACAO (CODCOMPN, CODCOLIGADA, IDCAMPO) VALUES (-2,
 				EaiSimulationsResult r = EAIHost.Simulate(dbs, "LISTOFCOMPLEMENTARYVALUE", "mestre");
 				Assert.Equal(EaiStatusDiagnosticoEnum.OBJETO_APTO, r.StatusSimulations);
 				Assert.Equal(new[] { "1|3" }, r.ValuesRM);
-				Assert.StartsWith("TESTE EAI", RMSConvert.ToString(dbs.QueryValue(null, "SELECT DSC_COMPN FROM XCOMPONENTE WHERE COD_COMPN = -2")));
+				Assert.StartsWith("TESTE EAI", RMSConvert.ToString(dbs.QueryValue(null, "SELECT DSC_COMPN FROM XCOMPONENTE WHERE COD_COMPN = :COD_COMPN", -2)));
 			}
 		}
 
@@ -68,8 +68,8 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				Assert.Empty(Envio.Enviadas(dbs));
 
 				// without the branch's link every entry fails, and the failures come back together
-				dbs.QueryExec("UPDATE GEAIPARAMETRO SET VALOR = 'True'");
-				dbs.QueryExec("DELETE FROM GEAIDEPARA WHERE TABELARM = 'GFILIAL'");
+				dbs.QueryExec("UPDATE GEAIPARAMETRO SET VALOR = :VALOR", "True");
+				dbs.QueryExec("DELETE FROM GEAIDEPARA WHERE TABELARM = :TABELARM", "GFILIAL");
 				var e = Assert.Throws<RMSApplicationException>(() => mod.SendUpdateContractStatusParcel(dbs, "mestre", 1, 7, true));
 				Assert.Equal(new[] { "lançamento 10 ", "lançamento 11 " }, e.Message.Split('\n').Where(l => l.Length > 0).Select(l => l.Substring(l.IndexOf("lançamento"), 14)).ToArray());
 			}
@@ -82,7 +82,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 		public void CancelledSettlementsGoOutWithTheBankOfTheirCashBox(string versao, int rateios)
 		{
 			using (DbServices dbs = TestDb.Create(Receive.Mensagem.Empresa + @"
-INSERT INTO GEAITRANSACAO (TRANSACAO, VERSAO) VALUES ('LISTOFACCOUNTRECEIVABLESETTLEMENTS', '" + versao + @"');
+INSERT INTO GEAITRANSACAO (TRANSACAO, VERSAO) VALUES ('LISTOFACCOUNTRECEIVABLESETTLEMENTS', '1.000');
 INSERT INTO FCXA (CODCOLIGADA, CODCXA, NUMBANCO, NUMAGENCIA, NROCONTA) VALUES (1, 'CX01', '341', '0001', '12345-6');
 INSERT INTO FCXA (CODCOLIGADA, CODCXA, NUMBANCO, NUMAGENCIA, NROCONTA) VALUES (1, 'DEFCOMP001', '999', '9', '9');
 INSERT INTO GMOEDA (SIMBOLO) VALUES ('R$');
@@ -91,6 +91,7 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VALUES (1003, 1, 'FCONTA', 'CODCOLIGADA|NUMBANCO|NUMAGENCIA|NROCONTA', '1|341|0001|12345-6', 'CONTA-341');"))
 			using (FinEAIMod mod = Envio.Modulo(dbs))
 			{
+				dbs.QueryExec("UPDATE GEAITRANSACAO SET VERSAO = :V", versao);
 				DataSet cancelamento = mod.RetornarEstruturaDataSetCancelamentoBaixa();
 				Assert.Equal("HEADER:CODCOLIGADA,CODFILIAL BAIXA:CODCOLIGADA,IDLAN,IDBAIXA,DATACANCELBAIXA,CODMOEDA,CODCOLCXA,CODCXA,NUMBANCO,NUMAGENCIA,NROCONTA",
 					string.Join(" ", cancelamento.Tables.Cast<DataTable>().Select(t => t.TableName + ":" + string.Join(",", t.Columns.Cast<DataColumn>().Select(c => c.ColumnName)))));
