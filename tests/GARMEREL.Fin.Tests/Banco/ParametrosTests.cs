@@ -4,8 +4,6 @@ using System.IO;
 using System.Runtime.Serialization;
 using GARMEREL.Fin.Banco;
 using GARMEREL.Fin.Boleto;
-using GARMEREL.Fin.Lib;
-using GARMEREL.Lib;
 using Xunit;
 
 namespace GARMEREL.Fin.Tests.Banco
