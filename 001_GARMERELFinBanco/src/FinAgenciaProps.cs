@@ -36,12 +36,12 @@ namespace GARMEREL.Fin.Banco
                                 ColProps.RTActResultCol, "NUMBANCO",
                                 ColProps.RTActResultDet, "NUMBANCO;NOMEREDUZIDO;MASCCONTA");
 
-            // NUMAGENCIA is part of the key NUMBANCO;NUMAGENCIA;NOME yet is set as not required;
-            // NOME, also in the key, is not required either.
+            // NUMAGENCIA is part of the key NUMBANCO;NUMAGENCIA;NOME and is required; NOME, also
+            // in the key, is not required.
             DataProps.SetProps(dataTable, "NUMAGENCIA",
                                 ColProps.ColCaption, Properties.Resources.SFinCaptionNUMAGENCIAGAGENCIA,
                                 ColProps.MaxLength, 6,
-                                ColProps.NotNull, false,
+                                ColProps.NotNull, true,
                                 ColProps.ReadOnly, false);
 
             DataProps.SetProps(dataTable, "DIGAG",

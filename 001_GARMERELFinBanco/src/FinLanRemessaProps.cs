@@ -39,7 +39,7 @@ namespace GARMEREL.Fin.Banco
 
             // PROPERTIES of column DATA
             DataProps.SetProps(FLANREMESSA_Table, "DATA",
-                ColProps.Caption, Properties.Resources.SFinCaptionTipoDeRemessa, ColProps.Short, 3, ColProps.Audit, false, ColProps.ReadOnly, false,
+                ColProps.Caption, Properties.Resources.SFinCaptionDATA, ColProps.Audit, false, ColProps.ReadOnly, false,
                 ColProps.Filtrator, typeof(DateTimeDataFormat), ColProps.TypeTime, TypeTime.Date);
 
             // PROPERTIES of column NUMREMESSA

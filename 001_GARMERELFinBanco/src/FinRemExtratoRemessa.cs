@@ -165,8 +165,8 @@ namespace GARMEREL.Fin.Banco
         #region Propriedades
 
         /// <summary>
-        /// Turns the exception thrown by Validar into false. It appends that exception's message,
-        /// so MsgError holds the error lines twice.
+        /// Turns the exception thrown by Validar into false. It appends that exception's message
+        /// unless Validar already left the same text in the buffer.
         /// </summary>
         public override bool IsValid
         {

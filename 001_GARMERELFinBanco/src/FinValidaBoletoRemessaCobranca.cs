@@ -130,7 +130,7 @@ namespace GARMEREL.Fin.Banco
 
 				//verificar se o status do bordero e da remessa esta ok 
 				//se os lancamentos foram faturados
-				if (this.ObjValidacao.ListaLancamentos.Exists(x => x.NFOUDUP == FinFatClassificacaoEnum.Faturado))
+				if (this.ObjValidacao.ListaLancamentos != null && this.ObjValidacao.ListaLancamentos.Exists(x => x.NFOUDUP == FinFatClassificacaoEnum.Faturado))
 				{
 					if (this.ObjValidacao.CnabStatus != FinBoletoCNABStatusEnum.NaoRemetido && this.ObjValidacao.CnabStatus != FinBoletoCNABStatusEnum.PendenteRemessa)
 					{

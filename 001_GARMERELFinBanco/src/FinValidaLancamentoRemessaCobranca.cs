@@ -11,7 +11,7 @@ namespace GARMEREL.Fin.Banco
 	public class FinValidaLancamentoRemessaCobranca : FinRemValidaLancamentoRemessa<FinRemLancamentosBoleto>
 	{
 		/// <summary>
-		/// Stays null with the parameterless constructor, and Validar reads it without a check.
+		/// Stays null with the parameterless constructor; then settled entries are refused.
 		/// </summary>
 		private FinRemessaCobrancaParamsProc _paramsProc = null;
 		private StringBuilder _msgError = new StringBuilder();
@@ -77,7 +77,7 @@ namespace GARMEREL.Fin.Banco
 			#region Bar
 
 			// Lançamento baixado
-			if (!_paramsProc.Baixados)
+			if (_paramsProc == null || !_paramsProc.Baixados)
 				if (Lancamento.StatusLan == FinLanStatusEnum.Baixado || Lancamento.StatusLan == FinLanStatusEnum.BaixadoParcialmente)
 				{
 					retorno = false;

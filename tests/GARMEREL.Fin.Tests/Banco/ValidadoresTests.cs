@@ -128,6 +128,9 @@ namespace GARMEREL.Fin.Tests.Banco
 			var ok = new FinRemLancamentosBoleto { PagRec = FinLanPagRecEnum.Receber, StatusLan = FinLanStatusEnum.BaixadoParcialmente };
 			Assert.Throws<Exception>(() => ok.Validar(new FinValidaLancamentoRemessaCobranca(new FinRemessaCobrancaParamsProc())));
 			Assert.True(ok.Validar(new FinValidaLancamentoRemessaCobranca(new FinRemessaCobrancaParamsProc { Baixados = true })));
+			var v = new FinValidaLancamentoRemessaCobranca { ObjValidacao = ok };
+			Assert.False(v.IsValid);
+			Assert.Equal(string.Format(Resources.SFinLancamentosBaixadosNaoPodemSerRemetidos, rem) + NL, v.MsgError);
 		}
 
 		[Fact]
