@@ -73,10 +73,9 @@ namespace GARMEREL.Fin.FenviTix.Adapter
 
         public bool HasIntegracaoSIGAMNTxRMEAI2Ativa()
         {
-            // Unlike the cached checks above, this facade is neither disposed nor cached, so every
-            // call queries again.
-            FinMensageriaUnicaFacade mensageriaUnicaFacade = CreateFacade<FinMensageriaUnicaFacade>();
-            return mensageriaUnicaFacade.HasIntegracaoSIGAMNTxRMEAI2Ativa();
+            // Unlike the cached checks above, this answer is not cached, so every call queries again.
+            using (FinMensageriaUnicaFacade mensageriaUnicaFacade = CreateFacade<FinMensageriaUnicaFacade>())
+                return mensageriaUnicaFacade.HasIntegracaoSIGAMNTxRMEAI2Ativa();
         }
 
         public bool HasIntegracaoEAI2Ativa()

@@ -123,9 +123,12 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
                             procBaixaParamsTbc.ValoresAlteracao.Add(valAlteracao);
 
                             procBaixa.Execute(ref procBaixaParams);
+                            // A process error is turned into an exception so the message fails
+                            // instead of linking the row to another settlement.
+                            if (procBaixa.Status == RMSProcessStatus.Error) throw new RMSApplicationException(procBaixa.StatusMessage);
 
-                            // Runs only after Execute; if Execute throws, no link is queued for
-                            // that row.
+                            // Runs only after a successful Execute; otherwise no link is queued
+                            // for that row.
                             AtualizaRegitroDePara(codColigada, idLan, pagto, RMSConvert.ToString(row["InternalId"]));
                         }
                         finally

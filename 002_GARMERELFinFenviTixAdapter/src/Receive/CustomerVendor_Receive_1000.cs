@@ -343,7 +343,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
 
 		private void SetCodMunicipio(DataRow rowMessage)
         {
-            string codMunicipio = ((string)rowMessage["CODMUNICIPIO"]);
+            string codMunicipio = RMSConvert.ToString(rowMessage["CODMUNICIPIO"]);
             if (!string.IsNullOrEmpty(codMunicipio))
             {
                 if (codMunicipio.Length > 5)
@@ -641,13 +641,15 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
 						((RMSServer)dataserver).DBS = AdapterContext.DBS;
 						DataSet dsDataServerDadosPagto = new DataSet();
 						DataRow rowDataServerDadosPagto;
+						var removidos = new HashSet<string>();
 						foreach (DataRow rowMessageDadosPagto in dsDataServer.Tables["FDADOSPGTO"].Rows)
                         {
                             // Removing first and looking up second matters. Accounts not
-                            // referenced in FDADOSPGTODEF are deleted, so only referenced accounts
-                            // can still be found and updated. Everything else is inserted again
-                            // from the message.
-                            RemoveDadosPagto(rowMessageDadosPagto);
+                            // referenced in FDADOSPGTODEF are deleted, once per record, so only
+                            // referenced accounts can still be found and updated. Everything else
+                            // is inserted again from the message.
+                            if (removidos.Add(string.Format("{0}|{1}|{2}", rowMessageDadosPagto["CODCOLIGADA"], rowMessageDadosPagto["CODCOLCFO"], rowMessageDadosPagto["CODCFO"])))
+                                RemoveDadosPagto(rowMessageDadosPagto);
 
                             int idPagto = GetIdPagto(rowMessageDadosPagto);
 							if (idPagto > 0)

@@ -741,10 +741,12 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
 
                         DataSet ds = new DataSet();
                         DataRow row;
+                        var removidos = new HashSet<string>();
                         foreach (DataRow rowdadosPagto in dsDataServer.Tables["FDADOSPGTO"].Rows)
                         {
-                            //removendo dados de pagamento antigos
-                            RemoveDadosPagto(rowdadosPagto);
+                            //removendo dados de pagamento antigos, uma vez por registro
+                            if (removidos.Add(string.Format("{0}|{1}|{2}", rowdadosPagto["CODCOLIGADA"], rowdadosPagto["CODCOLCFO"], rowdadosPagto["CODCFO"])))
+                                RemoveDadosPagto(rowdadosPagto);
 
                             // A result of 0 means no row matched the company, record, bank, agency
                             // and account, so a new row is created. Any positive id edits that row

@@ -62,9 +62,9 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
                           (CNABNOSSONUMERO IS NULL   OR
                            CNABNOSSONUMERO = ' ')";
                 var ret1 = AdapterContext.DBS.QueryFind(strSql, rDataRow["IDLAN"], rDataRow["CODCOLIGADA"]);
-                // Only accepted when the installment has no bank number and RemitedBank is 0 or
-                // empty; anything else throws and stops the whole message.
-                if (ret1 && RMSConvert.ToInt32(rDataRow["RemitedBank"], 0) == 0)
+                // Only accepted when the installment has no bank number; an installment with one
+                // throws and stops the whole message.
+                if (ret1)
                     rDataRow["CNABSTATUS"] = rDataRow["RemitedBank"];
                 else
                     throw new RMSValidateException(Resources.sFinExceptionTirarColocarLancamentoBancoProtheus);

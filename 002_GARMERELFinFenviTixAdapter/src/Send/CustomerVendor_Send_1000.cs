@@ -217,7 +217,8 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send
          if (!string.IsNullOrEmpty(RMSConvert.ToString(rowMessage[col], string.Empty)))
          {
             int codClassifPais = adapterUtils.GetParamClassifPais(APIWebServices, AdapterContext);
-            rowMessage[col] = GetCodPais(rowMessage[col].ToString(), codClassifPais);
+            string idPais = rowMessage[col].ToString();
+            rowMessage[col] = GetCodPais(idPais, codClassifPais);
 
             NotifyLogInfo("CODCLASSIFICPAIS", codClassifPais);
 
@@ -225,7 +226,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send
             // is logged as an error but does not stop the message.
             if (string.IsNullOrEmpty(RMSConvert.ToString(rowMessage[col])))
             {
-               string msg = string.Format(Resources.sFinCodPaisClassificacao, rowMessage[col], codClassifPais, "CODCLASSIFICPAIS");
+               string msg = string.Format(Resources.sFinCodPaisClassificacao, idPais, codClassifPais, "CODCLASSIFICPAIS");
                NotifyLogError(new RMSValidateException(msg), msg);
             }
 

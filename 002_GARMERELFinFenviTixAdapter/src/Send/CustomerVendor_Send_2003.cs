@@ -392,15 +392,16 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send
                 // The country classification comes from the general parameter and is used for all
                 // three conversions.
                 string codClassifPais = adapterUtils.GetParamClassifPaisString(APIWebServices, AdapterContext);
-                rowMessage[columnPais] = this.GetCodPais(rowMessage[columnPais].ToString(), codClassifPais);
+                string idPais = rowMessage[columnPais].ToString();
+                rowMessage[columnPais] = this.GetCodPais(idPais, codClassifPais);
                 NotifyLogInfo("CODCLASSIFICPAIS", codClassifPais);
                 // An empty result means the id has no code under this classification. The error is
                 // logged, but the message is still sent.
                 if (string.IsNullOrEmpty(RMSConvert.ToString(rowMessage[columnPais])))
                 {
                     // The column has already been overwritten here, so the first placeholder
-                    // receives the converted value, not the original id.
-                    string mensagem = string.Format(FenviTix.Adapter.Properties.Resources.sFinCodPaisClassificacao, rowMessage[columnPais], codClassifPais, "CODCLASSIFICPAIS");
+                    // receives the original id kept before the conversion.
+                    string mensagem = string.Format(FenviTix.Adapter.Properties.Resources.sFinCodPaisClassificacao, idPais, codClassifPais, "CODCLASSIFICPAIS");
                     NotifyLogError(new RMSValidateException(mensagem), mensagem);
                 }
 

@@ -41,6 +41,12 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				Assert.Equal("1|2|10|2|1010", string.Join("|", dbs.QuerySelect("F", "SELECT STATUSLAN, VALORDESCONTO, VALORJUROS, VALORMULTA, VALORBAIXADO FROM FLAN WHERE IDLAN = :IDLAN", 250).Rows[0].ItemArray));
 				Assert.Equal("1|250|1", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = :TABELARM AND VALOREXTERNO = :VALOREXTERNO", "FLANBAIXA", "SE5|1"));
 
+				// the settled entry cannot be settled again, and the refusal links nothing
+				r = Mensagem.Receber(dbs, Baixa("SE5|2"));
+				Assert.False(r.Success);
+				Assert.Equal("Lançamento 250 da coligada 1 já está baixado.", r.Error);
+				Assert.False(dbs.QueryFind("SELECT 1 FROM GEAIDEPARA WHERE VALOREXTERNO = :VALOREXTERNO", "SE5|2"));
+
 				r = Mensagem.Receber(dbs, Estorno("SE5|1"));
 				Assert.True(r.Success, r.Error);
 				Assert.Equal("1|2026-12-14 00:00:00|teste", string.Join("|", dbs.QuerySelect("B", "SELECT STATUS, strftime('%Y-%m-%d %H:%M:%S', DATACANCELAMENTO), USUARIOCANCELAMENTO FROM FLANBAIXA WHERE IDBAIXA = :IDBAIXA", 1).Rows[0].ItemArray));

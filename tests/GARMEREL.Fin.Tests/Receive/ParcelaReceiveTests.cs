@@ -60,7 +60,9 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				r = Mensagem.Receber(dbs, Status(versao, "SE1|251", remetido));
 				Assert.False(r.Success);
 				Assert.Equal("Não é permitido tirar ou colocar o lançamento no banco.", r.Error);
-				Assert.False(Mensagem.Receber(dbs, Status(versao, "SE1|250", "1")).Success);
+				r = Mensagem.Receber(dbs, Status(versao, "SE1|250", "1"));
+				Assert.True(r.Success, r.Error);
+				Assert.Equal("1", dbs.QueryValue(null, "SELECT CNABSTATUS FROM FLAN WHERE IDLAN = :IDLAN", 250));
 			}
 		}
 

@@ -33,12 +33,12 @@ INSERT INTO GETD (CODETD, NOME, IDPAIS) VALUES ('SP', 'São Paulo', 1);";
 			using (DbServices dbs = Banco())
 			{
 				string content = "<BusinessContent xmlns=\"BusinessContent\"><Code>104</Code><InternalId>104</InternalId><Name>Caixa</Name><ShortName>CEF</ShortName>"
-					+ "<Febraban>104</Febraban><Cnpj>00360305000104</Cnpj><ListOfAgency>" + Agencia("0235-7", "Sé") + Agencia("1870", "Centro") + "</ListOfAgency></BusinessContent>";
+					+ "<Febraban>104</Febraban><Cnpj>00360305000104</Cnpj><ListOfAgency>" + Agencia("0235-7", "Sé") + Agencia("1870", "Centro").Replace("<Country><CountryDescription>República Federativa do Brasil</CountryDescription></Country>", "") + "</ListOfAgency></BusinessContent>";
 				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("BANK", "2.002", "").Replace("<BusinessContent></BusinessContent>", content));
 				Assert.True(r.Success, r.Error);
 				Assert.Equal("Caixa|CEF|00360305000104", string.Join("|", dbs.QuerySelect("G", "SELECT NOME, NOMEREDUZIDO, CNPJ FROM GBANCO WHERE NUMBANCO = :NUMBANCO", "104").Rows[0].ItemArray));
-				Assert.Equal("0235|7|Sé|sala 2|Campinas|SP|República Feder", string.Join("|", dbs.QuerySelect("G", "SELECT NUMAGENCIA, DIGAG, NOME, COMPLEMENTO, CIDADE, ESTADO, PAIS FROM GAGENCIA WHERE NUMAGENCIA = :NUMAGENCIA", "0235").Rows[0].ItemArray));
-				Assert.Equal("", dbs.QueryValue(null, "SELECT DIGAG FROM GAGENCIA WHERE NUMAGENCIA = :NUMAGENCIA", "1870"));
+				Assert.Equal("0235|7|Sé|sala 2|Campinas|SP|República Federa", string.Join("|", dbs.QuerySelect("G", "SELECT NUMAGENCIA, DIGAG, NOME, COMPLEMENTO, CIDADE, ESTADO, PAIS FROM GAGENCIA WHERE NUMAGENCIA = :NUMAGENCIA", "0235").Rows[0].ItemArray));
+				Assert.Equal("|", string.Join("|", dbs.QuerySelect("G", "SELECT DIGAG, PAIS FROM GAGENCIA WHERE NUMAGENCIA = :NUMAGENCIA", "1870").Rows[0].ItemArray));
 
 				dbs.QueryExec("UPDATE GEAITRANSACAO SET COMPARTFILIAL = :COMPARTFILIAL WHERE TRANSACAO = :TRANSACAO", "Exclusive", "BANK");
 				r = Mensagem.Receber(dbs, Mensagem.Envelope("BANK", "2.002", "").Replace("<BusinessContent></BusinessContent>", content));
@@ -96,8 +96,10 @@ INSERT INTO GETD (CODETD, NOME, IDPAIS) VALUES ('SP', 'São Paulo', 1);";
 		{
 			using (DbServices dbs = Banco())
 			{
-				ReceiveResult r = Mensagem.Receber(dbs, Envelope(Cliente()));
+				string contas = Cliente().Replace("</ListOfBankingInformation>", "<BankingInformation><BankCode>1</BankCode><BranchCode>0001</BranchCode><CheckingAccountNumber>99887</CheckingAccountNumber></BankingInformation></ListOfBankingInformation>");
+				ReceiveResult r = Mensagem.Receber(dbs, Envelope(contas));
 				Assert.True(r.Success, r.Error);
+				Assert.Equal("45678,99887", dbs.QueryValue(null, "SELECT group_concat(CONTACORRENTE) FROM FDADOSPGTO"));
 				Assert.Equal("Mercado Ltda|1|J|12345678000190|SP|1|50", string.Join("|", dbs.QuerySelect("F", "SELECT NOME, PAGREC, PESSOAFISOUJUR, CGCCFO, CODETD, IDPAIS, LIMITECREDITO / 1000 FROM FCFO WHERE CODCOLIGADA = :CODCOLIGADA AND CODCFO = :CODCFO", 1, "C0042").Rows[0].ItemArray));
 				Assert.Equal("1|C0042|341|0500|45678|9|Itaú", string.Join("|", dbs.QuerySelect("P", "SELECT CODCOLCFO, CODCFO, NUMEROBANCO, CODIGOAGENCIA, CONTACORRENTE, DIGITOCONTA, DESCRICAO FROM FDADOSPGTO").Rows[0].ItemArray));
 				Assert.Equal("1|C0042", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = :TABELARM AND VALOREXTERNO = :VALOREXTERNO", "FCFO", "01|0101|C0042"));

@@ -40,8 +40,10 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 		{
 			using (DbServices dbs = Banco())
 			{
-				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("CUSTOMERVENDOR", versao, Cliente()));
+				string contas = Cliente().Replace("</ListOfBankingInformation>", "<BankingInformation><BankCode>341</BankCode><BranchCode>0500</BranchCode><CheckingAccountNumber>99887</CheckingAccountNumber></BankingInformation></ListOfBankingInformation>");
+				ReceiveResult r = Mensagem.Receber(dbs, Mensagem.Envelope("CUSTOMERVENDOR", versao, contas));
 				Assert.True(r.Success, r.Error);
+				Assert.Equal("11223,99887", dbs.QueryValue(null, "SELECT group_concat(CONTACORRENTE) FROM FDADOSPGTO"));
 				Assert.Equal("1|Cliente Ltda|12345678000190|SP|50308|1", string.Join("|", dbs.QuerySelect("F", "SELECT PAGREC, NOME, CGCCFO, CODETD, CODMUNICIPIO, IDPAIS FROM FCFO WHERE CODCOLIGADA = :CODCOLIGADA AND CODCFO = :CODCFO", 1, "01;CC00042").Rows[0].ItemArray));
 				Assert.Equal("1|01;CC00042|237|11223|237-4321-11223|D", string.Join("|", dbs.QuerySelect("P", "SELECT CODCOLCFO, CODCFO, NUMEROBANCO, CONTACORRENTE, DESCRICAO, FORMAPAGAMENTO FROM FDADOSPGTO").Rows[0].ItemArray));
 				Assert.Equal("1|01;CC00042", dbs.QueryValue(null, "SELECT VALORRM FROM GEAIDEPARA WHERE TABELARM = :TABELARM AND VALOREXTERNO = :VALOREXTERNO", "FCFO", "01|0101|C00042"));

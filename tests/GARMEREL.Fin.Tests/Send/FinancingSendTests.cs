@@ -19,10 +19,12 @@ INSERT INTO FPARAMETROS (CODCOLIGADA, USARVALOROP1, ACAOVALOROP1) VALUES (1, 1, 
 INSERT INTO FPARAMETROS (CODCOLIGADA, USARVALOROP1, ACAOVALOROP1) VALUES (2, 1, 2);
 INSERT INTO FLANINTEGRACAODEF (CODCOLIGADA, IDCAMPO, DESCRICAO, ACAO) VALUES (1, 9, 'Desconto pontualidade', 2);
 INSERT INTO FLANINTEGRACAO (CODCOLIGADA, IDLAN, IDCAMPO, VALOR) VALUES (1, 5, 9, 30);
+INSERT INTO FLANINTEGRACAODEF (CODCOLIGADA, IDCAMPO, DESCRICAO, ACAO) VALUES (2, 9, 'Taxa', 1);
+INSERT INTO FLANINTEGRACAO (CODCOLIGADA, IDLAN, IDCAMPO, VALOR) VALUES (2, 5, 9, 30);
 INSERT INTO FLAN (CODCOLIGADA, IDLAN, CODFILIAL, PAGREC, NUMERODOCUMENTO, PARCELA, CODTDO, DATAEMISSAO, DATAVENCIMENTO, VALORORIGINAL, VALOROP1, VALORNOTACREDITO, TIPODOCUMENTOISPREVISAO)
   VALUES (1, 5, 1, 1, 'FIN-1', '1', 'DUP', '2026-05-10 00:00:00', '2026-05-01 00:00:00', 1000, 50, 20, 0);
 INSERT INTO FLAN (CODCOLIGADA, IDLAN, CODFILIAL, PAGREC, NUMERODOCUMENTO, PARCELA, CODTDO, DATAEMISSAO, DATAVENCIMENTO, VALORORIGINAL, VALOROP1, TIPODOCUMENTOISPREVISAO)
-  VALUES (2, 7, 1, 1, 'FIN-2', '1', 'DUP', '2026-05-10 00:00:00', '2026-06-10 00:00:00', 1000, 50, 1);";
+  VALUES (2, 5, 1, 1, 'FIN-2', '1', 'DUP', '2026-05-10 00:00:00', '2026-06-10 00:00:00', 1000, 50, 1);";
 
 		[Fact]
 		public void PlanInstallmentsGoOutWithNetValuesPerCompany()
@@ -41,9 +43,11 @@ INSERT INTO FLAN (CODCOLIGADA, IDLAN, CODFILIAL, PAGREC, NUMERODOCUMENTO, PARCEL
 				Assert.Equal("1|5|NF|1|1000.00|2026-05-01", Envio.Textos(parcelas[0], "InternalId", "DocumentTypeCode", "Flag", "NetValue", "IssueDate"));
 				Assert.Equal(new[] { "9:30.00", "VALOROP1:50.00", "VALORNOTACREDITO:20.00" },
 					parcelas[0].Descendants("ComplementaryValue").Select(v => Envio.Texto(v, "Code") + ":" + Envio.Texto(v, "Value")).ToArray());
-				// company 2's parameters make the optional value a discount; its forecast goes out as PR with flag 0
-				Assert.Equal("2|7|PR|0|950.00", Envio.Textos(parcelas[1], "InternalId", "DocumentTypeCode", "Flag", "NetValue"));
-				Assert.Single(parcelas[1].Descendants("ComplementaryValue"));
+				// company 2's parameters make the optional value a discount and its own definition of field 9 adds:
+				// 1000 - 50 + 30, from its own values alone though its entry has the same IDLAN; its forecast goes out as PR with flag 0
+				Assert.Equal("2|5|PR|0|980.00", Envio.Textos(parcelas[1], "InternalId", "DocumentTypeCode", "Flag", "NetValue"));
+				Assert.Equal(new[] { "9:30.00", "VALOROP1:50.00" },
+					parcelas[1].Descendants("ComplementaryValue").Select(v => Envio.Texto(v, "Code") + ":" + Envio.Texto(v, "Value")).ToArray());
 			}
 		}
 	

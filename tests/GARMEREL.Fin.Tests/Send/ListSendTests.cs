@@ -109,6 +109,15 @@ INSERT INTO GEAIDEPARA (ID, IDAPP, TABELARM, CAMPOSRM, VALORRM, VALOREXTERNO) VA
 				// the compensation cash box goes as it is, in all three bank fields
 				Assert.Equal("DEFCOMP001|DEFCOMP001|DEFCOMP001|", Envio.Textos(baixas[1], "BankCode", "AgencyNumber", "AccountNumber", "BankInternalId"));
 				Assert.Equal(rateios, baixas[0].Descendants("Apportionment").Count());
+
+				// a BAIXA table without the bank columns gets them from the cash box
+				DataSet semBanco = mod.RetornarEstruturaDataSetCancelamentoBaixa();
+				foreach (string coluna in new[] { "NUMBANCO", "NUMAGENCIA", "NROCONTA" })
+					semBanco.Tables["BAIXA"].Columns.Remove(coluna);
+				semBanco.Tables["HEADER"].Rows.Add(1, 1);
+				semBanco.Tables["BAIXA"].Rows.Add(1, 250, 5, "2024-05-02", "R$", 1, "CX01");
+				mod.SendListOfAccountReceivableSettlementsDischarge(semBanco, DataRowState.Modified, "mestre", "", dbs);
+				Assert.Equal("341|0001|12345-6", Envio.Textos(Envio.Conteudo(Envio.Enviadas(dbs).Last()), "BankCode", "AgencyNumber", "AccountNumber"));
 			}
 		}
 	}

@@ -429,9 +429,8 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive.Banco
             // Constraints are turned off so rows can be copied into BANK before the whole set is
             // consistent.
             dataSet.EnforceConstraints = false;
-            // Selects cash accounts whose company differs from at least one BANK row. With BANK
-            // rows for companies 1 and 2, every FCXA row qualifies, including company 1 rows.
-            foreach (DataRow row in dataSet.Tables["FCXA"].Rows.Cast<DataRow>().Where(r => dataSet.Tables["BANK"].Rows.Cast<DataRow>().Any(b => r["CODCOLIGADA"].ToInt32(0) != b["CODCOLIGADA"].ToInt32(0))))
+            // Selects cash accounts of companies that have no BANK row yet, the replicated ones.
+            foreach (DataRow row in dataSet.Tables["FCXA"].Rows.Cast<DataRow>().Where(r => !dataSet.Tables["BANK"].Rows.Cast<DataRow>().Any(b => r["CODCOLIGADA"].ToInt32(0) == b["CODCOLIGADA"].ToInt32(0))).ToList())
             {
                 DataRow newRow = dataSet.Tables["BANK"].NewRow();
                 idNewConvenio = -1;

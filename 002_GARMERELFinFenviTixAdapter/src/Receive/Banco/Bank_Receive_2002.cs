@@ -184,10 +184,9 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive.Banco
 						dt["CEP"] = listAgency.Address.ZIPCode;
 						if (listAgency.Address.Country != null)
 						{
-							// A description of exactly 16 characters is kept as it is, while 17 or
-							// more is cut to 15 characters. A null description throws here.
-							if (listAgency.Address.Country.CountryDescription.Length > 16)
-								dt["PAIS"] = listAgency.Address.Country.CountryDescription.Substring(0, 15);
+							// A description of more than 16 characters is cut to 16; a null one is kept.
+							if (listAgency.Address.Country.CountryDescription?.Length > 16)
+								dt["PAIS"] = listAgency.Address.Country.CountryDescription.Substring(0, 16);
 							else
 								dt["PAIS"] = listAgency.Address.Country.CountryDescription;
 						}

@@ -78,11 +78,13 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
         }
 
         /// <summary>
-        /// Loads every field definition (IDCAMPO, ACAO) of the company into FLANINTEGRACAODEF.
-        /// PrepareItem looks up each ACAO there.
+        /// Loads every field definition (IDCAMPO, ACAO) of the company into FLANINTEGRACAODEF, in
+        /// place of the previous company's. PrepareItem looks up each ACAO there.
         /// </summary>
         private void GetValuesDefinition(DataSet dataSet, int codColigada)
         {
+            if (dataSet.Tables.Contains("FLANINTEGRACAODEF"))
+                dataSet.Tables["FLANINTEGRACAODEF"].Clear();
             AdapterContext.DBS.QueryFill(dataSet, "FLANINTEGRACAODEF",
                 @"SELECT  IDCAMPO, ACAO
             FROM    FLANINTEGRACAODEF (NOLOCK)
@@ -254,7 +256,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
 
             // The filter stays on the shared view. The table rows added below come from
             // integracao.Table and are not read back through this loop.
-            integracao.RowFilter = String.Format("IDLAN = {0}", lan["IDLAN"]);
+            integracao.RowFilter = String.Format("CODCOLIGADA = {0} AND IDLAN = {1}", lan["CODCOLIGADA"], lan["IDLAN"]);
 
             foreach (DataRowView item in integracao)
             {

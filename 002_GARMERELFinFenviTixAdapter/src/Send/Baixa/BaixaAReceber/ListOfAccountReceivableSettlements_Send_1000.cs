@@ -219,6 +219,9 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Baixa.BaixaAReceber
         /// </summary>
         private void CreateAdditionalColumns(DataSet dataSet)
         {
+            CreateColumn(dataSet.Tables["FLANBAIXA"], "NUMBANCO", typeof(string));
+            CreateColumn(dataSet.Tables["FLANBAIXA"], "NUMAGENCIA", typeof(string));
+            CreateColumn(dataSet.Tables["FLANBAIXA"], "NROCONTA", typeof(string));
             foreach (DataRow dr in dataSet.Tables["FLANBAIXA"].Rows)
             {
                 int codColigada = -1;
