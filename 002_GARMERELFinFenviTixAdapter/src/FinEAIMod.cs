@@ -80,8 +80,8 @@ namespace GARMEREL.Fin.FenviTix.Adapter
 
         public bool HasIntegracaoEAI2Ativa()
         {
-            FinMensageriaUnicaFacade mensageriaUnicaFacade = CreateFacade<FinMensageriaUnicaFacade>();
-            return mensageriaUnicaFacade.HasIntegracaoEAI2Ativa();
+            using (FinMensageriaUnicaFacade mensageriaUnicaFacade = CreateFacade<FinMensageriaUnicaFacade>())
+                return mensageriaUnicaFacade.HasIntegracaoEAI2Ativa();
         }
 
         /// <summary>

@@ -162,16 +162,23 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Baixa.BaixaAReceber
         {
             DataSet originalSet = (DataSet)parms.ObjOriginal;
             // Renames the BAIXA table to FLANBAIXA so the base finds it under TableName and the
-            // de-para table names. It is renamed back after the base call, so callers still see
-            // BAIXA.
+            // de-para table names. It is renamed back after the base call, even when it fails, so
+            // callers still see BAIXA.
             originalSet.Tables["BAIXA"].TableName = "FLANBAIXA";
 
-            // Bank columns must exist before base preparation, because the base builds the de-para
-            // list from them.
-            this.CreateAdditionalColumns(originalSet);
+            EAIPrepareMessageResult result;
+            try
+            {
+                // Bank columns must exist before base preparation, because the base builds the
+                // de-para list from them.
+                this.CreateAdditionalColumns(originalSet);
 
-            EAIPrepareMessageResult result = base.DoPrepareMessage(parms);
-            originalSet.Tables["FLANBAIXA"].TableName = "BAIXA";
+                result = base.DoPrepareMessage(parms);
+            }
+            finally
+            {
+                originalSet.Tables["FLANBAIXA"].TableName = "BAIXA";
+            }
 
             // Tratando para não acusar como erro quando é envio e não houver informação da conta
             if (this.AdapterContext.ContextItem.Message.EventType == EventTypeEnum.eDataReady)
