@@ -27,7 +27,7 @@ namespace GARMEREL.Fin.Banco
             _pk = new FinPkBaseClassKey(new FinPkBase());
         }
 
-        #region Campos Estaticos
+        #region Campos
 
         private FinPkBaseClassKey _pk = new FinPkBaseClassKey(new FinPkBase());
 
@@ -155,7 +155,7 @@ namespace GARMEREL.Fin.Banco
     /// </summary>
     public class FinValidaExtratoRemessaCustodiaCheque : FinRemValidaExtratoRemessa<FinRemExtratoRemessa>
     {
-        #region Campos Estaticos
+        #region Campos
 
         StringBuilder _msgError = new StringBuilder();
 

@@ -15,7 +15,7 @@ namespace GARMEREL.Fin.Banco
     [Serializable]
     public class FinRemLancamentosRemessa : ObjectItem
     {
-        #region Campos Estaticos
+        #region Campos
 
         private FinPkBaseClassKey _pk = null;
         private FinRemCxa _contaCaixa = null;

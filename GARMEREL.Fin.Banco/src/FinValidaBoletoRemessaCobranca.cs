@@ -141,7 +141,7 @@ namespace GARMEREL.Fin.Banco
 			}
 			#endregion
 
-			#region Bar
+			#region Regras do boleto
 
 			// Boleto de cobrança
 			if (ObjValidacao.Tipo != FinTipoBoletoEnum.Cobranca)

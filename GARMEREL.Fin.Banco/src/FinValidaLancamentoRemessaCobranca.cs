@@ -74,7 +74,7 @@ namespace GARMEREL.Fin.Banco
 				_msgError.AppendLine(String.Format(Resources.SFinLancamentosPagarNaoPodemSerRemetidos, nomeRemessa));
 			}
 
-			#region Bar
+			#region Regras do lançamento
 
 			// Lançamento baixado
 			if (_paramsProc == null || !_paramsProc.Baixados)

@@ -62,7 +62,7 @@ namespace GARMEREL.Fin.Banco
 				_msgError.AppendLine(String.Format(Resources.SFinLancamentosPagarNaoPodemSerRemetidos, nomeRemessa));
 			}
 
-			#region Bar
+			#region Regras do lançamento
 
 			// Lançamento baixado
 			if (Lancamento.StatusLan == FinLanStatusEnum.Baixado || Lancamento.StatusLan == FinLanStatusEnum.BaixadoParcialmente)
