@@ -133,15 +133,13 @@ namespace GARMEREL.Fin.Banco
                 this._msgError.AppendLine("Lançamentos com baixa pendente não podem ser Remessa Pagamento.");
             }
             
-            // Payment form 7 is rejected as a credit card entry.
-            if(this.Lancamento.TipoFormaPagamento == 7)
+            if(this.Lancamento.TipoFormaPagamento == (int)Lib.FinLanFormaPagamentoEnum.TipoCartaoCredito)
             {
                 ok = false;
                 this._msgError.AppendLine("Lançamentos do tipo cartão de crédito não podem ser remetidos paraRemessa Pagamento.");
             }
 
-            // EDevolucao value 4 marks a forecast entry, which is rejected.
-            if (this.Lancamento.EDevolucao == 4)
+            if (this.Lancamento.EDevolucao == (int)Lib.FinLanStatusPrevisaoJuncaoEnum.EmPrevisao)
             {
                 ok = false;
                 this._msgError.AppendLine("Lançamentos de previsão não podem ser remetidos para Remessa Pagamento.");
