@@ -115,12 +115,12 @@ namespace GARMEREL.Fin.Banco
         #region Validacao
 
         /// <summary>
-        /// Hands this instance to the validator and runs it. The double cast compiles for any T,
-        /// but it throws at runtime if this instance is not a T.
+        /// Hands this instance to the validator and runs it. The cast throws at runtime if this
+        /// instance is not a T.
         /// </summary>
         public bool Validar<T>(IFinValidacao<T> validador) where T : FinRemExtratoRemessa
         {
-            validador.ObjValidacao = (T)(object)this;
+            validador.ObjValidacao = (T)this;
             return validador.Validar();
         }
 

@@ -171,7 +171,7 @@ namespace GARMEREL.Fin.Banco
         /// </summary>
         public bool Validar<T>(IFinValidacao<T> validador) where T:FinRemLancamentosRemessa
         {
-            validador.ObjValidacao = (T)(object)this;
+            validador.ObjValidacao = (T)this;
             return validador.Validar();
         }
 

@@ -26,7 +26,7 @@ namespace GARMEREL.Fin.Banco
         {
             // Reads the first column of the first key row. This throws if PrimaryKeyList is empty,
             // and it goes through an Int16 conversion.
-            return RMSConvert.ToInt16(((List<object[]>)PrimaryKeyList)[0][0]);
+            return RMSConvert.ToInt16(PrimaryKeyList[0][0]);
         }
 
         /// <summary>
