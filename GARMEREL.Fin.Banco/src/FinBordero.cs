@@ -142,10 +142,9 @@ namespace GARMEREL.Fin.Banco
 		/// <returns>Predicate</returns>
 		public static Predicate<FinBordero> Find(int codColigada, int idBordero)
 		{
-			// The parameter named boleto is a bordero; matching uses the coligada and ID pair.
-			return delegate(FinBordero boleto)
+			return delegate(FinBordero bordero)
 			{
-				return (boleto.CodColigada == codColigada && boleto.IdBordero == idBordero);
+				return (bordero.CodColigada == codColigada && bordero.IdBordero == idBordero);
 			};
 		}
 

@@ -134,11 +134,11 @@ namespace GARMEREL.Fin.Banco
             {
                 // A cast to an unrelated type throws InvalidCastException and is caught below,
                 // returning false; a null obj casts to null and falls through to false.
-                var tTypeObj = (FinConvenioBase)obj;
+                var convenio = (FinConvenioBase)obj;
 
-                if (tTypeObj != null)
+                if (convenio != null)
                 {
-                    return this._pk.Equals((tTypeObj).GetPkConvenio());
+                    return this._pk.Equals(convenio.GetPkConvenio());
                 }
             }
             catch (Exception)
