@@ -115,7 +115,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
             {
                 setCodFilial(rowMensagem);
                 int codColigadaLogado = RMSConvert.ToInt32(rowMensagem["CODCOLIGADALOGADO"]);
-                int pagamentoRecimento = RMSConvert.ToInt32(rowMensagem["PAGREC"]);
+                int pagamentoRecebimento = RMSConvert.ToInt32(rowMensagem["PAGREC"]);
                 string codFornecedor = RMSConvert.ToString(rowMensagem["CODCFO"]);
                 string idInternoDePara = RMSConvert.ToString(rowMensagem["INTERNALID"]);
 
@@ -167,7 +167,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
                         if (totalItensDeParaFCFO > 1)
                         {
                             AddlistDeParaToDelete(idInternoDePara);
-                            AtualizaPagRecCliFor(colClfor, codFornecedor, pagamentoRecimento, AdapterContext.ContextItem.RMContext.CodUsuario);
+                            AtualizaPagRecCliFor(colClfor, codFornecedor, pagamentoRecebimento, AdapterContext.ContextItem.RMContext.CodUsuario);
                         }
                     }
                     else
@@ -378,15 +378,15 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
                 {
                     //Verifica a chave primária 
                     sSQLUF = "SELECT CODETD FROM GETD (NOLOCK) WHERE CODETD = :CODETD " + sWherePais;
-                    DataTable dtDadostUF = AdapterContext.DBS.QuerySelect("GETD", sSQLUF, paramsValueTable.ToArray());
+                    DataTable dtDadosUF = AdapterContext.DBS.QuerySelect("GETD", sSQLUF, paramsValueTable.ToArray());
 
-                    if (dtDadostUF.Rows.Count <= 0)
+                    if (dtDadosUF.Rows.Count <= 0)
                     {
                         //Verifica a chave alternativa
                         sSQLUF = "SELECT CODETD FROM GETDMX (NOLOCK) WHERE CODETDMX = :CODETD ";
-                        dtDadostUF = AdapterContext.DBS.QuerySelect("GETD", sSQLUF, new object[] { codEtdCodEtdMX });
+                        dtDadosUF = AdapterContext.DBS.QuerySelect("GETD", sSQLUF, new object[] { codEtdCodEtdMX });
 
-                        if (dtDadostUF.Rows.Count <= 0)
+                        if (dtDadosUF.Rows.Count <= 0)
                         {
                             string sMessage = string.Format(Properties.Resources.sFinEAICustomerVendorETD, codEtdCodEtdMX);
                             if (idPais.HasValue)
@@ -400,7 +400,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
                         }
                         else
                         {
-                            rowMessage["CODETD"] = RMSConvert.ToString(dtDadostUF.Rows[0]["CODETD"]);
+                            rowMessage["CODETD"] = RMSConvert.ToString(dtDadosUF.Rows[0]["CODETD"]);
                         }
                     }
                 }
@@ -465,10 +465,10 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
         protected void BloquearTipoAmboscliFor(StringBuilder strErro, DataRow rowOrigem)
 		{
 
-            string pagamentoRecebimenta = RMSConvert.ToString(rowOrigem["PAGREC"]);
+            string pagamentoRecebimento = RMSConvert.ToString(rowOrigem["PAGREC"]);
 
             // A record that is both customer and supplier is rejected.
-            if (RMSEnum<FinCFOCliForEnum>.Enum(pagamentoRecebimenta) == FinCFOCliForEnum.Ambos)
+            if (RMSEnum<FinCFOCliForEnum>.Enum(pagamentoRecebimento) == FinCFOCliForEnum.Ambos)
                 strErro.AppendLine(Resources.sFinValidBloqueaClienteForncedorAmbos);
 		}
 
@@ -500,7 +500,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
         /// <summary>
         /// Simula remocao ( Atualiza para virar cliente e fornecedor ) se o codigo rm de/para  estiver sendo usado em fcfo 
         /// </summary>
-        private void AtualizaPagRecCliFor(int colcolCfo, string codCfo, int pagRec, string codUsuario)
+        private void AtualizaPagRecCliFor(int codColCfo, string codCfo, int pagRec, string codUsuario)
         {
             string query = @"UPDATE FCFO
                     SET FCFO.PAGREC = :PAGREC,
@@ -510,7 +510,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
                     AND FCFO.CODCFO = :CODCFO";
             // A PAGREC of 1 is stored as AmbosPagRecebido. Any other value is stored as Ambos.
             int codCliFor = pagRec == 1 ? RMSConvert.ToInt32(RMSEnum<FinLanPagRecEnum>.Code(FinLanPagRecEnum.AmbosPagRecebido)) : RMSConvert.ToInt32(RMSEnum<FinLanPagRecEnum>.Code(FinLanPagRecEnum.Ambos));
-            AdapterContext.DBS.QueryExec(query, new object[] { codCliFor, codUsuario, colcolCfo, codCfo });
+            AdapterContext.DBS.QueryExec(query, new object[] { codCliFor, codUsuario, codColCfo, codCfo });
         }
         /// <summary>
         /// Add valores do de/para para ser deletar na resposta do receive.

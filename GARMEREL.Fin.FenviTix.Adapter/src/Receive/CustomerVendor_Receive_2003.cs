@@ -67,8 +67,8 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
             lstInfoDePara.Add(InfoTableCFO);
 
             //FDADOSPGTO
-            InfoTableDePara infoTableDASDOSPGTO= new InfoTableDePara("FDADOSPGTO", "BANK");
-            infoTableDASDOSPGTO.ColumnsName.Add(new InfoColumnDePara("BankInternalId", "CODCOLIGADA|NUMBANCO|NUMAGENCIA|NROCONTA", "FCONTA")
+            InfoTableDePara infoTableDADOSPGTO= new InfoTableDePara("FDADOSPGTO", "BANK");
+            infoTableDADOSPGTO.ColumnsName.Add(new InfoColumnDePara("BankInternalId", "CODCOLIGADA|NUMBANCO|NUMAGENCIA|NROCONTA", "FCONTA")
             {
                 ForeignKeyDePara = true,
                 FieldsForeignKey = "CODCOLIGADA|NUMEROBANCO|CODIGOAGENCIA|CONTACORRENTE",
@@ -77,7 +77,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
                 InternalIdForeignKeyObrigatorio = false,
                 ConsistirForeignKeyDePara = false
             });
-            lstInfoDePara.Add(infoTableDASDOSPGTO);
+            lstInfoDePara.Add(infoTableDADOSPGTO);
             return lstInfoDePara;
         }
 
@@ -472,13 +472,13 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
 
         private void SetCodMunicipio(DataRow rowMessage)
         {
-            string codMunipio = RMSConvert.ToString(rowMessage["CODMUNICIPIO"], string.Empty);
+            string codMunicipio = RMSConvert.ToString(rowMessage["CODMUNICIPIO"], string.Empty);
 
-            if (!string.IsNullOrEmpty(codMunipio))
+            if (!string.IsNullOrEmpty(codMunicipio))
             {
                 // Modelo de dados aceita até 10 digitos, mas quando preenchido é igual ao código de pais + código de municipio
-                if (codMunipio.Length > 5)
-                    rowMessage["CODMUNICIPIO"] = codMunipio.Substring(codMunipio.Length - 5);
+                if (codMunicipio.Length > 5)
+                    rowMessage["CODMUNICIPIO"] = codMunicipio.Substring(codMunicipio.Length - 5);
             }
         }
 
@@ -618,7 +618,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
                 ds.Tables["FCFO"].Rows[i - 1].Delete();
         }
 
-        private void AtualizaPagRecCliFor(int colcolCfo, string codCfo, int pagRec, string codUsuario)
+        private void AtualizaPagRecCliFor(int codColCfo, string codCfo, int pagRec, string codUsuario)
         {
             string sql = @"UPDATE FCFO
                     SET FCFO.PAGREC = :PAGREC,
@@ -629,7 +629,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
             // Picks the opposite of the message type. For example, a Customer delete (Receber)
             // writes the Pagar code, so the record survives as the other type.
             int pagRecAlt = pagRec == (short)FinLanPagRecEnum.Receber ? RMSConvert.ToInt32(RMSEnum<FinLanPagRecEnum>.Code(FinLanPagRecEnum.Pagar)) : RMSConvert.ToInt32(RMSEnum<FinLanPagRecEnum>.Code(FinLanPagRecEnum.Receber));
-            this.AdapterContext.DBS.QueryExec(sql, pagRecAlt, codUsuario, colcolCfo, codCfo);
+            this.AdapterContext.DBS.QueryExec(sql, pagRecAlt, codUsuario, codColCfo, codCfo);
         }
 
         private void AddlistDeParaToDelete(string valorExterno)
@@ -725,7 +725,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
 
         private void InsertEditFdadosPagto(DataSet dsDataServer)
         {
-            string codSitemaOrigem = this.AdapterContext.ContextItem.RMContext.CodSistema;
+            string codSistemaOrigem = this.AdapterContext.ContextItem.RMContext.CodSistema;
             if (dsDataServer.Tables.Contains("FDADOSPGTO") && dsDataServer.Tables["FDADOSPGTO"] != null &&
                dsDataServer.Tables["FDADOSPGTO"].Rows.Count > 0)
             {
@@ -780,7 +780,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
                 }
                 finally
                 {
-                    this.AdapterContext.ContextItem.RMContext.CodSistema = codSitemaOrigem;
+                    this.AdapterContext.ContextItem.RMContext.CodSistema = codSistemaOrigem;
                 }
             }
         }

@@ -69,7 +69,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
                    DateTime dataReajuste = RMSConvert.ToDateTime(rDataRow["DATAREAJUSTE"]);
 
                     // One server instance per row, disposed at the end of each iteration.
-                    using (Imb.Reajuste.IServer.IImbReajusteServer iIImbReajusteServer = RMSBroker.CreateServer<Imb.Reajuste.IServer.IImbReajusteServer>("ImbReajusteServer"))
+                    using (Imb.Reajuste.IServer.IImbReajusteServer reajusteServer = RMSBroker.CreateServer<Imb.Reajuste.IServer.IImbReajusteServer>("ImbReajusteServer"))
                     {
                         DateTime dataUltimoReajuste = DateTime.Now;
                         bool acaoForcada = false;
@@ -85,14 +85,14 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
 
                             default:
                                 acaoForcada = false;
-                                dataUltimoReajuste = iIImbReajusteServer.GetDataUltimoReajusteLancamento(codColigada, idLan);
+                                dataUltimoReajuste = reajusteServer.GetDataUltimoReajusteLancamento(codColigada, idLan);
                                 // DateTime.MinValue means no earlier re-adjustment was found, so
                                 // the message date is kept.
                                 dataReajuste = (dataUltimoReajuste == DateTime.MinValue) ? dataReajuste : dataUltimoReajuste;
                                 break;
                         }
                         
-                        iIImbReajusteServer.ReajustarParcela(codColigada, AdapterContext.ContextItem.RMContext.CodUsuario, idLan, dataReajuste, true, acaoForcada);
+                        reajusteServer.ReajustarParcela(codColigada, AdapterContext.ContextItem.RMContext.CodUsuario, idLan, dataReajuste, true, acaoForcada);
                     }
                 }
             }

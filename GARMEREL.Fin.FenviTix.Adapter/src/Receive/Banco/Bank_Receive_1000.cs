@@ -487,20 +487,20 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive.Banco
 
     protected virtual Boolean GetParameterFXCAAutoInc()
     {
-      Boolean wGetParameterFXCAAutoInc = false;
+      Boolean contaCaixaAutoInc = false;
 
       try
       {
         // Only a value that parses as a boolean ("True"/"False") counts. Anything else, or a
         // failure reading the parameter, leaves auto-numbering off.
-        Boolean.TryParse(((EAIAPIBase)APIDataServer).GetParameter(AdapterContext.DBS, "CONTACAIXAAUTOINC", 0).ToRMSString (), out wGetParameterFXCAAutoInc);
+        Boolean.TryParse(((EAIAPIBase)APIDataServer).GetParameter(AdapterContext.DBS, "CONTACAIXAAUTOINC", 0).ToRMSString (), out contaCaixaAutoInc);
       }
       catch (Exception)
       {
-        wGetParameterFXCAAutoInc = false;
+        contaCaixaAutoInc = false;
       }
 
-      return wGetParameterFXCAAutoInc;
+      return contaCaixaAutoInc;
     }
     #endregion
 

@@ -32,9 +32,9 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive.Banco
 		{
 			var depara = base.DoGetInfoTableDePara();
 
-			var depBanco = new InfoTableDePara("GBANCO", "BANK_GBANCO");
-			depBanco.DescriptionName = Resources.sFinCaptionContaBancaria;
-			depBanco.ColumnsName.Add(new InfoColumnDePara("CompanyInternalId", null, "GFILIAL")
+			var deBanco = new InfoTableDePara("GBANCO", "BANK_GBANCO");
+			deBanco.DescriptionName = Resources.sFinCaptionContaBancaria;
+			deBanco.ColumnsName.Add(new InfoColumnDePara("CompanyInternalId", null, "GFILIAL")
 			{
 				ForeignKeyDePara = true,
 				FieldsForeignKey = "CODCOLIGADA|CODFILIAL",
@@ -43,9 +43,9 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive.Banco
 				InternalIdForeignKeyObrigatorio = true
 			});
 
-			var deGnagencia = new InfoTableDePara("GAGENCIA", "BANK_GAGENCIA");
-			deGnagencia.DescriptionName = Resources.sFinCaptionContaBancaria;
-			deGnagencia.ColumnsName.Add(new InfoColumnDePara("CompanyInternalId", null, "GFILIAL")
+			var deAgencia = new InfoTableDePara("GAGENCIA", "BANK_GAGENCIA");
+			deAgencia.DescriptionName = Resources.sFinCaptionContaBancaria;
+			deAgencia.ColumnsName.Add(new InfoColumnDePara("CompanyInternalId", null, "GFILIAL")
 			{
 				ForeignKeyDePara = true,
 				FieldsForeignKey = "CODCOLIGADA|CODFILIAL",
@@ -54,9 +54,9 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive.Banco
 				InternalIdForeignKeyObrigatorio = true
 			});
 
-			var deDeconta = new InfoTableDePara("FCONTA", "BANK");
-			deDeconta.DescriptionName = Resources.sFinCaptionContaBancaria;
-			deDeconta.ColumnsName.Add(new InfoColumnDePara("CompanyInternalId", null, "GFILIAL")
+			var deConta = new InfoTableDePara("FCONTA", "BANK");
+			deConta.DescriptionName = Resources.sFinCaptionContaBancaria;
+			deConta.ColumnsName.Add(new InfoColumnDePara("CompanyInternalId", null, "GFILIAL")
 			{
 				ForeignKeyDePara = true,
 				FieldsForeignKey = "CODCOLIGADA|CODFILIAL",
@@ -64,7 +64,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive.Banco
 				ColumnCaption = Resources.sFinColumnCaptionCodColigada,
 				InternalIdForeignKeyObrigatorio = true
 			});
-			deDeconta.ColumnsName.Add(new InfoColumnDePara("InternalId", "CODCOLIGADA|NUMBANCO|NUMAGENCIA|NROCONTA", "FCONTA")
+			deConta.ColumnsName.Add(new InfoColumnDePara("InternalId", "CODCOLIGADA|NUMBANCO|NUMAGENCIA|NROCONTA", "FCONTA")
 			{
 				ColumnCaptionCode = "NROCONTA",
 				ColumnCaption = Resources.sFinCaptionContaBancaria
@@ -92,9 +92,9 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive.Banco
 				InternalIdForeignKeyObrigatorio = true
 			});
 
-			depara.Add(depBanco);
-			depara.Add(deGnagencia);
-			depara.Add(deDeconta);
+			depara.Add(deBanco);
+			depara.Add(deAgencia);
+			depara.Add(deConta);
 			depara.Add(deCaixa);
 			depara.Add(deConvenio);
 
