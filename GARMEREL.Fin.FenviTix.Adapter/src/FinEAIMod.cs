@@ -410,8 +410,8 @@ namespace GARMEREL.Fin.FenviTix.Adapter
             // Lista de 'De/Para'
             var lstEAiDePara = new List<EAIMsgDeParaItem>();
 
-            //Variáveis para o IntervalIdLoad
-            ParamsInternalIdLoad intervalIdLoadContext = new ParamsInternalIdLoad()
+            //Variáveis para o InternalIdLoad
+            ParamsInternalIdLoad internalIdLoadContext = new ParamsInternalIdLoad()
             {
                 CodColigada = sendParms.CodColigada,
                 CodUsuario = sendParms.CodUsuario,
@@ -426,7 +426,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter
             // |_______________________|
 
             // Criação do DE/PARA
-            EAIMsgDeParaItem de_para = new EAIMsgDeParaItem()
+            EAIMsgDeParaItem dePara = new EAIMsgDeParaItem()
             {
                 TransactionName = sendParms.Transaction,
                 TabelaRM = TabelasFIN.FCFO.ToString(),
@@ -435,10 +435,10 @@ namespace GARMEREL.Fin.FenviTix.Adapter
 
             // This adds one mapping, or two for a Tomador, to lstEAiDePara before the list is
             // wrapped below.
-            MontaValorRMValorExterno(ref de_para, ref lstEAiDePara, sendParms);
+            MontaValorRMValorExterno(ref dePara, ref lstEAiDePara, sendParms);
 
             // Preenchimento do objeto principal
-            intervalIdLoadContext.LstEAiDePara = new ListInternalIdLoadObj() { 
+            internalIdLoadContext.LstEAiDePara = new ListInternalIdLoadObj() { 
                 new InternalIdLoadObj() { 
                     // The list holds a single entity entry, so every mapping is sent under one
                     // company and one transaction.
@@ -452,18 +452,18 @@ namespace GARMEREL.Fin.FenviTix.Adapter
             using (var eaiMod = this.CreateModule<EAIAdapterMod>())
             {
                 // The module is disposed once the load has been sent.
-                eaiMod.SendInternalIdLoad(intervalIdLoadContext);
+                eaiMod.SendInternalIdLoad(internalIdLoadContext);
             }
         }
 
-        private void MontaValorRMValorExterno(ref EAIMsgDeParaItem deParas, ref List<EAIMsgDeParaItem> lstEAiDePara, SendDeParaCliForParms sendParms)
+        private void MontaValorRMValorExterno(ref EAIMsgDeParaItem dePara, ref List<EAIMsgDeParaItem> lstEAiDePara, SendDeParaCliForParms sendParms)
         {
             // The RM value follows the CamposRm layout: company|code, for example "1|C00001".
-            deParas.ValorRM = string.Format("{0}|{1}", sendParms.CodColCfo, sendParms.CodCfo);
-            deParas.ValorExterno = sendParms.ValorExterno;
+            dePara.ValorRM = string.Format("{0}|{1}", sendParms.CodColCfo, sendParms.CodCfo);
+            dePara.ValorExterno = sendParms.ValorExterno;
             // The item passed in is added as is, so later changes to that object would show in the
             // list.
-            lstEAiDePara.Add(deParas);
+            lstEAiDePara.Add(dePara);
 
             // Adiciona um novo De=Para para a listagem caso o cadastro seja de tomador-fornecedor --> Foi
             // solicitado que ao mapear um tomador, o sistema deve mapear com o prefixo ;F ao invés de ;C.
@@ -481,11 +481,11 @@ namespace GARMEREL.Fin.FenviTix.Adapter
                 // already in the list.
                 EAIMsgDeParaItem deParaFornecedor = new EAIMsgDeParaItem()
                 {
-                    TransactionName = deParas.TransactionName,
-                    TabelaRM = deParas.TabelaRM,
-                    CamposRm = deParas.CamposRm,
-                    ValorRM = deParas.ValorRM,
-                    ValorExterno = deParas.ValorExterno.Replace($"{prefixoExterno};C", $"{codLojaDefault};F") // Prefixo COD_LOJA --> ;SEGUIDO DO CAMPO CODCLIFOR
+                    TransactionName = dePara.TransactionName,
+                    TabelaRM = dePara.TabelaRM,
+                    CamposRm = dePara.CamposRm,
+                    ValorRM = dePara.ValorRM,
+                    ValorExterno = dePara.ValorExterno.Replace($"{prefixoExterno};C", $"{codLojaDefault};F") // Prefixo COD_LOJA --> ;SEGUIDO DO CAMPO CODCLIFOR
                 };
 
                 lstEAiDePara.Add(deParaFornecedor);

@@ -73,12 +73,12 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
             else
                 NotifyLogInfo(Resources.SFinAdapterLogInfoMoeda + symbolRef);
 
-            foreach (DataRow o in parms.DataSet.Tables[TableName].Rows)
+            foreach (DataRow row in parms.DataSet.Tables[TableName].Rows)
             {
-                o["SIMBOLOREF"] = symbolRef;
+                row["SIMBOLOREF"] = symbolRef;
                 // Builds DATA from the separate ANO, MES and DIA fields, for example 2024, 3, 15
                 // gives 15 March 2024; an invalid day throws.
-                o["DATA"] = new DateTime(RMSConvert.ToInt32(o["ANO"]), RMSConvert.ToInt32(o["MES"]), RMSConvert.ToInt32(o["DIA"]));
+                row["DATA"] = new DateTime(RMSConvert.ToInt32(row["ANO"]), RMSConvert.ToInt32(row["MES"]), RMSConvert.ToInt32(row["DIA"]));
             }
         }
 

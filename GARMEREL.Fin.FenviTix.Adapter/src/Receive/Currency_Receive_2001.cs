@@ -146,9 +146,9 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
         /// </summary>
         protected override void DoGetPrimaryKeysByBusinessContent(ref EAIPrimaryKeysDataServerResult result)
         {
-            var ppkList = result.ListPrimaryKeys.FirstOrDefault();
-            if (ppkList.PrimaryKeyRM == null)
-                ppkList.PrimaryKeyRM = new string[] { this.BusinessContent.Symbol };
+            var primaryKey = result.ListPrimaryKeys.FirstOrDefault();
+            if (primaryKey.PrimaryKeyRM == null)
+                primaryKey.PrimaryKeyRM = new string[] { this.BusinessContent.Symbol };
 
             base.DoGetPrimaryKeysByBusinessContent(ref result);
         }

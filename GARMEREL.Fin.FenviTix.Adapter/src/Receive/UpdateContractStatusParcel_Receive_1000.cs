@@ -61,10 +61,10 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
                           CODCOLIGADA = :CODCOLIGADA AND 
                           (CNABNOSSONUMERO IS NULL   OR
                            CNABNOSSONUMERO = ' ')";
-                var ret1 = AdapterContext.DBS.QueryFind(strSql, rDataRow["IDLAN"], rDataRow["CODCOLIGADA"]);
+                var semNossoNumero = AdapterContext.DBS.QueryFind(strSql, rDataRow["IDLAN"], rDataRow["CODCOLIGADA"]);
                 // Only accepted when the installment has no bank number; an installment with one
                 // throws and stops the whole message.
-                if (ret1)
+                if (semNossoNumero)
                     rDataRow["CNABSTATUS"] = rDataRow["RemitedBank"];
                 else
                     throw new RMSValidateException(Resources.sFinExceptionTirarColocarLancamentoBancoProtheus);

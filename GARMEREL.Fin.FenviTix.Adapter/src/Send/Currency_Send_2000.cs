@@ -25,20 +25,20 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send
       protected override EAITransformMessageResult DoTransformMessage(EAITransformMessageParam parms)
       {
          EAITransformMessageResult result = new EAITransformMessageResult(null, null);
-         CurrencyModel_V1_BussinessContent intObj = new CurrencyModel_V1_BussinessContent();
-         DataTable ds = ((DataSet)parms.ObjOriginal).Tables[0];
+         CurrencyModel_V1_BussinessContent businessContent = new CurrencyModel_V1_BussinessContent();
+         DataTable table = ((DataSet)parms.ObjOriginal).Tables[0];
 
-         if (ds.Rows.Count != 1)
+         if (table.Rows.Count != 1)
             throw new RMSValidateException(Resources.SFinValidatedRowItem);
 
-         DataRow rowData = ds.Rows[0];
-         result.BusinessContent = intObj;
+         DataRow rowData = table.Rows[0];
+         result.BusinessContent = businessContent;
          
-         intObj.InternalId = RMSConvert.ToString(rowData["INTERNALID"]);
+         businessContent.InternalId = RMSConvert.ToString(rowData["INTERNALID"]);
          // Code and Symbol are both taken from SIMBOLO, which also serves as the mapping key.
-         intObj.Code = RMSConvert.ToString(rowData["SIMBOLO"]);
-         intObj.Description = RMSConvert.ToString(rowData["DESCRICAO"]);
-         intObj.Symbol = RMSConvert.ToString(rowData["SIMBOLO"]);
+         businessContent.Code = RMSConvert.ToString(rowData["SIMBOLO"]);
+         businessContent.Description = RMSConvert.ToString(rowData["DESCRICAO"]);
+         businessContent.Symbol = RMSConvert.ToString(rowData["SIMBOLO"]);
 
          return result;
       }
@@ -85,8 +85,8 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send
       protected override EAITransformMessageResult DoTransformMessage(EAITransformMessageParam parms)
       {
          EAITransformMessageResult result = base.DoTransformMessage(parms);
-         DataTable ds = ((DataSet)parms.ObjOriginal).Tables[0];
-         DataRow rowData = ds.Rows[0];
+         DataTable table = ((DataSet)parms.ObjOriginal).Tables[0];
+         DataRow rowData = table.Rows[0];
          
          ((CurrencyModel_V1_BussinessContent)result.BusinessContent).DecimalPlaces = RMSConvert.ToDecimal(rowData["NUMCASASDECIMAIS"], 0);
 

@@ -66,33 +66,33 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Acordo
         protected override EAITransformMessageResult DoTransformMessage(EAITransformMessageParam parms)
         {
             var result = new EAITransformMessageResult(parms.XmlOriginal, parms.ObjOriginal);
-            var rowAcordo = ((DataSet)parms.ObjOriginal).Tables[TableName];
+            var tableAcordo = ((DataSet)parms.ObjOriginal).Tables[TableName];
 
             // Exactly one agreement row is required; an empty table or a batch of several
             // agreements is rejected before any field is read, so Rows[0] below is always the only
             // row.
-            if (rowAcordo.Rows.Count != 1)
+            if (tableAcordo.Rows.Count != 1)
                 throw new RMSValidateException(Adapter.Properties.Resources.sFinValidExistemmaisdeumAcordoouNenhumAcordoGerado);
 
-            var rowAcordo0 = rowAcordo.Rows[0];
+            var rowAcordo = tableAcordo.Rows[0];
             var tagContent = new FinancingTrading_Model_V2_BusinessContent();
 
-            tagContent.BranchId = RMSConvert.ToInt32(rowAcordo0["CODFILIAL"]);
-            tagContent.CompanyId = RMSConvert.ToInt32(rowAcordo0["CODCOLIGADA"]);
-            tagContent.CompanyInternalId = RMSConvert.ToString(rowAcordo0["COMPANYINTERNALID"]);
-            tagContent.InternalId = RMSConvert.ToString(rowAcordo0["INTERNALID"]);
-            tagContent.TradingId = RMSConvert.ToInt32(rowAcordo0["IDACORDO"]);
+            tagContent.BranchId = RMSConvert.ToInt32(rowAcordo["CODFILIAL"]);
+            tagContent.CompanyId = RMSConvert.ToInt32(rowAcordo["CODCOLIGADA"]);
+            tagContent.CompanyInternalId = RMSConvert.ToString(rowAcordo["COMPANYINTERNALID"]);
+            tagContent.InternalId = RMSConvert.ToString(rowAcordo["INTERNALID"]);
+            tagContent.TradingId = RMSConvert.ToInt32(rowAcordo["IDACORDO"]);
 
             // A delete sends only the identifying keys; history text, date, settled titles and new
             // titles are filled for the other event types.
             if (AdapterContext.ContextItem.Message.EventType != EventTypeEnum.Delete)
             {
-                tagContent.HistoryText = RMSConvert.ToString(rowAcordo0["OBSERVACAO"], string.Empty);
+                tagContent.HistoryText = RMSConvert.ToString(rowAcordo["OBSERVACAO"], string.Empty);
 
                 // The date is assigned only when the column converts to a non-empty string, so a
                 // DBNull date leaves TradingDate unset instead of failing the conversion.
-                if (!string.IsNullOrEmpty(RMSConvert.ToString(rowAcordo0["DATA"], string.Empty)))
-                    tagContent.TradingDate = RMSConvert.ToDateTime(rowAcordo0["DATA"]);
+                if (!string.IsNullOrEmpty(RMSConvert.ToString(rowAcordo["DATA"], string.Empty)))
+                    tagContent.TradingDate = RMSConvert.ToDateTime(rowAcordo["DATA"]);
 
                 tagContent.ListOfDischarge = GetTitulosBaixados((DataSet)parms.ObjOriginal);
                 tagContent.ListOfNewDocuments = GetLancamentosGeradosPorAcordo((DataSet)parms.ObjOriginal);
