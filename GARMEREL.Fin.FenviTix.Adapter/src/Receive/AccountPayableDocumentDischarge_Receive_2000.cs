@@ -63,7 +63,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Receive
         {
             // Reads the payment method from the CODMEIOPAGAMENTO parameter, with 0 as the default
             // passed when no value is set.
-            return (int)APIDataServer.GetParameter(AdapterContext.DBS, "CODMEIOPAGAMENTO", (int)0);
+            return (int)APIDataServer.GetParameter(AdapterContext.DBS, "CODMEIOPAGAMENTO", 0);
         }
 
         protected List<EAIMsgDeParaItem> lstDeParaItem = new List<EAIMsgDeParaItem>();

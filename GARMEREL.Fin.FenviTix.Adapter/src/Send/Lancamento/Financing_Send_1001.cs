@@ -266,11 +266,11 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send.Lancamento
 
                 Decimal? value = RMSConvert.ToDecimal(item["VALOR"]);
 
-                // Only ACAO 1 adds and 2 subtracts; other actions are sent without affecting the
-                // net.
-                if (acao == 1) //Acrescentar
+                // Only Acrescentar adds and Desconto subtracts; other actions are sent without
+                // affecting the net.
+                if (acao == (short)FinAcaoValorOpEnum.Acrescentar)
                     valorLancamento += value.Value;
-                else if (acao == 2) //Desconto
+                else if (acao == (short)FinAcaoValorOpEnum.Desconto)
                     valorLancamento -= RMSConvert.ToDecimal(item["VALOR"]);
             }
 
