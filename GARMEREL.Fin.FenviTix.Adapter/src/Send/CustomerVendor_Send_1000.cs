@@ -263,8 +263,7 @@ namespace GARMEREL.Fin.FenviTix.Adapter.Send
          if (string.IsNullOrEmpty(idPais))
             return string.Empty;
 
-         string codNormal = this.paisMod.RetornaCodPais(RMSConvert.ToInt32(idPais, 0), codClassifPais);
-         return codNormal;
+         return this.paisMod.RetornaCodPais(RMSConvert.ToInt32(idPais, 0), codClassifPais);
       }
 
       protected void AjustaCnpj(DataRow row)
